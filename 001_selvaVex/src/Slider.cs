@@ -271,6 +271,14 @@ namespace selvaVex
 			base.OnMouseMove(e);
 		}
 
+		protected override void OnResize(System.EventArgs e)
+		{
+			m_widthCtrl = this.Width;
+			m_heightCtrl = this.Height;
+			SetTopLeftImg();
+			base.OnResize(e);
+		}
+
 		protected override void OnMouseUp(System.Windows.Forms.MouseEventArgs e)
 		{
 			m_fTracking = 0;

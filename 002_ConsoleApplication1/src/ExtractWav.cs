@@ -74,7 +74,7 @@ namespace ConsoleApplication1
 				        // written out of bounds.
 				        if(destptr + thischarlen > length) {
 				            int n = 0;
-				            for (; destptr < length; destptr++)
+				            for (; destptr < length; )
 				            {
 				                dest[destptr++] = dest[(loseq[value] + n)];
 				                n++;

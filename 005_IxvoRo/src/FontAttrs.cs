@@ -134,7 +134,7 @@ namespace IxvoRo
             string strSize = Convert.ToString(Size);
             StrUtl.StrReplace(ref strSize, ",", ".");
             return StrUtl.Join5(Name, strSize,
-                Convert.ToString(Style == FontStyle.Bold), Convert.ToString(Style == FontStyle.Italic),
+                Convert.ToString((Style & FontStyle.Bold) != 0), Convert.ToString((Style & FontStyle.Italic) != 0),
                 Convert.ToString(CharSet));
         }
 
@@ -167,9 +167,7 @@ namespace IxvoRo
                 }
                 if (Conv.ToBool(strItalic))
                 {
-                    // Bold and italic are assigned one after the other, so when both are true the
-                    // style ends up italic only.
-                    fontAttrs.Style = FontStyle.Italic;
+                    fontAttrs.Style |= FontStyle.Italic;
                 }
                 short charSet;
                 if (Conv.ToDouble(strCharSet, ref dCharSet, -32768.0, 32767.0, ref strErr))

@@ -5,42 +5,6 @@ using System.Windows.Forms;
 
 namespace SCI_Sound_Utilities {
     public partial class FormMain : Form {
-        #region Variable Declaration
-        internal ToolStripStatusLabel StatusMessage;
-        internal Button ButtonAppendWav;
-        internal CheckBox CheckBoxDelTempFiles;
-        internal Label LabelWAVVolume;
-        internal Button ButtonWAVBack;
-        internal Button ButtonWAVMute;
-        internal HScrollBar WAVVolume;
-        internal Button ButtonWAVPause;
-        internal Button ButtonWAVPlay;
-        internal Button ButtonWAVStop;
-        internal Button ButtonWAVNext;
-        internal CheckBox CheckBoxAddWAVName;
-        internal Button ButtonWavListClear;
-        internal Button ButtonWavListRemove;
-        internal ListView WavList;
-        internal Label LabelMIDIVolume;
-        internal HScrollBar MIDIVolume;
-        internal ToolStripMenuItem CntxtMenuWAVListPreview;
-        internal ToolStripMenuItem CntxtMenuWAVListStop;
-        internal ToolStripMenuItem CntxtMenuWAVListEdit;
-        internal ToolStripMenuItem CntxtMenuWAVListRemove;
-        internal ToolStripMenuItem CntxtMenuWAVListClear;
-        internal ToolStripMenuItem CntxtMenuWAVListProp;
-
-        public bool muted;
-        private int retVal;
-        private string mediaFile;
-        public string OutWav;
-        public string Sox2Args, AddWavAppend;
-        #endregion
-
-        #region "API Calls"
-        [System.Runtime.InteropServices.DllImport("winmm.dll")]
-        private static extern int mciSendString(string strCommand, System.Text.StringBuilder strReturn, int iReturnLength, IntPtr hwndCallback);
-        #endregion
         #region Context Menu
 
         private void CntxtMenuWAVListClear_Click(object sender, EventArgs e) {

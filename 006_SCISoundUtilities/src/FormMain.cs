@@ -379,6 +379,39 @@ namespace SCI_Sound_Utilities
 
 		#endregion
 
+		public FormMain()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Shows each line a converter writes on the status line. It is called on the process's
+		/// reader thread, and with null data when the output ends.
+		/// </summary>
+		private void GotData(object sender, System.Diagnostics.DataReceivedEventArgs e)
+		{
+			if (e.Data == null)
+				return;
+			if (InvokeRequired)
+				BeginInvoke(new Action<string>(line => StatusMessage.Text = line), e.Data);
+			else
+				StatusMessage.Text = e.Data;
+		}
+
+		/// <summary>
+		/// Opens the shell's Properties dialog for the file.
+		/// </summary>
+		public bool ShowFileProperties(string path)
+		{
+			SHELLEXECUTEINFO info = new SHELLEXECUTEINFO();
+			info.cbSize = Marshal.SizeOf(info);
+			info.lpVerb = "properties";
+			info.lpFile = path;
+			info.nShow = SW_SHOW;
+			info.fMask = SEE_MASK_INVOKEIDLIST;
+			return ShellExecuteEx(ref info);
+		}
+
 		#region Dispose
 
 		/// <summary>

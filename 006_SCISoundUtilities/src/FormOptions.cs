@@ -43,21 +43,6 @@ namespace SCI_Sound_Utilities {
         public Icon myIcon1;
 
         /// <summary>
-        /// This is the marshalled layout for SHGetFileInfo. The field order and the fixed lengths
-        /// 260 and 80 set the struct size, so reordering or resizing them changes what the native
-        /// call writes into. The size argument passed with it is Marshal.SizeOf of this struct.
-        /// </summary>
-        public struct SHFILEINFO {
-            public IntPtr hIcon;
-            public IntPtr iIcon;
-            public uint dwAttributes;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
-            public string szDisplayName;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 80)]
-            public string szTypeName;
-        }
-
-        /// <summary>
         /// This is true once Apply has been pressed since the form loaded. OK uses it to pick which
         /// restart message to show.
         /// </summary>

@@ -26,4 +26,42 @@ namespace SCI_Sound_Utilities
 
         #endregion
     }
+
+    /// <summary>
+    /// This is the marshalled layout for SHGetFileInfo. The field order and the fixed lengths
+    /// 260 and 80 set the struct size, so reordering or resizing them changes what the native
+    /// call writes into. The size argument passed with it is Marshal.SizeOf of this struct.
+    /// </summary>
+    public struct SHFILEINFO {
+        public IntPtr hIcon;
+        public IntPtr iIcon;
+        public uint dwAttributes;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+        public string szDisplayName;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 80)]
+        public string szTypeName;
+    }
+
+    /// <summary>
+    /// The layout ShellExecuteEx reads. CharSet.Auto matches the import in FormMain, and cbSize
+    /// must be set to Marshal.SizeOf of this struct before the call.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+    public struct SHELLEXECUTEINFO {
+        public int cbSize;
+        public uint fMask;
+        public IntPtr hwnd;
+        public string lpVerb;
+        public string lpFile;
+        public string lpParameters;
+        public string lpDirectory;
+        public int nShow;
+        public IntPtr hInstApp;
+        public IntPtr lpIDList;
+        public string lpClass;
+        public IntPtr hkeyClass;
+        public uint dwHotKey;
+        public IntPtr hIcon;
+        public IntPtr hProcess;
+    }
 }
