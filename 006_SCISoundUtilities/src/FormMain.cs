@@ -382,6 +382,21 @@ namespace SCI_Sound_Utilities
 		public FormMain()
 		{
 			InitializeComponent();
+			const string key = @"HKEY_CURRENT_USER\Software\SCI Sound Utilities";
+			if (Convert.ToInt32(Microsoft.Win32.Registry.GetValue(key, "LastProjectAutoLoad", 0)) == 1)
+			{
+				Variables.ProjectName = Convert.ToString(Microsoft.Win32.Registry.GetValue(key, "CurrentProject", ""));
+				Variables.ProjectFolderPath = Convert.ToString(Microsoft.Win32.Registry.GetValue(key, "CurrentProjectPath", ""));
+				Text = "SCI Sound Utilities - " + Variables.ProjectName;
+			}
+		}
+
+		/// <summary>
+		/// The main window that is open: what Visual Basic's default instance FormMain named.
+		/// </summary>
+		internal static FormMain OpenMainWindow
+		{
+			get { return System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<FormMain>(Application.OpenForms)); }
 		}
 
 		/// <summary>

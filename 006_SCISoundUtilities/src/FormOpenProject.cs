@@ -164,7 +164,7 @@ namespace SCI_Sound_Utilities
             // before this form closes.
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProject", Variables.ProjectName);
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProjectPath", Variables.ProjectFolderPath);
-            var newForm = new Form();
+            var newForm = FormMain.OpenMainWindow;
             newForm.Text = "SCI Sound Utilities - " + Variables.ProjectName;
             newForm.Refresh();
             this.ButtonOpenProject.Enabled = true;
@@ -310,7 +310,7 @@ namespace SCI_Sound_Utilities
             // FormMain is created.
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProject", Variables.ProjectName);
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProjectPath", Variables.ProjectFolderPath);
-            var newForm = new FormMain();
+            var newForm = FormMain.OpenMainWindow;
             newForm.Text = "SCI Sound Utilities - " + Variables.ProjectName;
             newForm.Refresh();
             Close();
@@ -445,7 +445,7 @@ namespace SCI_Sound_Utilities
             // created and this dialog closes.
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProject", Variables.ProjectName);
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProjectPath", Variables.ProjectFolderPath);
-            var newForm = new FormMain();
+            var newForm = FormMain.OpenMainWindow;
             newForm.Text = "SCI Sound Utilities - " + Variables.ProjectName;
             newForm.Refresh();
             Close();
@@ -565,6 +565,10 @@ namespace SCI_Sound_Utilities
             this.ListBoxValueNames.Sorted = true;
             this.ListBoxValueNames.TabIndex = 1008;
             this.ListBoxValueNames.SelectedIndexChanged += new EventHandler(this.ListBoxValueNames_SelectedIndexChanged);
+            this.ListBoxValueNames.ContextMenuStrip = this.ContextMenuStrip1;
+            this.ListBoxValueNames.MouseMove += new MouseEventHandler(this.ListBoxValueName_MouseMove);
+            this.ListBoxValueNames.MouseDown += new MouseEventHandler(this.ListBoxValueNames_MouseDown);
+            this.ListBoxValueNames.DoubleClick += new EventHandler(this.ListBoxValueNames_DoubleClick);
             // ContextMenuStrip1
             this.ContextMenuStrip1.Items.AddRange(new ToolStripItem[] { this.ContextMenuRename, this.ContextMenuDelete, this.ContextMenuOpen });
             this.ContextMenuStrip1.Name = "ContextMenuStrip1";

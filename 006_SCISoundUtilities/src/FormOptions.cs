@@ -1334,7 +1334,7 @@ namespace SCI_Sound_Utilities {
             Icon tempIconMIDIEditor = Icon.ExtractAssociatedIcon(Variables.MIDIEditor);
             Variables.MIDIEditorIcon = tempIconMIDIEditor.ToBitmap();
 
-            FormMain FormMain = new FormMain();
+            FormMain FormMain = FormMain.OpenMainWindow;
             FormMain.ToolbarBtnMIDIEditor.Image = (Image)Variables.MIDIEditorIcon;
             FormMain.CntxtMenuMIDIListEdit.Image = (Image)Variables.MIDIEditorIcon;
             FormMain.ToolbarBtnMIDIEditor.ToolTipText = FileVersionInfo.GetVersionInfo(Variables.MIDIEditor).FileDescription;
@@ -1698,7 +1698,7 @@ namespace SCI_Sound_Utilities {
                 MessageBox.Show("You will need to close and reopen the SCI Sound Utilities to apply your changes.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
-            FormMain FormMain = new FormMain();
+            FormMain FormMain = FormMain.OpenMainWindow;
             FormMain.Text = "SCI Sound Utilities - " + Variables.ProjectName;
             FormMain.Refresh();
         }

@@ -11,6 +11,8 @@ namespace SCI_Sound_Utilities
 		[STAThread]
 		static void Main()
 		{
+			// As an installer would, so that reads of the program's settings see their defaults.
+			Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\SCI Sound Utilities\AppPaths");
 			Application.EnableVisualStyles();
 			Application.Run(new FormMain());
 		}
