@@ -350,7 +350,8 @@ namespace SCI_Sound_Utilities
 
                         try
                         {
-                            process.StartInfo.FileName = batchSoxiFile;
+                            process.StartInfo.FileName = "cmd.exe";
+                            process.StartInfo.Arguments = "/c \"" + batchSoxiFile + "\"";
                             process.StartInfo.UseShellExecute = false;
                             process.StartInfo.CreateNoWindow = true;
                             process.Start();
@@ -700,7 +701,8 @@ namespace SCI_Sound_Utilities
 
                         try
                         {
-                            process.StartInfo.FileName = batchSoxiFile;
+                            process.StartInfo.FileName = "cmd.exe";
+                            process.StartInfo.Arguments = "/c \"" + batchSoxiFile + "\"";
                             process.StartInfo.UseShellExecute = false;
                             process.StartInfo.CreateNoWindow = true;
                             process.Start();

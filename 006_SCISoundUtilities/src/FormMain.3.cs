@@ -244,8 +244,6 @@ namespace SCI_Sound_Utilities
                                     {
                                         continue;
                                     }
-                                    MessageBox.Show(text7);
-
                                     text2 = text7;
                                     
                                     long length = Microsoft.VisualBasic.FileSystem.FileLen(text2);
@@ -276,7 +274,8 @@ namespace SCI_Sound_Utilities
                                         Process process = new Process();
                                         try
                                         {
-                                            process.StartInfo.FileName = value;
+                                            process.StartInfo.FileName = "cmd.exe";
+                                            process.StartInfo.Arguments = "/c \"" + value + "\"";
                                             process.StartInfo.UseShellExecute = false;
                                             process.StartInfo.CreateNoWindow = true;
                                             process.Start();
@@ -442,7 +441,8 @@ namespace SCI_Sound_Utilities
                                 Process process = new Process();
                                 try
                                 {
-                                    process.StartInfo.FileName = value;
+                                    process.StartInfo.FileName = "cmd.exe";
+                                    process.StartInfo.Arguments = "/c \"" + value + "\"";
                                     process.StartInfo.UseShellExecute = false;
                                     process.StartInfo.CreateNoWindow = true;
                                     process.Start();

@@ -537,11 +537,9 @@ namespace SCI_Sound_Utilities
                 Variables.WAVFile = Variables.WAVFile.Replace("ListView", "");
                 Variables.WAVFile = Variables.WAVFile.Replace("Item: ", "");
                 i = 0;
-                // These commands address the alias "media", not MyWAV, which the preview handlers
-                // open.
-                retVal = mciSendString("set media time format ms", null, 0, IntPtr.Zero);
-                retVal = mciSendString("play media" + " from " + i, null, 0, IntPtr.Zero);
-                retVal = mciSendString("stop media", null, 0, IntPtr.Zero);
+                retVal = mciSendString("set MyWAV time format ms", null, 0, IntPtr.Zero);
+                retVal = mciSendString("play MyWAV" + " from " + i, null, 0, IntPtr.Zero);
+                retVal = mciSendString("stop MyWAV", null, 0, IntPtr.Zero);
                 PPState = "Stopped";
                 StatusMessage.Text = "";
                 // WAVFile is cleared on every pass, so after Stop it never names a file.
@@ -568,7 +566,7 @@ namespace SCI_Sound_Utilities
                 if (msgRes == DialogResult.Yes)
                 {
                     OpenFileDlgEXE.InitialDirectory = Variables.ProgramFilesPath;
-                    OpenFileDlgEXE.Title = "Select MIDI Editor";
+                    OpenFileDlgEXE.Title = "Select Audio Editor";
                     OpenFileDlgEXE.Filter = "EXE Files|*.EXE|All Files|*.*";
                     if (OpenFileDlgEXE.ShowDialog() == DialogResult.Cancel)
                     {
@@ -754,15 +752,13 @@ namespace SCI_Sound_Utilities
             foreach (ListViewItem itemRow in WavList.SelectedItems)
             {
                 string fileDisplay = null;
-                // fileDisplay is built but never used; the status text below uses the raw
-                // ToString() form, including the "ListViewItem: {...}" wrapper.
                 fileDisplay = itemRow.ToString();
                 fileDisplay = fileDisplay.Replace("}", "");
                 fileDisplay = fileDisplay.Replace("{", "");
                 fileDisplay = fileDisplay.Replace("ListView", "");
                 fileDisplay = fileDisplay.Replace("Item: ", "");
                 itemRow.Remove();
-                StatusMessage.Text = itemRow.ToString() + " removed";
+                StatusMessage.Text = fileDisplay + " removed";
             }
             {
                 int maxIndex;

@@ -650,20 +650,18 @@ namespace SCI_Sound_Utilities {
                         }
                     }
                     string snext = null;
-                    double y = 0.001;
-                    // The search starts from the .000 name and tries suffixes until one is free.
-                    // The number 0.001 becomes "0.001", and dropping "0." gives "001", so the next
-                    // names tried are SOUND.001, then SOUND.002.
+                    int y = 1;
+                    // The search starts from the .000 name and tries suffixes until one is free:
+                    // SOUND.001, then SOUND.002.
                     if (System.IO.File.Exists(WAVFileName)) {
                         while (System.IO.File.Exists(WAVFileName)) {
-                            snext = y.ToString();
-                            snext = snext.Replace("0.", "");
+                            snext = y.ToString("000");
                             if (CheckBoxAddWAVName.Checked) {
                                 WAVFileName = WavName + WAVFileBaseName + "_SOUND." + snext;
-                                y = y + 0.001;
+                                y = y + 1;
                             } else {
                                 WAVFileName = WavName + "SOUND." + snext;
-                                y = y + 0.001;
+                                y = y + 1;
                             }
                         }
                     }

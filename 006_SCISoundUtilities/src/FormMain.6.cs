@@ -25,9 +25,7 @@ namespace SCI_Sound_Utilities
             foreach (ListViewItem lvBNKList in BNKList.SelectedItems)
             {
                 lvBNKList.Remove();
-                // ListViewItem.ToString() gives "ListViewItem: {text}", so the status line shows
-                // the item wrapped that way, not as a bare path.
-                StatusMessage.Text = lvBNKList.ToString() + " removed";
+                StatusMessage.Text = lvBNKList.Text + " removed";
             }
 
             // The same enable rule is kept in every handler. An empty list turns everything off. A
@@ -214,30 +212,28 @@ namespace SCI_Sound_Utilities
                 BNKFile = Folder + "PATCH.000";
 
                 //  Set the extension counter.
-                double ExtnCounter = 0.001;
+                int ExtnCounter = 1;
 
                 //  If the output file exists then update the counter.
                 if (File.Exists(BNKFile) == true)
                 {
-                    // The counter becomes the three-digit extension. 0.001 formats as "0.001", and
-                    // removing "0." leaves "001", so the second try is PATCH.001, then PATCH.002,
-                    // and so on until a free name is found.
+                    // The counter becomes the three-digit extension, so the second try is PATCH.001,
+                    // then PATCH.002, and so on until a free name is found.
                     while (File.Exists(BNKFile) == true)
                     {
-                        BNKExtn = ExtnCounter.ToString();
-                        BNKExtn = BNKExtn.Replace("0.", "");
+                        BNKExtn = ExtnCounter.ToString("000");
 
                         // With the name box checked, a retry name carries the bank file's base
                         // name, e.g. "A_PATCH.001". The first try is still plain PATCH.000.
                         if (CheckBoxBnk2PatName.Checked == true)
                         {
                             BNKFile = Folder + Executeoutput + "_PATCH." + BNKExtn;
-                            ExtnCounter += 0.001;
+                            ExtnCounter += 1;
                         }
                         else
                         {
                             BNKFile = Folder + "PATCH." + BNKExtn;
-                            ExtnCounter += 0.001;
+                            ExtnCounter += 1;
                         }              
                     }
                 }

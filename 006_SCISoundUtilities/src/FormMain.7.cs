@@ -129,7 +129,7 @@ namespace SCI_Sound_Utilities
             PATCHList.Focus();
 			foreach (ListViewItem item in PATCHList.SelectedItems) {
 				item.Remove();
-				StatusMessage.Text = item.ToString() + " removed";
+				StatusMessage.Text = item.Text + " removed";
 			}
 			if (PATCHList.Items.Count <= 0) {
 				StatusMessage.Text = "No BNK files in list";
