@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
@@ -88,7 +90,8 @@ namespace SCI_Sound_Utilities
                 try
                 {
                     // Starting SndPrf process
-                    txt_p.StartInfo.FileName = txtBatPath;
+                    txt_p.StartInfo.FileName = "cmd.exe";
+                    txt_p.StartInfo.Arguments = "/c \"" + txtBatPath + "\"";
                     // UseShellExecute must be false for the stream redirection and CreateNoWindow
                     // settings below to take effect. Running a .bat this way still goes through
                     // cmd.
@@ -729,9 +732,18 @@ namespace SCI_Sound_Utilities
 
         private void ToolbarScratchOpen_Click(object sender, EventArgs e)
         {
-            // The status is cleared first. The shared Edit menu and scratch controls are then set
-            // from TextBoxScratch, not from the profiler box.
+            // The status is cleared first, and the chosen text file replaces the scratch text;
+            // cancelling keeps it. The shared Edit menu and scratch controls are then set from
+            // TextBoxScratch, not from the profiler box.
             StatusMessage.Text = "";
+            OpenFileDlgTXT.InitialDirectory = Variables.ProjectFolderPath;
+            OpenFileDlgTXT.Title = "Open Text File";
+            OpenFileDlgTXT.Filter = "TXT files (*.txt)|*.txt|All files|*.*";
+            if (OpenFileDlgTXT.ShowDialog() == DialogResult.OK)
+            {
+                TextBoxScratch.Text = File.ReadAllText(OpenFileDlgTXT.FileName);
+                StatusMessage.Text = OpenFileDlgTXT.FileName + " opened";
+            }
             // Following instructions are to manage enabling properties
             if (string.IsNullOrEmpty(TextBoxScratch.Text))
             {
@@ -820,11 +832,31 @@ namespace SCI_Sound_Utilities
         }
 
         /// <summary>
-        /// This recomputes every scratch control state from the current scratch text, selection,
-        /// clipboard and undo buffer.
+        /// Writes the scratch text to the TXT file chosen in the save dialog, as the profile's
+        /// Save does. This then recomputes every scratch control state from the current scratch
+        /// text, selection, clipboard and undo buffer.
         /// </summary>
         private void ToolbarScratchSave_Click(object sender, EventArgs e)
         {
+            SaveFileDlgTXT.InitialDirectory = Variables.ProjectFolderPath;
+            SaveFileDlgTXT.AddExtension = true;
+            SaveFileDlgTXT.CheckPathExists = true;
+            SaveFileDlgTXT.DefaultExt = "txt";
+            SaveFileDlgTXT.Filter = "TXT files (*.txt)|*.txt|All files|*.*";
+            SaveFileDlgTXT.Title = "Save Scratch Pad";
+            SaveFileDlgTXT.OverwritePrompt = true;
+            if (SaveFileDlgTXT.ShowDialog() == DialogResult.OK && string.IsNullOrEmpty(SaveFileDlgTXT.FileName) == false)
+            {
+                var sw = new StreamWriter(SaveFileDlgTXT.FileName);
+                sw.Write(TextBoxScratch.Text);
+                sw.Close();
+                StatusMessage.Text = SaveFileDlgTXT.FileName + " saved";
+            }
+            else
+            {
+                StatusMessage.Text = "Browse canceled";
+            }
+
             // An empty scratch box disables Save itself, so the button cannot be pressed again
             // until there is text.
             if (string.IsNullOrEmpty(TextBoxScratch.Text))
@@ -924,6 +956,32 @@ namespace SCI_Sound_Utilities
                     // Invoke PrintDocument.Print method
                     PrintDocument.Print();
                 }
+            }
+        }
+
+        /// <summary>
+        /// PrintDocument's page handler for both panes: prints ObjToPrint page after page. Each
+        /// page draws the text from static_pdoc_PrintPage_intCurrentChar on, as many whole lines
+        /// as fit inside the margins, and asks for another page while text is left. The last page
+        /// sets the position back to the start for the next print.
+        /// </summary>
+        private void pdoc_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            int intCharsFitted;
+            int intLinesFilled;
+            string strRest = ObjToPrint.Substring(static_pdoc_PrintPage_intCurrentChar);
+            using (Font font = new Font(FontFamily.GenericMonospace, 10))
+            using (StringFormat fmt = new StringFormat(StringFormatFlags.LineLimit))
+            {
+                e.Graphics.MeasureString(strRest, font, e.MarginBounds.Size, fmt, out intCharsFitted, out intLinesFilled);
+                e.Graphics.DrawString(strRest, font, Brushes.Black, e.MarginBounds, fmt);
+            }
+            static_pdoc_PrintPage_intCurrentChar += intCharsFitted;
+            // A page that fits nothing ends the print, so it can never run on without end.
+            e.HasMorePages = intCharsFitted > 0 && static_pdoc_PrintPage_intCurrentChar < ObjToPrint.Length;
+            if (!e.HasMorePages)
+            {
+                static_pdoc_PrintPage_intCurrentChar = 0;
             }
         }
 

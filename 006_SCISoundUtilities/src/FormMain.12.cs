@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -899,5 +901,147 @@ namespace SCI_Sound_Utilities
                 CntxtMenuScratchUndo.Enabled = true;
             }
         }
+
+        #region Edit menu
+
+        // Each Edit command does to the pane that is shown, the sound profile (tab 6) or the
+        // scratch pad (tab 8), what that pane's toolbar button does. The other tabs have no text
+        // to edit.
+
+        private void MenuEditUndo_Click(object sender, EventArgs e)
+        {
+            if (TabControlConversion.SelectedIndex == 6)
+                ToolbarSndPrfUndo_Click(sender, e);
+            if (TabControlConversion.SelectedIndex == 8)
+                ToolbarScratchUnDo_Click(sender, e);
+        }
+
+        private void MenuEditRedo_Click(object sender, EventArgs e)
+        {
+            if (TabControlConversion.SelectedIndex == 6)
+                ToolbarSndPrfRedo_Click(sender, e);
+            if (TabControlConversion.SelectedIndex == 8)
+                ToolbarScratchReDo_Click(sender, e);
+        }
+
+        private void MenuEditCut_Click(object sender, EventArgs e)
+        {
+            if (TabControlConversion.SelectedIndex == 6)
+                ToolbarSndPrfCut_Click(sender, e);
+            if (TabControlConversion.SelectedIndex == 8)
+                ToolbarScratchCut_Click(sender, e);
+        }
+
+        private void MenuEditCopy_Click(object sender, EventArgs e)
+        {
+            if (TabControlConversion.SelectedIndex == 6)
+                ToolbarSndPrfCopy_Click(sender, e);
+            if (TabControlConversion.SelectedIndex == 8)
+                ToolbarScratchCopy_Click(sender, e);
+        }
+
+        private void MenuEditPaste_Click(object sender, EventArgs e)
+        {
+            if (TabControlConversion.SelectedIndex == 6)
+                ToolbarSndPrfPaste_Click(sender, e);
+            if (TabControlConversion.SelectedIndex == 8)
+                ToolbarScratchPaste_Click(sender, e);
+        }
+
+        private void MenuEditDelete_Click(object sender, EventArgs e)
+        {
+            if (TabControlConversion.SelectedIndex == 6)
+                ToolbarSndPrfDelete_Click(sender, e);
+            if (TabControlConversion.SelectedIndex == 8)
+                ToolbarScratchDelete_Click(sender, e);
+        }
+
+        private void MenuEditSelectAll_Click(object sender, EventArgs e)
+        {
+            if (TabControlConversion.SelectedIndex == 6)
+                ToolbarSndPrfSelectAll_Click(sender, e);
+            if (TabControlConversion.SelectedIndex == 8)
+                ToolbarScratchSelectAll_Click(sender, e);
+        }
+
+        #endregion
+
+        #region View menu, Help and editor buttons
+
+        /// <summary>
+        /// Shows the project folder in the file browser; ToolbarBtnProjFoldr runs this too.
+        /// </summary>
+        private void MenuViewProjectFolder_Click(object sender, EventArgs e)
+        {
+            if (Directory.Exists(Variables.ProjectFolderPath))
+                Process.Start(Variables.ProjectFolderPath);
+            else
+                StatusMessage.Text = "No Opened Project";
+        }
+
+        /// <summary>
+        /// Shows the Captures folder set in Options; ToolbarBtnCapFoldr runs this too.
+        /// </summary>
+        private void MenuViewCaptures_Click(object sender, EventArgs e)
+        {
+            if (Directory.Exists(Variables.Captures))
+                Process.Start(Variables.Captures);
+            else
+                StatusMessage.Text = "Captures folder not found";
+        }
+
+        /// <summary>
+        /// Shows the Library folder set in Options; ToolbarBtnLibrary runs this too.
+        /// </summary>
+        private void MenuViewLibrary_Click(object sender, EventArgs e)
+        {
+            if (Directory.Exists(Variables.Library))
+                Process.Start(Variables.Library);
+            else
+                StatusMessage.Text = "Library folder not found";
+        }
+
+        /// <summary>
+        /// Opens the help file the tabs use, at its start page; ToolbarBtnHelp runs this too.
+        /// </summary>
+        private void MenuHelpViewHelp_Click(object sender, EventArgs e)
+        {
+            Help.ShowHelp(this, "Docs\\SCI Sound Utilities.chm");
+        }
+
+        /// <summary>
+        /// Starts the MIDI editor stored under AppPaths (chosen in Options).
+        /// </summary>
+        private void ToolbarBtnMIDIEditor_Click(object sender, EventArgs e)
+        {
+            Variables.MIDIEditor = Convert.ToString(Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\AppPaths", "MIDIEditor", ""));
+            if (File.Exists(Variables.MIDIEditor))
+                Process.Start(Variables.MIDIEditor);
+            else
+                StatusMessage.Text = "MIDI Editor not found";
+        }
+
+        /// <summary>
+        /// Starts the audio editor stored under AppPaths (chosen in Options or from the WAV list).
+        /// </summary>
+        private void ToolbarBtnWAVEditor_Click(object sender, EventArgs e)
+        {
+            Variables.AudioEditor = Convert.ToString(Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\AppPaths", "AudioEditor", ""));
+            if (File.Exists(Variables.AudioEditor))
+                Process.Start(Variables.AudioEditor);
+            else
+                StatusMessage.Text = "Audio Editor not found";
+        }
+
+        /// <summary>
+        /// Tools, SBANK: opens the front end for the bank librarian.
+        /// </summary>
+        private void MenuToolsSBANK_Click(object sender, EventArgs e)
+        {
+            FormSBANK frmSBANK = new FormSBANK();
+            frmSBANK.Show();
+        }
+
+        #endregion
     }
 }

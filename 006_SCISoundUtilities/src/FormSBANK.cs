@@ -72,8 +72,8 @@ namespace SCI_Sound_Utilities
             TextBoxSBANKGetBank.Text = OpenFileDlgBnk.FileName;
 
             string tempFolder = Path.GetTempPath();
-            // The copy lands in the temp folder under the fixed name BANK, with no extension.
-            string destFile = tempFolder + "BANK";
+            // The copy lands in the temp folder under the fixed name BANK, with the bank's extension.
+            string destFile = tempFolder + "BANK" + Path.GetExtension(OpenFileDlgBnk.FileName);
 
 
             // To copy a file to another location and 
@@ -96,7 +96,7 @@ namespace SCI_Sound_Utilities
 
 
             var temp = TextBoxSBANKGetBank.Text;
-            var dest = tempFolder + "BANK";
+            var dest = tempFolder + "BANK" + Path.GetExtension(temp);
             if (File.Exists(temp))
             {
                 try
@@ -121,7 +121,7 @@ namespace SCI_Sound_Utilities
             // batch log read them again later.
             FormSBANK.SBNKFilePath = TextBoxSBANKGetBank.Text;
             FormSBANK.SBNKFileNameWOExt = Path.GetFileNameWithoutExtension(FileName);
-            TextBoxSBANKInsFile.Text = FormSBANK.SBNKFilePath + FormSBANK.SBNKFileNameWOExt + ComboBoxSBANKSaveType.Text;
+            TextBoxSBANKInsFile.Text = Path.Combine(Path.GetDirectoryName(FormSBANK.SBNKFilePath), FormSBANK.SBNKFileNameWOExt + ComboBoxSBANKSaveType.Text);
 
             // enable SBANK button
             ButtonSBANK.Enabled = true;
@@ -161,7 +161,7 @@ namespace SCI_Sound_Utilities
             // leaves it empty instead of building a name from unset statics.
             if (string.IsNullOrEmpty(TextBoxSBANKInsFile.Text))
                 return;
-            TextBoxSBANKInsFile.Text = FormSBANK.SBNKFilePath + FormSBANK.SBNKFileNameWOExt + ComboBoxSBANKSaveType.Text;
+            TextBoxSBANKInsFile.Text = Path.Combine(Path.GetDirectoryName(FormSBANK.SBNKFilePath), FormSBANK.SBNKFileNameWOExt + ComboBoxSBANKSaveType.Text);
         }
 
         /// <summary>
@@ -365,26 +365,26 @@ namespace SCI_Sound_Utilities
             }
 
             // create params from Instrument List File
-            if (string.IsNullOrEmpty(TextBoxSBANKListFName.Text))
+            if (!CheckBoxSBANKInstListFile.Checked || string.IsNullOrEmpty(TextBoxSBANKListFName.Text))
             {
                 SBNKListFile = "";
             }
             else
             {
-                SBNKListFile = " -I " + TextBoxSBANKListFName.Text;
+                SBNKListFile = " -I \"" + TextBoxSBANKListFName.Text + "\"";
                 SBANKParamCnt++;
             }
 
             // create out file with params
-            SBNKOutFile = " " + TextBoxSBANKInsFile.Text;
+            SBNKOutFile = " \"" + TextBoxSBANKInsFile.Text + "\"";
 
             // create commmand line arg
             SBNKCommandLineArgs =
-                            "SBANK BANK.BNK" + SBNKParams + SBNKListFile + " " + "INST.INS >SBANK.LOG"
+                            "BANK" + Path.GetExtension(TextBoxSBANKGetBank.Text) + SBNKParams + SBNKListFile + SBNKOutFile
                             ;
 
-            // The argument string always names BANK.BNK and INST.INS and ends with >SBANK.LOG.
-            // Each log pair starts with this same text.
+            // The argument string names the temp copy of the bank, the flags, the list file and
+            // the out file. Each log pair starts with this same text.
             var strLogFile = SBNKCommandLineArgs;
 
             var appFilePath = Path.GetTempPath();
@@ -426,10 +426,9 @@ namespace SCI_Sound_Utilities
                 try
                 {
                     // Tools\SBANK.EXE is a relative path, resolved against the process's current
-                    // directory. The tool receives the whole string as its arguments, including
-                    // the leading word SBANK. A start failure goes to both the status bar and a
-                    // message box.
-                    Process.Start("Tools\\SBANK.EXE", SBNKCommandLineArgs);
+                    // directory. The tool runs in the temp folder, where the bank's copy is. A
+                    // start failure goes to both the status bar and a message box.
+                    Process.Start(new ProcessStartInfo(Path.GetFullPath("Tools\\SBANK.EXE"), SBNKCommandLineArgs) { WorkingDirectory = appFilePath });
 
                 }
                 catch (Exception ex)
