@@ -401,42 +401,49 @@ namespace SCI_Sound_Utilities {
             this.MenuEditUndo.Name = "MenuEditUndo";
             this.MenuEditUndo.Size = new System.Drawing.Size(180, 22);
             this.MenuEditUndo.Text = "Undo";
+            this.MenuEditUndo.Click += new System.EventHandler(this.MenuEditUndo_Click);
             //
             // MenuEditRedo
             //
             this.MenuEditRedo.Name = "MenuEditRedo";
             this.MenuEditRedo.Size = new System.Drawing.Size(180, 22);
             this.MenuEditRedo.Text = "Redo";
+            this.MenuEditRedo.Click += new System.EventHandler(this.MenuEditRedo_Click);
             //
             // MenuEditCut
             //
             this.MenuEditCut.Name = "MenuEditCut";
             this.MenuEditCut.Size = new System.Drawing.Size(180, 22);
             this.MenuEditCut.Text = "Cut";
+            this.MenuEditCut.Click += new System.EventHandler(this.MenuEditCut_Click);
             //
             // MenuEditCopy
             //
             this.MenuEditCopy.Name = "MenuEditCopy";
             this.MenuEditCopy.Size = new System.Drawing.Size(180, 22);
             this.MenuEditCopy.Text = "Copy";
+            this.MenuEditCopy.Click += new System.EventHandler(this.MenuEditCopy_Click);
             //
             // MenuEditPaste
             //
             this.MenuEditPaste.Name = "MenuEditPaste";
             this.MenuEditPaste.Size = new System.Drawing.Size(180, 22);
             this.MenuEditPaste.Text = "Paste";
+            this.MenuEditPaste.Click += new System.EventHandler(this.MenuEditPaste_Click);
             //
             // MenuEditDelete
             //
             this.MenuEditDelete.Name = "MenuEditDelete";
             this.MenuEditDelete.Size = new System.Drawing.Size(180, 22);
             this.MenuEditDelete.Text = "Delete";
+            this.MenuEditDelete.Click += new System.EventHandler(this.MenuEditDelete_Click);
             //
             // MenuEditSelectAll
             //
             this.MenuEditSelectAll.Name = "MenuEditSelectAll";
             this.MenuEditSelectAll.Size = new System.Drawing.Size(180, 22);
             this.MenuEditSelectAll.Text = "Select All";
+            this.MenuEditSelectAll.Click += new System.EventHandler(this.MenuEditSelectAll_Click);
             //
             // MenuView
             //
@@ -453,18 +460,21 @@ namespace SCI_Sound_Utilities {
             this.MenuViewProjectFolder.Name = "MenuViewProjectFolder";
             this.MenuViewProjectFolder.Size = new System.Drawing.Size(180, 22);
             this.MenuViewProjectFolder.Text = "Project Folder";
+            this.MenuViewProjectFolder.Click += new System.EventHandler(this.MenuViewProjectFolder_Click);
             //
             // MenuViewCaptures
             //
             this.MenuViewCaptures.Name = "MenuViewCaptures";
             this.MenuViewCaptures.Size = new System.Drawing.Size(180, 22);
             this.MenuViewCaptures.Text = "Captures";
+            this.MenuViewCaptures.Click += new System.EventHandler(this.MenuViewCaptures_Click);
             //
             // MenuViewLibrary
             //
             this.MenuViewLibrary.Name = "MenuViewLibrary";
             this.MenuViewLibrary.Size = new System.Drawing.Size(180, 22);
             this.MenuViewLibrary.Text = "Library";
+            this.MenuViewLibrary.Click += new System.EventHandler(this.MenuViewLibrary_Click);
             //
             // MenuTools
             //
@@ -502,6 +512,7 @@ namespace SCI_Sound_Utilities {
             this.MenuToolsSBANK.Name = "MenuToolsSBANK";
             this.MenuToolsSBANK.Size = new System.Drawing.Size(180, 22);
             this.MenuToolsSBANK.Text = "SBANK";
+            this.MenuToolsSBANK.Click += new System.EventHandler(this.MenuToolsSBANK_Click);
             //
             // ToolStripSeparator3
             //
@@ -569,6 +580,7 @@ namespace SCI_Sound_Utilities {
             this.MenuHelpViewHelp.Name = "MenuHelpViewHelp";
             this.MenuHelpViewHelp.Size = new System.Drawing.Size(180, 22);
             this.MenuHelpViewHelp.Text = "View Help";
+            this.MenuHelpViewHelp.Click += new System.EventHandler(this.MenuHelpViewHelp_Click);
             //
             // MenuHelpAbout
             //
@@ -623,6 +635,7 @@ namespace SCI_Sound_Utilities {
             this.ToolbarBtnProjFoldr.Name = "ToolbarBtnProjFoldr";
             this.ToolbarBtnProjFoldr.Size = new System.Drawing.Size(94, 22);
             this.ToolbarBtnProjFoldr.Text = "Project Folder";
+            this.ToolbarBtnProjFoldr.Click += new System.EventHandler(this.MenuViewProjectFolder_Click);
             //
             // ToolbarBtnCapFoldr
             //
@@ -630,6 +643,7 @@ namespace SCI_Sound_Utilities {
             this.ToolbarBtnCapFoldr.Name = "ToolbarBtnCapFoldr";
             this.ToolbarBtnCapFoldr.Size = new System.Drawing.Size(100, 22);
             this.ToolbarBtnCapFoldr.Text = "Captures Folder";
+            this.ToolbarBtnCapFoldr.Click += new System.EventHandler(this.MenuViewCaptures_Click);
             //
             // ToolbarBtnLibrary
             //
@@ -637,6 +651,7 @@ namespace SCI_Sound_Utilities {
             this.ToolbarBtnLibrary.Name = "ToolbarBtnLibrary";
             this.ToolbarBtnLibrary.Size = new System.Drawing.Size(52, 22);
             this.ToolbarBtnLibrary.Text = "Library";
+            this.ToolbarBtnLibrary.Click += new System.EventHandler(this.MenuViewLibrary_Click);
             //
             // ToolbarBtnSV
             //
@@ -663,6 +678,7 @@ namespace SCI_Sound_Utilities {
             this.ToolbarBtnMIDIEditor.Name = "ToolbarBtnMIDIEditor";
             this.ToolbarBtnMIDIEditor.Size = new System.Drawing.Size(76, 22);
             this.ToolbarBtnMIDIEditor.Text = "MIDI Editor";
+            this.ToolbarBtnMIDIEditor.Click += new System.EventHandler(this.ToolbarBtnMIDIEditor_Click);
             //
             // ToolbarBtnWAVEditor
             //
@@ -670,6 +686,7 @@ namespace SCI_Sound_Utilities {
             this.ToolbarBtnWAVEditor.Name = "ToolbarBtnWAVEditor";
             this.ToolbarBtnWAVEditor.Size = new System.Drawing.Size(70, 22);
             this.ToolbarBtnWAVEditor.Text = "WAV Editor";
+            this.ToolbarBtnWAVEditor.Click += new System.EventHandler(this.ToolbarBtnWAVEditor_Click);
             //
             // toolStripSeparator5
             //
@@ -682,6 +699,7 @@ namespace SCI_Sound_Utilities {
             this.ToolbarBtnHelp.Name = "ToolbarBtnHelp";
             this.ToolbarBtnHelp.Size = new System.Drawing.Size(34, 22);
             this.ToolbarBtnHelp.Text = "Help";
+            this.ToolbarBtnHelp.Click += new System.EventHandler(this.MenuHelpViewHelp_Click);
             //
             // StatusBar
             //
@@ -2337,6 +2355,10 @@ namespace SCI_Sound_Utilities {
             this.PrintPreviewDialog.Enabled = true;
             this.PrintPreviewDialog.Name = "PrintPreviewDialog";
             this.PrintPreviewDialog.Visible = false;
+            //
+            // PrintDocument
+            //
+            this.PrintDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.pdoc_PrintPage);
             //
             // PrintDialog
             //

@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using SCI_Sound_Utilities;
+using Xunit;
+
+namespace SoundUtilities.Tests
+{
+    /// <summary>
+    /// The sound profile and scratch panes, printing, the Edit menu and the SBANK form, through
+    /// the main window's own handlers.
+    /// </summary>
+    public class PaneTests : IDisposable
+    {
+        readonly string folder = TestFiles.NewFolder();
+        readonly FormMain form;
+
+        public PaneTests()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Registry.CurrentUser.CreateSubKey(@"Software\SCI Sound Utilities\AppPaths");
+            Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "SndPrfWarning", 0);
+            Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "SBANKWarning", 0);
+            form = new FormMain();
+            form.Show();
+            Variables.ProjectFolderPath = folder;
+        }
+
+        public void Dispose()
+        {
+            form.Close();
+        }
+
+        /// <summary>A SOUND whose first channel has 2 voices for MT-32 and AdLib (mask 05).</summary>
+        string MakeSound()
+        {
+            List<byte> body = TestFiles.SoundBody(0);
+            body[1] = 2;
+            body[2] = 0x05;
+            string path = Path.Combine(folder, "SOUND.001");
+            byte[] header = { 0x84, 0x00 };
+            File.WriteAllBytes(path, Combine(header, body.ToArray()));
+            return path;
+        }
+
+        static byte[] Combine(byte[] a, byte[] b)
+        {
+            byte[] all = new byte[a.Length + b.Length];
+            a.CopyTo(all, 0);
+            b.CopyTo(all, a.Length);
+            return all;
+        }
+
+        /// <summary>
+        /// The open and save dialogs are modal: a timer presses the next one's Open or Save button,
+        /// taking the file name it shows.
+        /// </summary>
+        static void AcceptNextDialog()
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.Modal && open.AcceptButton != null)
+                    {
+                        timer.Dispose();
+                        open.AcceptButton.PerformClick();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void ProfileIsShownInThePane()
+        {
+            form.TabControlConversion.SelectedIndex = 6;
+            form.TextBoxSOUND.Text = MakeSound();
+            form.ButtonSndPrf.PerformClick();
+            Assert.Contains("Channel  1: 2 voice(s), devices: MT-32, AdLib", form.TextBoxSndPrf.Text);
+            Assert.Contains("Channels used: 1", form.TextBoxSndPrf.Text);
+        }
+
+        [Fact]
+        public void ProfileSavesBesideTheSound()
+        {
+            form.TabControlConversion.SelectedIndex = 6;
+            form.TextBoxSOUND.Text = MakeSound();
+            form.TextBoxSndPrf.Text = "Channel  1: 2 voice(s)";
+            AcceptNextDialog();
+            form.ToolbarSndPrfSave.PerformClick();
+            Assert.Equal("Channel  1: 2 voice(s)", File.ReadAllText(Path.Combine(folder, "SOUND_001.TXT")));
+        }
+
+        [Fact]
+        public void PrintPageRunsOverTwoPages()
+        {
+            // Mono's PreviewPrintController refuses to start without an installed printer, so the
+            // pages are drawn here as it would draw them: PrintDocument raises PrintPage with a
+            // bitmap's Graphics until the handler asks for no more pages.
+            StringBuilder text = new StringBuilder();
+            for (int i = 1; i <= 90; i++)
+                text.AppendLine("Line " + i);
+            typeof(FormMain).GetField("ObjToPrint", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, text.ToString());
+            MethodInfo onPrintPage = typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance);
+            int pages = 0;
+            PrintPageEventArgs page;
+            do
+            {
+                using (Bitmap paper = new Bitmap(850, 1100))
+                using (Graphics graphics = Graphics.FromImage(paper))
+                {
+                    page = new PrintPageEventArgs(graphics, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
+                    onPrintPage.Invoke(form.PrintDocument, new object[] { page });
+                    pages++;
+                }
+            }
+            while (page.HasMorePages && pages < 5);
+            Assert.Equal(2, pages);
+        }
+
+        [Fact]
+        public void ScratchOpensAndSavesTextFiles()
+        {
+            form.TabControlConversion.SelectedIndex = 8;
+            string notes = Path.Combine(folder, "notes.txt");
+            File.WriteAllText(notes, "first line");
+            form.OpenFileDlgTXT.FileName = notes;
+            AcceptNextDialog();
+            form.ToolbarScratchOpen.PerformClick();
+            Assert.Equal("first line", form.TextBoxScratch.Text);
+
+            form.TextBoxScratch.AppendText(" and more");
+            form.SaveFileDlgTXT.FileName = Path.Combine(folder, "saved.txt");
+            AcceptNextDialog();
+            form.ToolbarScratchSave.PerformClick();
+            Assert.Equal("first line and more", File.ReadAllText(Path.Combine(folder, "saved.txt")));
+        }
+
+        [Fact]
+        public void EditMenuActsOnTheShownPane()
+        {
+            form.TextBoxSndPrf.Text = "profile";
+            form.TextBoxScratch.Text = "scratch";
+            form.TabControlConversion.SelectedIndex = 8;
+            form.MenuEditSelectAll.PerformClick();
+            form.MenuEditDelete.PerformClick();
+            Assert.Equal("", form.TextBoxScratch.Text);
+            Assert.Equal("profile", form.TextBoxSndPrf.Text);
+        }
+
+        [Fact]
+        public void SbankWritesTheOutFileNamedInTheBox()
+        {
+            string bank = Path.Combine(folder, "FOO.BNK");
+            byte[] bytes = { 1, 2, 3, 4, 5 };
+            File.WriteAllBytes(bank, bytes);
+            form.MenuToolsSBANK.PerformClick();
+            FormSBANK sbank = (FormSBANK)Application.OpenForms["FormSBANK"];
+            sbank.OpenFileDlgBnk.FileName = bank;
+            AcceptNextDialog();
+            sbank.ButtonSBANKGetBank.PerformClick();
+            sbank.ComboBoxSBANKSaveType.SelectedIndex = 1;
+            string outFile = Path.Combine(folder, "FOO.INS");
+            Assert.Equal(outFile, sbank.TextBoxSBANKInsFile.Text);
+
+            sbank.CheckBoxSBANKExtract.Checked = true;
+            sbank.ButtonSBANK.PerformClick();
+            for (int i = 0; i < 100 && !(File.Exists(outFile) && new FileInfo(outFile).Length == bytes.Length); i++)
+                Thread.Sleep(100);
+            Assert.Equal(bytes, File.ReadAllBytes(outFile));
+            sbank.Close();
+        }
+    }
+}
