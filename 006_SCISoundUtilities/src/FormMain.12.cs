@@ -974,7 +974,7 @@ namespace SCI_Sound_Utilities
         private void MenuViewProjectFolder_Click(object sender, EventArgs e)
         {
             if (Directory.Exists(Variables.ProjectFolderPath))
-                Process.Start(Variables.ProjectFolderPath);
+                ShowFolder(Variables.ProjectFolderPath);
             else
                 StatusMessage.Text = "No Opened Project";
         }
@@ -985,7 +985,7 @@ namespace SCI_Sound_Utilities
         private void MenuViewCaptures_Click(object sender, EventArgs e)
         {
             if (Directory.Exists(Variables.Captures))
-                Process.Start(Variables.Captures);
+                ShowFolder(Variables.Captures);
             else
                 StatusMessage.Text = "Captures folder not found";
         }
@@ -996,9 +996,26 @@ namespace SCI_Sound_Utilities
         private void MenuViewLibrary_Click(object sender, EventArgs e)
         {
             if (Directory.Exists(Variables.Library))
-                Process.Start(Variables.Library);
+                ShowFolder(Variables.Library);
             else
                 StatusMessage.Text = "Library folder not found";
+        }
+
+        /// <summary>
+        /// Hands the folder to the shell, which opens it in the file browser. A shell that cannot
+        /// open it throws Win32Exception, reported like the other starts.
+        /// </summary>
+        private void ShowFolder(string folder)
+        {
+            try
+            {
+                Process.Start(folder);
+            }
+            catch (System.ComponentModel.Win32Exception ex)
+            {
+                StatusMessage.Text = "Error: " + ex.Message;
+                MessageBox.Show("Error: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         /// <summary>
