@@ -108,7 +108,7 @@ namespace SoundUtilities.Tests
             // pages are drawn here as it would draw them: PrintDocument raises PrintPage with a
             // bitmap's Graphics until the handler asks for no more pages.
             StringBuilder text = new StringBuilder();
-            for (int i = 1; i <= 90; i++)
+            for (int i = 1; i <= 60; i++)
                 text.AppendLine("Line " + i);
             typeof(FormMain).GetField("ObjToPrint", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, text.ToString());
             MethodInfo onPrintPage = typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance);

@@ -970,11 +970,16 @@ namespace SCI_Sound_Utilities
             int intCharsFitted;
             int intLinesFilled;
             string strRest = ObjToPrint.Substring(static_pdoc_PrintPage_intCurrentChar);
+            // The page is drawn in points, where measured and drawn text agree on Mono's printer
+            // pages too (in hundredths of an inch Mono draws text larger than it measures). The
+            // margins come in hundredths of an inch: 0.72 point each.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            RectangleF rectPrintingArea = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
             using (Font font = new Font(FontFamily.GenericMonospace, 10))
             using (StringFormat fmt = new StringFormat(StringFormatFlags.LineLimit))
             {
-                e.Graphics.MeasureString(strRest, font, e.MarginBounds.Size, fmt, out intCharsFitted, out intLinesFilled);
-                e.Graphics.DrawString(strRest, font, Brushes.Black, e.MarginBounds, fmt);
+                e.Graphics.MeasureString(strRest, font, rectPrintingArea.Size, fmt, out intCharsFitted, out intLinesFilled);
+                e.Graphics.DrawString(strRest, font, Brushes.Black, rectPrintingArea, fmt);
             }
             static_pdoc_PrintPage_intCurrentChar += intCharsFitted;
             // A page that fits nothing ends the print, so it can never run on without end.
