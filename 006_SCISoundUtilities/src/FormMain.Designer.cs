@@ -364,12 +364,14 @@ namespace SCI_Sound_Utilities {
             this.MenuFileNewProject.Name = "MenuFileNewProject";
             this.MenuFileNewProject.Size = new System.Drawing.Size(180, 22);
             this.MenuFileNewProject.Text = "New Project";
+            this.MenuFileNewProject.Click += new System.EventHandler(this.MenuFileNewProject_Click);
             //
             // MenuFileOpenProject
             //
             this.MenuFileOpenProject.Name = "MenuFileOpenProject";
             this.MenuFileOpenProject.Size = new System.Drawing.Size(180, 22);
             this.MenuFileOpenProject.Text = "Open Project";
+            this.MenuFileOpenProject.Click += new System.EventHandler(this.MenuFileOpenProject_Click);
             //
             // ToolStripSeparator15
             //
@@ -381,6 +383,7 @@ namespace SCI_Sound_Utilities {
             this.MenuFileExit.Name = "MenuFileExit";
             this.MenuFileExit.Size = new System.Drawing.Size(180, 22);
             this.MenuFileExit.Text = "Exit";
+            this.MenuFileExit.Click += new System.EventHandler(this.MenuFileExit_Click);
             //
             // MenuEdit
             //
@@ -554,6 +557,7 @@ namespace SCI_Sound_Utilities {
             this.MenuToolsOptions.Name = "MenuToolsOptions";
             this.MenuToolsOptions.Size = new System.Drawing.Size(180, 22);
             this.MenuToolsOptions.Text = "Options";
+            this.MenuToolsOptions.Click += new System.EventHandler(this.MenuToolsOptions_Click);
             //
             // MenuHelp
             //
@@ -604,6 +608,7 @@ namespace SCI_Sound_Utilities {
             this.ToolbarBtnNewProj.Name = "ToolbarBtnNewProj";
             this.ToolbarBtnNewProj.Size = new System.Drawing.Size(76, 22);
             this.ToolbarBtnNewProj.Text = "New Project";
+            this.ToolbarBtnNewProj.Click += new System.EventHandler(this.MenuFileNewProject_Click);
             //
             // ToolbarBtnOpenProj
             //
@@ -611,6 +616,7 @@ namespace SCI_Sound_Utilities {
             this.ToolbarBtnOpenProj.Name = "ToolbarBtnOpenProj";
             this.ToolbarBtnOpenProj.Size = new System.Drawing.Size(82, 22);
             this.ToolbarBtnOpenProj.Text = "Open Project";
+            this.ToolbarBtnOpenProj.Click += new System.EventHandler(this.MenuFileOpenProject_Click);
             //
             // ToolStripSeparator8
             //
@@ -2327,6 +2333,7 @@ namespace SCI_Sound_Utilities {
             this.CustomizeLaunchbarItems.Name = "CustomizeLaunchbarItems";
             this.CustomizeLaunchbarItems.Size = new System.Drawing.Size(180, 22);
             this.CustomizeLaunchbarItems.Text = "Customize Launchbar Items";
+            this.CustomizeLaunchbarItems.Click += new System.EventHandler(this.CustomizeLaunchbarItems_Click);
             //
             // PrintPreviewDialog
             //

@@ -382,6 +382,7 @@ namespace SCI_Sound_Utilities
 		public FormMain()
 		{
 			InitializeComponent();
+			LoadLaunchbarShortcuts();
 			const string key = @"HKEY_CURRENT_USER\Software\SCI Sound Utilities";
 			if (Convert.ToInt32(Microsoft.Win32.Registry.GetValue(key, "LastProjectAutoLoad", 0)) == 1)
 			{
@@ -397,6 +398,31 @@ namespace SCI_Sound_Utilities
 		internal static FormMain OpenMainWindow
 		{
 			get { return System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<FormMain>(Application.OpenForms)); }
+		}
+
+		private void MenuFileNewProject_Click(object sender, EventArgs e)
+		{
+			new FormNewProject().Show();
+		}
+
+		private void MenuFileOpenProject_Click(object sender, EventArgs e)
+		{
+			new FormOpenProject().Show();
+		}
+
+		private void MenuFileExit_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		private void MenuToolsOptions_Click(object sender, EventArgs e)
+		{
+			new FormOptions().Show();
+		}
+
+		private void CustomizeLaunchbarItems_Click(object sender, EventArgs e)
+		{
+			new FormManageSC().Show();
 		}
 
 		/// <summary>

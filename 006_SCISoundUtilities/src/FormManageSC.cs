@@ -25,11 +25,6 @@ namespace SCI_Sound_Utilities
             }
         }
 
-        private static FormMain OpenMainWindow()
-        {
-            return Application.OpenForms.OfType<FormMain>().FirstOrDefault();
-        }
-
         private void ListViewShortcuts_SelectedIndexChanged(object sender, EventArgs e)
         {
             ButtonRemove.Enabled = ListViewShortcuts.SelectedItems.Count > 0;
@@ -54,7 +49,7 @@ namespace SCI_Sound_Utilities
             }
             Registry.SetValue(@"HKEY_CURRENT_USER\" + FormMain.LaunchbarKey, name, path);
             ListViewShortcuts.Items.Add(new ListViewItem(new[] { name, path }));
-            FormMain main = OpenMainWindow();
+            FormMain main = FormMain.OpenMainWindow;
             if (main != null) {
                 main.AddLaunchbarShortcut(name, path);
             }
@@ -72,7 +67,7 @@ namespace SCI_Sound_Utilities
                 }
             }
             ListViewShortcuts.Items.Remove(selected);
-            FormMain main = OpenMainWindow();
+            FormMain main = FormMain.OpenMainWindow;
             if (main != null) {
                 // Shortcut buttons are the Launchbar items that carry a path in Tag.
                 ToolStripItem button = main.Launchbar.Items.Cast<ToolStripItem>().FirstOrDefault(

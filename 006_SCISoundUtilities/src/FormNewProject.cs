@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -50,15 +49,6 @@ namespace SCI_Sound_Utilities
                 MessageBox.Show("No Project has been specified. Please enter name.", "No Project Name", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            if (String.IsNullOrEmpty(folder)) {
-                MessageBox.Show("No Project Folder has been specified. Please enter path.", "No Project Path", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            // An existing entry of the same name would be silently repointed, so ask first.
-            if (Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects", name, null) != null
-                && MessageBox.Show("A project named \"" + name + "\" already exists. Replace it?", "Project Exists", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) {
-                return;
-            }
             try {
                 Directory.CreateDirectory(folder);
             } catch (Exception ex) {
@@ -72,7 +62,7 @@ namespace SCI_Sound_Utilities
             Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProject", Variables.ProjectName);
             Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProjectPath", Variables.ProjectFolderPath);
             // The main window that is already open, not a new one, shows the project's name.
-            FormMain main = Application.OpenForms.OfType<FormMain>().FirstOrDefault();
+            FormMain main = FormMain.OpenMainWindow;
             if (main != null) {
                 main.Text = "SCI Sound Utilities - " + Variables.ProjectName;
                 main.Refresh();

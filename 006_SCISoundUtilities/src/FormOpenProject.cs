@@ -48,7 +48,7 @@ namespace SCI_Sound_Utilities
             {
                 string tempKey = null;
                 Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser;
-                rk = rk.OpenSubKey("Software\\\\SCI Sound Utilities\\\\Projects\\\\", true);
+                rk = rk.OpenSubKey(@"Software\SCI Sound Utilities\Projects\", true);
                 foreach (string regValue in rk.GetValueNames())
                 {
                     tempKey = regValue;
@@ -258,7 +258,7 @@ namespace SCI_Sound_Utilities
                 {
                     string tempKey = null;
                     Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser;
-                    rk = rk.OpenSubKey("Software\\\\SCI Sound Utilities\\\\Projects\\\\", true);
+                    rk = rk.OpenSubKey(@"Software\SCI Sound Utilities\Projects\", true);
                     foreach (string regValue in rk.GetValueNames())
                     {
                         tempKey = regValue;
@@ -397,7 +397,7 @@ namespace SCI_Sound_Utilities
             {
                 string tempKey = null;
                 Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser;
-                rk = rk.OpenSubKey("Software\\\\SCI Sound Utilities\\\\Projects\\\\", true);
+                rk = rk.OpenSubKey(@"Software\SCI Sound Utilities\Projects\", true);
                 foreach (string regValue in rk.GetValueNames())
                 {
                     tempKey = regValue;

@@ -1,0 +1,104 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SCI_Sound_Utilities;
+using Xunit;
+
+namespace SoundUtilities.Tests
+{
+    public class AddWavTabTests
+    {
+        static string MakeWav(string folder, string name, int rate, int bits, int channels, int bytes)
+        {
+            string path = Path.Combine(folder, name);
+            TestFiles.WriteWav(path, rate, bits, channels, Enumerable.Range(0, bytes).Select(i => (byte)(i * 7)).ToArray());
+            return path;
+        }
+
+        [Fact]
+        public void DroppedFolderAddsRowsWithTheirValues()
+        {
+            FormMain form = MainWindow.Open();
+            string folder = TestFiles.NewFolder();
+            string small = MakeWav(folder, "A.WAV", 8000, 8, 1, 16000);
+            string large = MakeWav(folder, "B.WAV", 22050, 16, 2, 88200);
+
+            MainWindow.Drop(form, "WavList_DragDrop", form.WavList, folder);
+
+            ListViewItem row = form.WavList.Items.Cast<ListViewItem>().Single(item => item.Text == small);
+            Assert.Equal(new[] { small, " 8-bit Unsigned Integer PCM", " 8000", "Mono", "00:02", "15.67" },
+                row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+            row = form.WavList.Items.Cast<ListViewItem>().Single(item => item.Text == large);
+            Assert.Equal(new[] { " 16-bit Signed Integer PCM", " 22050", "Stereo", "00:01" },
+                row.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Take(4).Select(s => s.Text));
+            form.Close();
+        }
+
+        [Fact]
+        public void RemoveNamesTheFileAndClearEmptiesTheList()
+        {
+            FormMain form = MainWindow.Open();
+            string folder = TestFiles.NewFolder();
+            string first = MakeWav(folder, "A.WAV", 8000, 8, 1, 800);
+            MakeWav(folder, "B.WAV", 8000, 8, 1, 800);
+            MainWindow.Drop(form, "WavList_DragDrop", form.WavList, folder);
+
+            form.WavList.Items.Cast<ListViewItem>().Single(item => item.Text == first).Selected = true;
+            form.CntxtMenuWAVListRemove.PerformClick();
+            Assert.Equal(first + " removed", form.StatusMessage.Text);
+            Assert.Single(form.WavList.Items);
+
+            form.ButtonWavListClear.PerformClick();
+            Assert.Empty(form.WavList.Items);
+            Assert.Equal("WAV List cleared", form.StatusMessage.Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void PreviewSendsTheDeviceCommands()
+        {
+            FormMain form = MainWindow.Open();
+            string wav = MakeWav(TestFiles.NewFolder(), "A.WAV", 8000, 8, 1, 800);
+            MainWindow.Drop(form, "WavList_DragDrop", form.WavList, wav);
+            form.WavList.Items[0].Selected = true;
+
+            form.ButtonWAVPlay.PerformClick();
+            form.CntxtMenuWAVListStop.PerformClick();
+
+            string log = MainWindow.Log();
+            Assert.Contains("open \"" + wav + "\" type mpegvideo alias MyWAV", log);
+            Assert.Contains("play MyWAV", log);
+            Assert.Contains("stop MyWAV", log);
+            form.Close();
+        }
+
+        [Fact]
+        public void AppendMakesNumberedSoundsThatGiveTheirSamplesBack()
+        {
+            FormMain form = MainWindow.Open();
+            string folder = TestFiles.NewFolder();
+            for (int i = 0; i <= 9; i++)
+                File.WriteAllBytes(Path.Combine(folder, "SOUND.00" + i), new byte[0]);
+            MakeWav(folder, "A.WAV", 8000, 8, 1, 8000);
+            // 16-bit stereo over 64 KB: the rate comes down until the 8-bit mono copy fits.
+            MakeWav(folder, "B.WAV", 44100, 16, 2, 400000);
+            MainWindow.Drop(form, "WavList_DragDrop", form.WavList, folder);
+
+            form.ButtonAppendWav.PerformClick();
+
+            foreach (string sound in new[] { "SOUND.010", "SOUND.011" })
+            {
+                string output = TestFiles.NewFolder();
+                int exitCode;
+                TestFiles.Run(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tools", "ExtractWav.exe"),
+                    "\"" + Path.Combine(folder, sound) + "\" \"" + output + "\"", output, out exitCode);
+                byte[] wav = File.ReadAllBytes(Directory.GetFiles(output, "*.wav").Single());
+                Assert.Equal(1, BitConverter.ToInt16(wav, 22));
+                Assert.Equal(8, BitConverter.ToInt16(wav, 34));
+                Assert.InRange(wav.Length, 1000, 65536 + 44);
+            }
+            form.Close();
+        }
+    }
+}

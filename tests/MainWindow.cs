@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using SCI_Sound_Utilities;
+
+namespace SoundUtilities.Tests
+{
+    /// <summary>
+    /// Opens the main window as the program's start does, in the program's folder, with a
+    /// project folder of its own; the stand-ins write what they are asked into StubLog.
+    /// </summary>
+    static class MainWindow
+    {
+        public const string Key = @"HKEY_CURRENT_USER\Software\SCI Sound Utilities";
+
+        public static string StubLog;
+
+        public static FormMain Open()
+        {
+            Registry.CurrentUser.CreateSubKey(@"Software\SCI Sound Utilities\AppPaths").Close();
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            StubLog = Path.Combine(TestFiles.NewFolder(), "stub.log");
+            Environment.SetEnvironmentVariable("STUB_LOG", StubLog);
+            Variables.ProjectName = "Test";
+            Variables.ProjectFolderPath = TestFiles.NewFolder();
+            FormMain form = new FormMain();
+            form.Show();
+            return form;
+        }
+
+        public static string Log()
+        {
+            return File.Exists(StubLog) ? File.ReadAllText(StubLog) : "";
+        }
+
+        /// <summary>Calls one of the form's event handlers, as its control would.</summary>
+        public static void Raise(Form form, string handler, object sender, EventArgs e)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new[] { sender, e });
+        }
+
+        public static void Drop(Form form, string handler, Control target, params string[] paths)
+        {
+            DataObject data = new DataObject(DataFormats.FileDrop, paths);
+            Raise(form, handler, target, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+        }
+    }
+}
