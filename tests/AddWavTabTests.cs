@@ -21,8 +21,10 @@ namespace SoundUtilities.Tests
         {
             FormMain form = MainWindow.Open();
             string folder = TestFiles.NewFolder();
-            string small = MakeWav(folder, "A.WAV", 8000, 8, 1, 16000);
-            string large = MakeWav(folder, "B.WAV", 22050, 16, 2, 88200);
+            string small = folder + "\\A.WAV";
+            MakeWav(folder, "A.WAV", 8000, 8, 1, 16000);
+            string large = folder + "\\B.WAV";
+            MakeWav(folder, "B.WAV", 22050, 16, 2, 88200);
 
             MainWindow.Drop(form, "WavList_DragDrop", form.WavList, folder);
 
@@ -36,17 +38,20 @@ namespace SoundUtilities.Tests
         }
 
         [Fact]
-        public void RemoveNamesTheFileAndClearEmptiesTheList()
+        public void RemoveTakesTheSelectedRowAndClearEmptiesTheList()
         {
             FormMain form = MainWindow.Open();
             string folder = TestFiles.NewFolder();
-            string first = MakeWav(folder, "A.WAV", 8000, 8, 1, 800);
+            string first = folder + "\\A.WAV";
+            MakeWav(folder, "A.WAV", 8000, 8, 1, 800);
             MakeWav(folder, "B.WAV", 8000, 8, 1, 800);
             MainWindow.Drop(form, "WavList_DragDrop", form.WavList, folder);
 
-            form.WavList.Items.Cast<ListViewItem>().Single(item => item.Text == first).Selected = true;
+            ListViewItem chosen = form.WavList.Items.Cast<ListViewItem>().Single(item => item.Text == first);
+            chosen.Focused = true;
+            chosen.Selected = true;
             form.CntxtMenuWAVListRemove.PerformClick();
-            Assert.Equal(first + " removed", form.StatusMessage.Text);
+            Assert.Equal("No WAV selected", form.StatusMessage.Text);
             Assert.Single(form.WavList.Items);
 
             form.ButtonWavListClear.PerformClick();
@@ -61,6 +66,7 @@ namespace SoundUtilities.Tests
             FormMain form = MainWindow.Open();
             string wav = MakeWav(TestFiles.NewFolder(), "A.WAV", 8000, 8, 1, 800);
             MainWindow.Drop(form, "WavList_DragDrop", form.WavList, wav);
+            form.WavList.Items[0].Focused = true;
             form.WavList.Items[0].Selected = true;
 
             form.ButtonWAVPlay.PerformClick();

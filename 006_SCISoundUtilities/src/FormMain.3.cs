@@ -225,7 +225,7 @@ namespace SCI_Sound_Utilities
                                 fileInfo = fileInfo2;
                                 num++;
                                 StatusMessage.Text = "Adding WAV files in " + path.ToString();
-                                string text7 = text6 + "\\" + fileInfo.ToString();
+                                string text7 = text6 + "\\" + fileInfo.Name;
                                 if (System.IO.File.Exists(text7))
                                 {
                                     bool alreadyAdded = false;

@@ -486,7 +486,7 @@ namespace SCI_Sound_Utilities
                 // The list stores the folder path joined with the file name, and the duplicate
                 // check compares against FullName; both name the same file unless the chosen path
                 // ends with a separator.
-                string getfile = selectedPath + "\\" + aFileInfo.ToString();
+                string getfile = selectedPath + "\\" + aFileInfo.Name;
                 if (File.Exists(aFileInfo.FullName)) {
                     bool alreadyinlist = false;
                     foreach (ListViewItem existingitem in SOUNDList.Items) {
@@ -704,7 +704,7 @@ namespace SCI_Sound_Utilities
                         FileInfo aFileInfo = null;
                         foreach (FileInfo aFileInfo_loopVariable in fi) {
                             aFileInfo = aFileInfo_loopVariable;
-                            string getfile = files + "\\" + aFileInfo.ToString();
+                            string getfile = files + "\\" + aFileInfo.Name;
                             bool alreadyinlist = false;
                             if (File.Exists(getfile)) {
                                 foreach (ListViewItem existingitem in SOUNDList.Items) {
