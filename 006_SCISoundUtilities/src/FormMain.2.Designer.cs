@@ -39,7 +39,7 @@ namespace SCI_Sound_Utilities
             }
             thefolder = folderBrowserDialog.SelectedPath.ToString();
 
-            StatusMessage.Text = "Adding SOUND files in " + thefolder + " to list";
+            StatusMessage.Text = "Adding MIDI files in " + thefolder + " to list";
 
             DirectoryInfo di = new DirectoryInfo(thefolder);
 
@@ -895,7 +895,7 @@ namespace SCI_Sound_Utilities
                 }
             }
 
-            if ((e.KeyData == Keys.Delete))
+            if ((e.KeyCode == Keys.Return))
             {
 
                 foreach (ListViewItem lvItem in MIDIList.SelectedItems)

@@ -142,6 +142,181 @@ namespace SCI_Sound_Utilities
         #endregion
 
         #region Panel 1
+        /// <summary>
+        /// Adds the bank files picked in the open dialog to the BNK list, as the PATCH tab does. A
+        /// project folder must be set first, because it is the dialog's starting folder.
+        /// </summary>
+        private void ButtonAddBNKFiles_Click(object sender, EventArgs e)
+        {
+            //  See if the user is trying to add files without creating or opening a project file first.
+            if (string.IsNullOrEmpty(Variables.ProjectFolderPath))
+            {
+                string Message = "No Project has been opened, yet. Please open " + Environment.NewLine + "an existing project or create a new one.";
+                MessageBox.Show(Message, "No Opened Project", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                StatusMessage.Text = "No Opened Project";
+                return;
+            }
+
+            StatusMessage.Text = "Browsing for BNK file";
+
+            OpenFileDlgBnk.Reset();
+            OpenFileDlgBnk.InitialDirectory = Variables.ProjectFolderPath;
+            OpenFileDlgBnk.AddExtension = true;
+            OpenFileDlgBnk.CheckFileExists = true;
+            OpenFileDlgBnk.CheckPathExists = true;
+            OpenFileDlgBnk.DefaultExt = "BNK";
+            OpenFileDlgBnk.DereferenceLinks = true;
+            OpenFileDlgBnk.Filter = "BNK files (*.BNK)|*.BNK|All files|*.*";
+            OpenFileDlgBnk.Multiselect = true;
+            OpenFileDlgBnk.RestoreDirectory = true;
+            OpenFileDlgBnk.ShowHelp = true;
+            OpenFileDlgBnk.ShowReadOnly = false;
+            OpenFileDlgBnk.Title = "Select a file";
+            OpenFileDlgBnk.ValidateNames = true;
+
+            if (OpenFileDlgBnk.ShowDialog() == DialogResult.Cancel)
+            {
+                StatusMessage.Text = "Browse canceled";
+                return;
+            }
+
+            AddBNKFiles(OpenFileDlgBnk.FileNames, "");
+        }
+
+        /// <summary>
+        /// Adds every *.BNK file in a chosen folder to the BNK list, as the PATCH tab does.
+        /// </summary>
+        private void ButtonAddBNKFolder_Click(object sender, EventArgs e)
+        {
+            //  Open the folder browser dialog.
+            FolderBrowserDialog fbd = new FolderBrowserDialog();
+            fbd.RootFolder = Environment.SpecialFolder.Desktop;
+            fbd.SelectedPath = Variables.ProjectFolderPath;
+            fbd.Description = "Select Input Files Folder";
+
+            //  Pop the dialog if user dismisses.
+            if (fbd.ShowDialog() == DialogResult.Cancel)
+            {
+                StatusMessage.Text = "Browse canceled";
+                return;
+            }
+
+            string FolderPath = fbd.SelectedPath.ToString();
+            StatusMessage.Text = "Adding BNK files in " + FolderPath + " to list";
+
+            //  Add all files in that folder to the BNK list.
+            string[] files = Directory.GetFiles(FolderPath, "*.BNK");
+            AddBNKFiles(files, " from " + FolderPath);
+        }
+
+        /// <summary>
+        /// Adds the files to the BNK list with their size in KB, skipping paths already listed,
+        /// then reports the result and sets the list buttons. DropLoc ends the status of a
+        /// several-file add, e.g. " from C:\x".
+        /// </summary>
+        private void AddBNKFiles(string[] files, string DropLoc)
+        {
+            int rowcount = 0;
+            int duplicaterowcount = 0;
+            string bnkfilepath = "";
+            string dupe = "";
+
+            foreach (string filepath in files)
+            {
+                //  Add any duplicate entries to a counter so a message can be displayed to the user later.
+                bool listed = false;
+                foreach (ListViewItem bnkitem in BNKList.Items)
+                {
+                    if (bnkitem.SubItems[0].Text == filepath)
+                    {
+                        listed = true;
+                    }
+                }
+
+                if (listed)
+                {
+                    duplicaterowcount++;
+                    dupe = filepath;
+                    continue;
+                }
+
+                rowcount++;
+                bnkfilepath = filepath;
+
+                //  Get the file size and add to the list.
+                FileInfo info = new FileInfo(filepath);
+                Decimal size = (decimal)info.Length / 1024;
+                Decimal displaysize = decimal.Round(size, 2, MidpointRounding.AwayFromZero);
+                ListViewItem bnkitemtolist = BNKList.Items.Add(filepath);
+                bnkitemtolist.StateImageIndex = 7;    //  Set the ListView item icon to BNK file.
+                bnkitemtolist.SubItems.Add(displaysize.ToString());
+            }
+
+            //  Show the import message to the user.
+            if (rowcount <= 0)
+            {
+                StatusMessage.Text = "No BNK files added";
+            }
+
+            if (rowcount == 1)
+            {
+                StatusMessage.Text = bnkfilepath + " added";
+            }
+
+            if (rowcount > 1)
+            {
+                StatusMessage.Text = rowcount + " BNK files added" + DropLoc;
+            }
+
+            if (duplicaterowcount == 1)
+            {
+                MessageBox.Show(dupe + " has already been added.");
+            }
+
+            if (duplicaterowcount > 1)
+            {
+                if (rowcount == 0)
+                {
+                    MessageBox.Show("All items have already been added.");
+                }
+                else
+                {
+                    MessageBox.Show("Some items have already been added.");
+                }
+            }
+
+            //  Adjust button enabled states and context menu states based on selected list item(s).
+            if (BNKList.Items.Count <= 0)
+            {
+                ButtonBNKListRemove.Enabled = false;
+                ButtonBNKListClear.Enabled = false;
+                CntxtMenuBNKListEdit.Enabled = false;
+                CntxtMenuBNKListRemove.Enabled = false;
+                CntxtMenuBNKListClear.Enabled = false;
+                CntxtMenuBNKListProp.Enabled = false;
+                ButtonBnk2PatConvert.Enabled = false;
+            }
+            else
+            {
+                ButtonBNKListClear.Enabled = true;
+                CntxtMenuBNKListClear.Enabled = true;
+                ButtonBnk2PatConvert.Enabled = true;
+                if (BNKList.SelectedItems.Count <= 0)
+                {
+                    ButtonBNKListRemove.Enabled = false;
+                    CntxtMenuBNKListEdit.Enabled = false;
+                    CntxtMenuBNKListRemove.Enabled = false;
+                    CntxtMenuBNKListProp.Enabled = false;
+                }
+                else
+                {
+                    ButtonBNKListRemove.Enabled = true;
+                    CntxtMenuBNKListRemove.Enabled = true;
+                    CntxtMenuBNKListProp.Enabled = true;
+                }
+            }
+        }
+
         private void CheckBoxBnk2PatName_CheckedChanged(object sender, EventArgs e)
         {
             
@@ -200,11 +375,11 @@ namespace SCI_Sound_Utilities
                 string Executeoutput = null;
                 if (!string.IsNullOrEmpty(BNKExtn))
                 {
-                    Executeoutput = filename.Replace(BNKExtn, "");
+                    Executeoutput = BNKFile.Replace(BNKExtn, "");
                 }
                 else
                 {
-                     Executeoutput = filename;           
+                     Executeoutput = BNKFile;           
                 }
 
                 // The first choice of output is PATCH.000 in the source folder. The loop below
@@ -819,6 +994,7 @@ namespace SCI_Sound_Utilities
                                         }
                                     }
 
+                                    patchfilepath = FilePath;
                                     ListViewItem item2 = null;
                                     item2 = PATCHList.Items.Add(FilePath);
                                     item2.StateImageIndex = 8;    //  Set the ListView item icon to Patch file.
@@ -835,7 +1011,6 @@ namespace SCI_Sound_Utilities
                         //  Add the file to the PATCH list.
                         foreach (ListViewItem patchitem in PATCHList.Items)
                         {
-                            rowcount++;
                             if (patchitem.SubItems[0].Text == path2)
                             {
                                 duplicaterowcount++;
@@ -856,6 +1031,7 @@ namespace SCI_Sound_Utilities
                         {
                             //  Add file to list.
                             rowcount++;
+                            patchfilepath = path2;
 
                             //  Get file size and add to list.
                             FileInfo info = new FileInfo(path2);

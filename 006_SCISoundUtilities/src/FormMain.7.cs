@@ -132,7 +132,7 @@ namespace SCI_Sound_Utilities
 				StatusMessage.Text = item.Text + " removed";
 			}
 			if (PATCHList.Items.Count <= 0) {
-				StatusMessage.Text = "No BNK files in list";
+				StatusMessage.Text = "No PATCH files in list";
 				ButtonPATCHListRemove.Enabled = false;
 				ButtonPATCHListClear.Enabled = false;
 				CntxtMenuPATCHListEdit.Enabled = false;
@@ -149,7 +149,7 @@ namespace SCI_Sound_Utilities
 			// Removed items leave the selection, so this branch is the usual outcome after a
 			// removal.
 			if (PATCHList.SelectedItems.Count <= 0) {
-				StatusMessage.Text = "No BNK file selected";
+				StatusMessage.Text = "No PATCH file selected";
 				ButtonPATCHListRemove.Enabled = false;
 				CntxtMenuPATCHListEdit.Enabled = false;
 				CntxtMenuPATCHListRemove.Enabled = false;
@@ -729,6 +729,7 @@ namespace SCI_Sound_Utilities
                             } else {
                                 if (File.Exists(getfile)) {
                                     // note: this if-query should be unnecessary as the user should not be able to add non-existing files
+                                    soundfilepath = aFileInfo.Name;
                                     ListViewItem newitem = null;
                                     newitem = SOUNDList.Items.Add(getfile);
                                     newitem.StateImageIndex = 5;
@@ -753,9 +754,7 @@ namespace SCI_Sound_Utilities
                         if (alreadyinlist) {
                             continue;
                         }
-                        newfilecount = (newfilecount + 1);
-                        soundfilepath = System.IO.Path.GetFileName(files);
-                        string originalvalue = soundfilepath;
+                        string originalvalue = System.IO.Path.GetFileName(files);
                         // Takes the last three characters, e.g. "SOUND.001" gives "001" and leaves
                         // "SOUND.". Replace removes every occurrence of those characters, not only
                         // the trailing one.
@@ -766,6 +765,8 @@ namespace SCI_Sound_Utilities
                             testit = true;
                         }
                         if (testit) {
+                            newfilecount = (newfilecount + 1);
+                            soundfilepath = originalvalue;
                             System.IO.FileInfo SoundFileInfo = new System.IO.FileInfo(files);
                             decimal ssize = (decimal)SoundFileInfo.Length / 1024;
                             decimal rsize = decimal.Round(ssize, 2, MidpointRounding.AwayFromZero);

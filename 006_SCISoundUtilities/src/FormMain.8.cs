@@ -264,12 +264,12 @@ namespace SCI_Sound_Utilities
 
         private void CntxtMenuSOUNDListProfile_Click(object sender, EventArgs e)
         {
-            // A stored value of 1 shows the conversion notice dialog before profiling. Any other
+            // A stored value of 1 shows the profiler's notice dialog before profiling. Any other
             // value skips it.
-            int HideSnd2MidWarningMsg = (int)Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "Snd2MidWarning", 0);
-            if (HideSnd2MidWarningMsg == 1)
+            int HideSndPrfWarningMsg = (int)Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "SndPrfWarning", 0);
+            if (HideSndPrfWarningMsg == 1)
             {
-                var MsgBox = new FormMsgboxSnd2Mid();
+                var MsgBox = new FormMsgboxSndPrf();
                 MsgBox.ShowDialog();
             }
 
@@ -286,7 +286,9 @@ namespace SCI_Sound_Utilities
             }
 
             // Each selected item is profiled in turn. The output file sits beside the sound file.
-            foreach (ListViewItem sItem in SOUNDList.SelectedItems)
+            // The Extract WAV tab's menu item profiles the selection in its own list.
+            ListView SndList = (sender == CntxtMenuSOUNDXListProfile) ? SOUNDXList : SOUNDList;
+            foreach (ListViewItem sItem in SndList.SelectedItems)
             {
                 Variables.SOUNDFile = sItem.ToString();
                 Variables.SOUNDFile = Variables.SOUNDFile.Replace("}", "");
@@ -434,8 +436,10 @@ namespace SCI_Sound_Utilities
         private void CntxtMenuSOUNDListProp_Click(object sender, EventArgs e)
         {
             // A property sheet is opened for each selected file. A failure on one file is
-            // reported, and the loop continues with the rest.
-            foreach (ListViewItem SelSnd in SOUNDList.SelectedItems)
+            // reported, and the loop continues with the rest. The Extract WAV tab's menu item
+            // uses its own list.
+            ListView SndList = (sender == CntxtMenuSOUNDXListProp) ? SOUNDXList : SOUNDList;
+            foreach (ListViewItem SelSnd in SndList.SelectedItems)
             {
                 Variables.SOUNDFile = SelSnd.ToString();
                 Variables.SOUNDFile = Variables.SOUNDFile.Replace("}", "");
@@ -516,7 +520,7 @@ namespace SCI_Sound_Utilities
             }
             else
             {
-                // The same registry flag as in profiling controls the notice dialog before a batch
+                // A stored value of 1 shows the conversion notice dialog before a batch
                 // conversion.
                 int HideSnd2MidWarningMsg = (int)Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities",
                     "Snd2MidWarning", 0);
@@ -603,8 +607,9 @@ namespace SCI_Sound_Utilities
                             strxTraParam = "";
                         }
 
-                        // This flag is reset to 0 only when launching a process fails.
-                        SndFilesConverted = 1;
+                        // Counts the files handed to the converter; a failed launch takes its file
+                        // back off.
+                        SndFilesConverted = SndFilesConverted + 1;
                         string strParamSndToMid = strInst + strDisableRooting + strxTraParam;
                         // The argument line is "input" "output", followed by the optional -I
                         // <instrument>, -W and -X "<xml>" switches, in that order. Both paths are
@@ -633,7 +638,7 @@ namespace SCI_Sound_Utilities
                         }
                         catch (Win32Exception PrcSndToMidErr)
                         {
-                            SndFilesConverted = 0;
+                            SndFilesConverted = SndFilesConverted - 1;
                             StatusMessage.Text = "Error: " + PrcSndToMidErr.Message;
                             string errMsg17 = "Error: " + PrcSndToMidErr.Message;
                             MessageBox.Show(errMsg17, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -678,8 +683,261 @@ namespace SCI_Sound_Utilities
             }
         }
 
+        /// <summary>
+        /// Adds the SOUND files picked in the open dialog to the Extract WAV list, as the SOUND to
+        /// MIDI tab does. Adding needs an open project, because the picker starts in the project
+        /// folder.
+        /// </summary>
+        private void ButtonAddSOUNDFilesX_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(Variables.ProjectFolderPath))
+            {
+                string msg = "No Project has been opened, yet. Please open " + Environment.NewLine +
+                             "an existing project or create a new one.";
+                MessageBox.Show(msg, "No Opened Project", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                StatusMessage.Text = "No Opened Project";
+                return;
+            }
 
+            StatusMessage.Text = "Browsing for SOUND files";
+            OpenFileDlgSound.InitialDirectory = Variables.ProjectFolderPath;
+            OpenFileDlgSound.AddExtension = true;
+            OpenFileDlgSound.CheckFileExists = true;
+            OpenFileDlgSound.CheckPathExists = true;
+            OpenFileDlgSound.DefaultExt = "SOUND";
+            OpenFileDlgSound.DereferenceLinks = true;
+            OpenFileDlgSound.Filter = "SOUND files (SOUND.*)|SOUND.*|All files|*.*";
+            OpenFileDlgSound.Multiselect = true;
+            OpenFileDlgSound.RestoreDirectory = true;
+            OpenFileDlgSound.ShowHelp = true;
+            OpenFileDlgSound.ShowReadOnly = false;
+            OpenFileDlgSound.Title = "Select a file";
+            OpenFileDlgSound.ValidateNames = true;
+            if (OpenFileDlgSound.ShowDialog() == DialogResult.Cancel)
+            {
+                StatusMessage.Text = "Browse canceled";
+                return;
+            }
 
+            AddSOUNDXFiles(OpenFileDlgSound.FileNames);
+        }
+
+        /// <summary>
+        /// Adds every SOUND.* file in the chosen folder to the Extract WAV list, without searching
+        /// subfolders.
+        /// </summary>
+        private void ButtonGetSOUNDFolderX_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(Variables.ProjectFolderPath))
+            {
+                string msg = "No Project has been opened, yet. Please open " + Environment.NewLine +
+                             "an existing project or create a new one.";
+                MessageBox.Show(msg, "No Opened Project", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                StatusMessage.Text = "No Opened Project";
+                return;
+            }
+
+            var SndFolderDialog = new FolderBrowserDialog();
+            SndFolderDialog.RootFolder = Environment.SpecialFolder.Desktop;
+            SndFolderDialog.SelectedPath = Variables.ProjectFolderPath;
+            SndFolderDialog.Description = "Select Input Files Folder";
+            if (SndFolderDialog.ShowDialog() == DialogResult.Cancel)
+            {
+                StatusMessage.Text = "Browse canceled";
+                return;
+            }
+
+            StatusMessage.Text = "Adding SOUND files in " + SndFolderDialog.SelectedPath + " to list";
+            AddSOUNDXFiles(Directory.GetFiles(SndFolderDialog.SelectedPath, "SOUND.*"));
+        }
+
+        /// <summary>
+        /// Adds the files to the Extract WAV list with their size in KB, skips paths already
+        /// listed, and reports the result as the SOUND list's add handlers do.
+        /// </summary>
+        private void AddSOUNDXFiles(string[] SndFiles)
+        {
+            int FilesAdded = 0;
+            int FilesListed = 0;
+            string strAddedFile = "";
+            string strListedFile = "";
+            foreach (string strSndFile in SndFiles)
+            {
+                // Duplicates are matched by exact path string against the first column.
+                if (SOUNDXList.Items.Cast<ListViewItem>().Any(ListedItem => ListedItem.Text == strSndFile))
+                {
+                    FilesListed = FilesListed + 1;
+                    strListedFile = strSndFile;
+                    continue;
+                }
+
+                FilesAdded = FilesAdded + 1;
+                strAddedFile = strSndFile;
+                decimal SizeKB = Math.Round(new FileInfo(strSndFile).Length / (decimal)1024, 2, MidpointRounding.AwayFromZero);
+                var SndItem = SOUNDXList.Items.Add(strSndFile);
+                SndItem.StateImageIndex = 5;
+                SndItem.SubItems.Add(SizeKB.ToString());
+            }
+
+            if (FilesAdded <= 0)
+            {
+                StatusMessage.Text = "No SOUND files added";
+            }
+
+            if (FilesAdded == 1)
+            {
+                StatusMessage.Text = strAddedFile + " added";
+            }
+
+            if (FilesAdded > 1)
+            {
+                StatusMessage.Text = FilesAdded + " SOUND files added";
+            }
+
+            if (FilesListed == 1)
+            {
+                MessageBox.Show(strListedFile + " has already been added.");
+            }
+
+            if (FilesListed > 1)
+            {
+                if (FilesAdded == 0)
+                {
+                    MessageBox.Show("All items have already been added.");
+                }
+                else
+                {
+                    MessageBox.Show("Some items have already been added.");
+                }
+            }
+
+            SetSOUNDXListButtons();
+        }
+
+        /// <summary>
+        /// Keeps the Extract WAV list's buttons and menu items in step with the list: Clear and
+        /// Extract need at least one item; Remove, Profile and Properties need a selection.
+        /// </summary>
+        private void SetSOUNDXListButtons()
+        {
+            bool HasItems = SOUNDXList.Items.Count > 0;
+            bool HasSelection = SOUNDXList.SelectedItems.Count > 0;
+            ButtonSOUNDFileXListClear.Enabled = HasItems;
+            CntxtMenuSOUNDXListClear.Enabled = HasItems;
+            ButtonExtractWAV.Enabled = HasItems;
+            ButtonSOUNDFileXListRemove.Enabled = HasSelection;
+            CntxtMenuSOUNDXListRemove.Enabled = HasSelection;
+            CntxtMenuSOUNDXListProfile.Enabled = HasSelection;
+            CntxtMenuSOUNDXListProp.Enabled = HasSelection;
+        }
+
+        private void SOUNDXList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SetSOUNDXListButtons();
+        }
+
+        /// <summary>
+        /// Removes the selected files from the Extract WAV list. The list's context menu item
+        /// does the same.
+        /// </summary>
+        private void ButtonSOUNDFileXListRemove_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem SelSnd in SOUNDXList.SelectedItems)
+            {
+                SelSnd.Remove();
+                StatusMessage.Text = SelSnd.Text + " removed from list";
+            }
+
+            SetSOUNDXListButtons();
+        }
+
+        private void ButtonSOUNDFileXListClear_Click(object sender, EventArgs e)
+        {
+            SOUNDXList.Items.Clear();
+            StatusMessage.Text = "Sound File List Cleared";
+            SetSOUNDXListButtons();
+        }
+
+        private void ButtonExtractWAVHelp_Click(object sender, EventArgs e)
+        {
+            // The help file path is relative to the current working directory.
+            Help.ShowHelp(this, @"Docs\SCI Sound Utilities.chm", @"ExtractWAV.htm");
+        }
+
+        /// <summary>
+        /// Runs ExtractWav on every file in the list, writing the WAV files into the project
+        /// folder. ExtractWav also writes each SOUND without its sample into a "stripped" folder
+        /// there, which is kept only when "Keep stripped SOUND Files" is checked.
+        /// </summary>
+        private void ButtonExtractWAV_Click(object sender, EventArgs e)
+        {
+            if (SOUNDXList.Items.Count == 0)
+            {
+                MessageBox.Show("No SOUND files selected.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            if (string.IsNullOrEmpty(Variables.ProjectFolderPath))
+            {
+                string msg = "No Project has been opened, yet. Please open " + Environment.NewLine +
+                             "an existing project or create a new one.";
+                MessageBox.Show(msg, "No Opened Project", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                StatusMessage.Text = "No Opened Project";
+                return;
+            }
+
+            // A stored value of 1 shows the notice dialog before extracting.
+            int HideExtractWAVWarningMsg = Convert.ToInt32(Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities",
+                "ExtractWAVWarning", 0));
+            if (HideExtractWAVWarningMsg == 1)
+            {
+                var frmMsgBox = new FormMsgboxExtractWAV();
+                frmMsgBox.ShowDialog();
+            }
+
+            int WavFilesExtracted = 0;
+            StatusMessage.Text = "Extracting WAV files";
+            foreach (ListViewItem SelSnd in SOUNDXList.Items)
+            {
+                var PrcExtractWav = new Process();
+                try
+                {
+                    // Relative to the process working directory, as the other tools are.
+                    PrcExtractWav.StartInfo.FileName = "Tools\\ExtractWav.exe";
+                    PrcExtractWav.StartInfo.Arguments = '"' + SelSnd.Text + '"' + " " + '"' + Variables.ProjectFolderPath + '"';
+                    PrcExtractWav.StartInfo.UseShellExecute = false;
+                    PrcExtractWav.StartInfo.RedirectStandardOutput = true;
+                    PrcExtractWav.StartInfo.CreateNoWindow = true;
+                    PrcExtractWav.Start();
+                    // ExtractWav prints one "Extracting: " line for each WAV file it writes.
+                    string strExtractWavOutput = PrcExtractWav.StandardOutput.ReadToEnd();
+                    PrcExtractWav.WaitForExit();
+                    WavFilesExtracted = WavFilesExtracted + strExtractWavOutput.Split('\n').Count(line => line.StartsWith("Extracting: "));
+                }
+                catch (Win32Exception PrcExtractWavErr)
+                {
+                    StatusMessage.Text = "Error: " + PrcExtractWavErr.Message;
+                    string errMsg = "Error: " + PrcExtractWavErr.Message;
+                    MessageBox.Show(errMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+            }
+
+            string strStrippedFolder = Path.Combine(Variables.ProjectFolderPath, "stripped");
+            if (CheckBoxStrippedFiles.Checked == false && Directory.Exists(strStrippedFolder))
+            {
+                Directory.Delete(strStrippedFolder, true);
+            }
+
+            if (WavFilesExtracted == 0)
+            {
+                StatusMessage.Text = "No WAV data found to extract";
+            }
+            else
+            {
+                StatusMessage.Text = WavFilesExtracted + " WAV files extracted";
+            }
+        }
 
         private void TabPageMIDI2SND_Click(object sender, EventArgs e)
         {
@@ -771,7 +1029,7 @@ namespace SCI_Sound_Utilities
 
             if (MIDIFileCount <= 0)
             {
-                StatusMessage.Text = "No SOUND files added";
+                StatusMessage.Text = "No MIDI files added";
             }
 
             if (MIDIFileCount == 1)
@@ -781,7 +1039,7 @@ namespace SCI_Sound_Utilities
 
             if (MIDIFileCount > 1)
             {
-                StatusMessage.Text = MIDIFileCount + " SOUND files added";
+                StatusMessage.Text = MIDIFileCount + " MIDI files added";
             }
 
             if (ItemAlreadyAdded == 1)
