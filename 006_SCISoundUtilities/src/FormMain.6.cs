@@ -317,6 +317,17 @@ namespace SCI_Sound_Utilities
             }
         }
 
+        /// <summary>
+        /// Keeps Remove and Properties in step with the selection, as the PATCH list does.
+        /// </summary>
+        private void BNKList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            bool selected = BNKList.SelectedItems.Count > 0;
+            ButtonBNKListRemove.Enabled = selected;
+            CntxtMenuBNKListRemove.Enabled = selected;
+            CntxtMenuBNKListProp.Enabled = selected;
+        }
+
         private void CheckBoxBnk2PatName_CheckedChanged(object sender, EventArgs e)
         {
             

@@ -1038,6 +1038,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonExtractWAVHelp.TabIndex = 7;
             this.ButtonExtractWAVHelp.Text = "Help";
             this.ButtonExtractWAVHelp.UseVisualStyleBackColor = true;
+            this.ButtonExtractWAVHelp.Click += new System.EventHandler(this.ButtonExtractWAVHelp_Click);
             //
             // CheckBoxStrippedFiles
             //
@@ -1046,7 +1047,7 @@ namespace SCI_Sound_Utilities {
             this.CheckBoxStrippedFiles.Name = "CheckBoxStrippedFiles";
             this.CheckBoxStrippedFiles.Size = new System.Drawing.Size(160, 17);
             this.CheckBoxStrippedFiles.TabIndex = 1;
-            this.CheckBoxStrippedFiles.Text = "Stripped Files";
+            this.CheckBoxStrippedFiles.Text = "Keep stripped SOUND Files";
             this.CheckBoxStrippedFiles.UseVisualStyleBackColor = true;
             //
             // ButtonSOUNDFileXListRemove
@@ -1057,6 +1058,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonSOUNDFileXListRemove.TabIndex = 4;
             this.ButtonSOUNDFileXListRemove.Text = "Remove";
             this.ButtonSOUNDFileXListRemove.UseVisualStyleBackColor = true;
+            this.ButtonSOUNDFileXListRemove.Click += new System.EventHandler(this.ButtonSOUNDFileXListRemove_Click);
             //
             // SOUNDXList
             //
@@ -1075,6 +1077,7 @@ namespace SCI_Sound_Utilities {
             this.SOUNDXList.TabIndex = 0;
             this.SOUNDXList.UseCompatibleStateImageBehavior = false;
             this.SOUNDXList.View = System.Windows.Forms.View.Details;
+            this.SOUNDXList.SelectedIndexChanged += new System.EventHandler(this.SOUNDXList_SelectedIndexChanged);
             //
             // SOUNDXFilename
             //
@@ -1094,6 +1097,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonGetSOUNDFolderX.TabIndex = 3;
             this.ButtonGetSOUNDFolderX.Text = "Get SOUND Folder";
             this.ButtonGetSOUNDFolderX.UseVisualStyleBackColor = true;
+            this.ButtonGetSOUNDFolderX.Click += new System.EventHandler(this.ButtonGetSOUNDFolderX_Click);
             //
             // ButtonAddSOUNDFilesX
             //
@@ -1103,6 +1107,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonAddSOUNDFilesX.TabIndex = 2;
             this.ButtonAddSOUNDFilesX.Text = "Add SOUND Files";
             this.ButtonAddSOUNDFilesX.UseVisualStyleBackColor = true;
+            this.ButtonAddSOUNDFilesX.Click += new System.EventHandler(this.ButtonAddSOUNDFilesX_Click);
             //
             // ButtonExtractWAV
             //
@@ -1112,6 +1117,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonExtractWAV.TabIndex = 6;
             this.ButtonExtractWAV.Text = "Extract WAV";
             this.ButtonExtractWAV.UseVisualStyleBackColor = true;
+            this.ButtonExtractWAV.Click += new System.EventHandler(this.ButtonExtractWAV_Click);
             //
             // ButtonSOUNDFileXListClear
             //
@@ -1121,6 +1127,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonSOUNDFileXListClear.TabIndex = 5;
             this.ButtonSOUNDFileXListClear.Text = "Clear";
             this.ButtonSOUNDFileXListClear.UseVisualStyleBackColor = true;
+            this.ButtonSOUNDFileXListClear.Click += new System.EventHandler(this.ButtonSOUNDFileXListClear_Click);
             //
             // TabPageBnk2Pat
             //
@@ -1169,6 +1176,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonBNKListRemove.TabIndex = 4;
             this.ButtonBNKListRemove.Text = "Remove";
             this.ButtonBNKListRemove.UseVisualStyleBackColor = true;
+            this.ButtonBNKListRemove.Click += new System.EventHandler(this.CntxtMenuBNKListRemove_Click);
             //
             // BNKList
             //
@@ -1187,6 +1195,7 @@ namespace SCI_Sound_Utilities {
             this.BNKList.TabIndex = 0;
             this.BNKList.UseCompatibleStateImageBehavior = false;
             this.BNKList.View = System.Windows.Forms.View.Details;
+            this.BNKList.SelectedIndexChanged += new System.EventHandler(this.BNKList_SelectedIndexChanged);
             //
             // BNKFilename
             //
@@ -1206,6 +1215,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonAddBNKFolder.TabIndex = 3;
             this.ButtonAddBNKFolder.Text = "Add BNK Folder";
             this.ButtonAddBNKFolder.UseVisualStyleBackColor = true;
+            this.ButtonAddBNKFolder.Click += new System.EventHandler(this.ButtonAddBNKFolder_Click);
             //
             // ButtonAddBNKFiles
             //
@@ -1215,6 +1225,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonAddBNKFiles.TabIndex = 2;
             this.ButtonAddBNKFiles.Text = "Add BNK Files";
             this.ButtonAddBNKFiles.UseVisualStyleBackColor = true;
+            this.ButtonAddBNKFiles.Click += new System.EventHandler(this.ButtonAddBNKFiles_Click);
             //
             // ButtonBnk2PatConvert
             //
@@ -1234,6 +1245,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonBNKListClear.TabIndex = 5;
             this.ButtonBNKListClear.Text = "Clear";
             this.ButtonBNKListClear.UseVisualStyleBackColor = true;
+            this.ButtonBNKListClear.Click += new System.EventHandler(this.CntxtMenuBNKListClear_Click);
             //
             // TabPagePat2Bnk
             //
@@ -2752,24 +2764,28 @@ namespace SCI_Sound_Utilities {
             this.CntxtMenuSOUNDXListProfile.Name = "CntxtMenuSOUNDXListProfile";
             this.CntxtMenuSOUNDXListProfile.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuSOUNDXListProfile.Text = "Profile";
+            this.CntxtMenuSOUNDXListProfile.Click += new System.EventHandler(this.CntxtMenuSOUNDListProfile_Click);
             //
             // CntxtMenuSOUNDXListRemove
             //
             this.CntxtMenuSOUNDXListRemove.Name = "CntxtMenuSOUNDXListRemove";
             this.CntxtMenuSOUNDXListRemove.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuSOUNDXListRemove.Text = "Remove";
+            this.CntxtMenuSOUNDXListRemove.Click += new System.EventHandler(this.ButtonSOUNDFileXListRemove_Click);
             //
             // CntxtMenuSOUNDXListClear
             //
             this.CntxtMenuSOUNDXListClear.Name = "CntxtMenuSOUNDXListClear";
             this.CntxtMenuSOUNDXListClear.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuSOUNDXListClear.Text = "Clear";
+            this.CntxtMenuSOUNDXListClear.Click += new System.EventHandler(this.ButtonSOUNDFileXListClear_Click);
             //
             // CntxtMenuSOUNDXListProp
             //
             this.CntxtMenuSOUNDXListProp.Name = "CntxtMenuSOUNDXListProp";
             this.CntxtMenuSOUNDXListProp.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuSOUNDXListProp.Text = "Properties";
+            this.CntxtMenuSOUNDXListProp.Click += new System.EventHandler(this.CntxtMenuSOUNDListProp_Click);
             //
             // Launchbar
             //
