@@ -106,5 +106,27 @@ namespace SoundUtilities.Tests
             }
             form.Close();
         }
+
+        [Fact]
+        public void AppendSingleAddsTheSampleToAnExistingSound()
+        {
+            FormMain form = MainWindow.Open();
+            string folder = TestFiles.NewFolder();
+            string sound = Path.Combine(folder, "SOUND.005");
+            File.WriteAllBytes(sound, new byte[] { 0x84, 0x00 }.Concat(TestFiles.SoundBody(0x00)).ToArray());
+            form.ButtonAppendSingleSND.PerformClick();
+            FormAddWav append = Application.OpenForms.OfType<FormAddWav>().Single();
+            append.TextBoxSOUND.Text = sound;
+            append.TextBoxWAV.Text = MakeWav(folder, "A.WAV", 11025, 8, 1, 5000);
+
+            append.ButtonAppend.PerformClick();
+
+            int exitCode;
+            TestFiles.Run(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tools", "ExtractWav.exe"),
+                "\"" + sound + "\" \"" + folder + "\"", folder, out exitCode);
+            Assert.Equal(5000, TestFiles.WavSamples(Path.Combine(folder, "SOUND_005.wav")).Length);
+            append.Close();
+            form.Close();
+        }
     }
 }

@@ -307,7 +307,7 @@ namespace SCI_Sound_Utilities
             Variables.ProjectName = string.Join(" ", listVal);
             Variables.ProjectFolderPath = Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects\", Variables.ProjectName, "0").ToString();
             // The chosen project is stored as current in the registry and in Variables before
-            // FormMain is created.
+            // the main window is retitled.
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProject", Variables.ProjectName);
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProjectPath", Variables.ProjectFolderPath);
             var newForm = FormMain.OpenMainWindow;
@@ -441,8 +441,8 @@ namespace SCI_Sound_Utilities
             this.ListBoxValueNames.SelectedItems.CopyTo(listVal, 0);
             Variables.ProjectName = string.Join(" ", listVal);
             Variables.ProjectFolderPath = Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects\", Variables.ProjectName, "0").ToString();
-            // The registry and Variables are filled with the chosen project before FormMain is
-            // created and this dialog closes.
+            // The registry and Variables are filled with the chosen project before the main
+            // window is retitled and this dialog closes.
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProject", Variables.ProjectName);
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProjectPath", Variables.ProjectFolderPath);
             var newForm = FormMain.OpenMainWindow;
