@@ -132,7 +132,7 @@ namespace SCI_Sound_Utilities
 				StatusMessage.Text = item.Text + " removed";
 			}
 			if (PATCHList.Items.Count <= 0) {
-				StatusMessage.Text = "No BNK files in list";
+				StatusMessage.Text = "No PATCH files in list";
 				ButtonPATCHListRemove.Enabled = false;
 				ButtonPATCHListClear.Enabled = false;
 				CntxtMenuPATCHListEdit.Enabled = false;
@@ -149,7 +149,7 @@ namespace SCI_Sound_Utilities
 			// Removed items leave the selection, so this branch is the usual outcome after a
 			// removal.
 			if (PATCHList.SelectedItems.Count <= 0) {
-				StatusMessage.Text = "No BNK file selected";
+				StatusMessage.Text = "No PATCH file selected";
 				ButtonPATCHListRemove.Enabled = false;
 				CntxtMenuPATCHListEdit.Enabled = false;
 				CntxtMenuPATCHListRemove.Enabled = false;
@@ -486,7 +486,7 @@ namespace SCI_Sound_Utilities
                 // The list stores the folder path joined with the file name, and the duplicate
                 // check compares against FullName; both name the same file unless the chosen path
                 // ends with a separator.
-                string getfile = selectedPath + "\\" + aFileInfo.ToString();
+                string getfile = selectedPath + "\\" + aFileInfo.Name;
                 if (File.Exists(aFileInfo.FullName)) {
                     bool alreadyinlist = false;
                     foreach (ListViewItem existingitem in SOUNDList.Items) {
@@ -704,7 +704,7 @@ namespace SCI_Sound_Utilities
                         FileInfo aFileInfo = null;
                         foreach (FileInfo aFileInfo_loopVariable in fi) {
                             aFileInfo = aFileInfo_loopVariable;
-                            string getfile = files + "\\" + aFileInfo.ToString();
+                            string getfile = files + "\\" + aFileInfo.Name;
                             bool alreadyinlist = false;
                             if (File.Exists(getfile)) {
                                 foreach (ListViewItem existingitem in SOUNDList.Items) {
@@ -729,6 +729,7 @@ namespace SCI_Sound_Utilities
                             } else {
                                 if (File.Exists(getfile)) {
                                     // note: this if-query should be unnecessary as the user should not be able to add non-existing files
+                                    soundfilepath = aFileInfo.Name;
                                     ListViewItem newitem = null;
                                     newitem = SOUNDList.Items.Add(getfile);
                                     newitem.StateImageIndex = 5;
@@ -753,9 +754,7 @@ namespace SCI_Sound_Utilities
                         if (alreadyinlist) {
                             continue;
                         }
-                        newfilecount = (newfilecount + 1);
-                        soundfilepath = System.IO.Path.GetFileName(files);
-                        string originalvalue = soundfilepath;
+                        string originalvalue = System.IO.Path.GetFileName(files);
                         // Takes the last three characters, e.g. "SOUND.001" gives "001" and leaves
                         // "SOUND.". Replace removes every occurrence of those characters, not only
                         // the trailing one.
@@ -766,6 +765,8 @@ namespace SCI_Sound_Utilities
                             testit = true;
                         }
                         if (testit) {
+                            newfilecount = (newfilecount + 1);
+                            soundfilepath = originalvalue;
                             System.IO.FileInfo SoundFileInfo = new System.IO.FileInfo(files);
                             decimal ssize = (decimal)SoundFileInfo.Length / 1024;
                             decimal rsize = decimal.Round(ssize, 2, MidpointRounding.AwayFromZero);

@@ -364,12 +364,14 @@ namespace SCI_Sound_Utilities {
             this.MenuFileNewProject.Name = "MenuFileNewProject";
             this.MenuFileNewProject.Size = new System.Drawing.Size(180, 22);
             this.MenuFileNewProject.Text = "New Project";
+            this.MenuFileNewProject.Click += new System.EventHandler(this.MenuFileNewProject_Click);
             //
             // MenuFileOpenProject
             //
             this.MenuFileOpenProject.Name = "MenuFileOpenProject";
             this.MenuFileOpenProject.Size = new System.Drawing.Size(180, 22);
             this.MenuFileOpenProject.Text = "Open Project";
+            this.MenuFileOpenProject.Click += new System.EventHandler(this.MenuFileOpenProject_Click);
             //
             // ToolStripSeparator15
             //
@@ -381,6 +383,7 @@ namespace SCI_Sound_Utilities {
             this.MenuFileExit.Name = "MenuFileExit";
             this.MenuFileExit.Size = new System.Drawing.Size(180, 22);
             this.MenuFileExit.Text = "Exit";
+            this.MenuFileExit.Click += new System.EventHandler(this.MenuFileExit_Click);
             //
             // MenuEdit
             //
@@ -565,6 +568,7 @@ namespace SCI_Sound_Utilities {
             this.MenuToolsOptions.Name = "MenuToolsOptions";
             this.MenuToolsOptions.Size = new System.Drawing.Size(180, 22);
             this.MenuToolsOptions.Text = "Options";
+            this.MenuToolsOptions.Click += new System.EventHandler(this.MenuToolsOptions_Click);
             //
             // MenuHelp
             //
@@ -616,6 +620,7 @@ namespace SCI_Sound_Utilities {
             this.ToolbarBtnNewProj.Name = "ToolbarBtnNewProj";
             this.ToolbarBtnNewProj.Size = new System.Drawing.Size(76, 22);
             this.ToolbarBtnNewProj.Text = "New Project";
+            this.ToolbarBtnNewProj.Click += new System.EventHandler(this.MenuFileNewProject_Click);
             //
             // ToolbarBtnOpenProj
             //
@@ -623,6 +628,7 @@ namespace SCI_Sound_Utilities {
             this.ToolbarBtnOpenProj.Name = "ToolbarBtnOpenProj";
             this.ToolbarBtnOpenProj.Size = new System.Drawing.Size(82, 22);
             this.ToolbarBtnOpenProj.Text = "Open Project";
+            this.ToolbarBtnOpenProj.Click += new System.EventHandler(this.MenuFileOpenProject_Click);
             //
             // ToolStripSeparator8
             //
@@ -1056,6 +1062,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonExtractWAVHelp.TabIndex = 7;
             this.ButtonExtractWAVHelp.Text = "Help";
             this.ButtonExtractWAVHelp.UseVisualStyleBackColor = true;
+            this.ButtonExtractWAVHelp.Click += new System.EventHandler(this.ButtonExtractWAVHelp_Click);
             //
             // CheckBoxStrippedFiles
             //
@@ -1064,7 +1071,7 @@ namespace SCI_Sound_Utilities {
             this.CheckBoxStrippedFiles.Name = "CheckBoxStrippedFiles";
             this.CheckBoxStrippedFiles.Size = new System.Drawing.Size(160, 17);
             this.CheckBoxStrippedFiles.TabIndex = 1;
-            this.CheckBoxStrippedFiles.Text = "Stripped Files";
+            this.CheckBoxStrippedFiles.Text = "Keep stripped SOUND Files";
             this.CheckBoxStrippedFiles.UseVisualStyleBackColor = true;
             //
             // ButtonSOUNDFileXListRemove
@@ -1075,6 +1082,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonSOUNDFileXListRemove.TabIndex = 4;
             this.ButtonSOUNDFileXListRemove.Text = "Remove";
             this.ButtonSOUNDFileXListRemove.UseVisualStyleBackColor = true;
+            this.ButtonSOUNDFileXListRemove.Click += new System.EventHandler(this.ButtonSOUNDFileXListRemove_Click);
             //
             // SOUNDXList
             //
@@ -1093,6 +1101,7 @@ namespace SCI_Sound_Utilities {
             this.SOUNDXList.TabIndex = 0;
             this.SOUNDXList.UseCompatibleStateImageBehavior = false;
             this.SOUNDXList.View = System.Windows.Forms.View.Details;
+            this.SOUNDXList.SelectedIndexChanged += new System.EventHandler(this.SOUNDXList_SelectedIndexChanged);
             //
             // SOUNDXFilename
             //
@@ -1112,6 +1121,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonGetSOUNDFolderX.TabIndex = 3;
             this.ButtonGetSOUNDFolderX.Text = "Get SOUND Folder";
             this.ButtonGetSOUNDFolderX.UseVisualStyleBackColor = true;
+            this.ButtonGetSOUNDFolderX.Click += new System.EventHandler(this.ButtonGetSOUNDFolderX_Click);
             //
             // ButtonAddSOUNDFilesX
             //
@@ -1121,6 +1131,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonAddSOUNDFilesX.TabIndex = 2;
             this.ButtonAddSOUNDFilesX.Text = "Add SOUND Files";
             this.ButtonAddSOUNDFilesX.UseVisualStyleBackColor = true;
+            this.ButtonAddSOUNDFilesX.Click += new System.EventHandler(this.ButtonAddSOUNDFilesX_Click);
             //
             // ButtonExtractWAV
             //
@@ -1130,6 +1141,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonExtractWAV.TabIndex = 6;
             this.ButtonExtractWAV.Text = "Extract WAV";
             this.ButtonExtractWAV.UseVisualStyleBackColor = true;
+            this.ButtonExtractWAV.Click += new System.EventHandler(this.ButtonExtractWAV_Click);
             //
             // ButtonSOUNDFileXListClear
             //
@@ -1139,6 +1151,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonSOUNDFileXListClear.TabIndex = 5;
             this.ButtonSOUNDFileXListClear.Text = "Clear";
             this.ButtonSOUNDFileXListClear.UseVisualStyleBackColor = true;
+            this.ButtonSOUNDFileXListClear.Click += new System.EventHandler(this.ButtonSOUNDFileXListClear_Click);
             //
             // TabPageBnk2Pat
             //
@@ -1187,6 +1200,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonBNKListRemove.TabIndex = 4;
             this.ButtonBNKListRemove.Text = "Remove";
             this.ButtonBNKListRemove.UseVisualStyleBackColor = true;
+            this.ButtonBNKListRemove.Click += new System.EventHandler(this.CntxtMenuBNKListRemove_Click);
             //
             // BNKList
             //
@@ -1205,6 +1219,7 @@ namespace SCI_Sound_Utilities {
             this.BNKList.TabIndex = 0;
             this.BNKList.UseCompatibleStateImageBehavior = false;
             this.BNKList.View = System.Windows.Forms.View.Details;
+            this.BNKList.SelectedIndexChanged += new System.EventHandler(this.BNKList_SelectedIndexChanged);
             //
             // BNKFilename
             //
@@ -1224,6 +1239,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonAddBNKFolder.TabIndex = 3;
             this.ButtonAddBNKFolder.Text = "Add BNK Folder";
             this.ButtonAddBNKFolder.UseVisualStyleBackColor = true;
+            this.ButtonAddBNKFolder.Click += new System.EventHandler(this.ButtonAddBNKFolder_Click);
             //
             // ButtonAddBNKFiles
             //
@@ -1233,6 +1249,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonAddBNKFiles.TabIndex = 2;
             this.ButtonAddBNKFiles.Text = "Add BNK Files";
             this.ButtonAddBNKFiles.UseVisualStyleBackColor = true;
+            this.ButtonAddBNKFiles.Click += new System.EventHandler(this.ButtonAddBNKFiles_Click);
             //
             // ButtonBnk2PatConvert
             //
@@ -1252,6 +1269,7 @@ namespace SCI_Sound_Utilities {
             this.ButtonBNKListClear.TabIndex = 5;
             this.ButtonBNKListClear.Text = "Clear";
             this.ButtonBNKListClear.UseVisualStyleBackColor = true;
+            this.ButtonBNKListClear.Click += new System.EventHandler(this.CntxtMenuBNKListClear_Click);
             //
             // TabPagePat2Bnk
             //
@@ -2345,6 +2363,7 @@ namespace SCI_Sound_Utilities {
             this.CustomizeLaunchbarItems.Name = "CustomizeLaunchbarItems";
             this.CustomizeLaunchbarItems.Size = new System.Drawing.Size(180, 22);
             this.CustomizeLaunchbarItems.Text = "Customize Launchbar Items";
+            this.CustomizeLaunchbarItems.Click += new System.EventHandler(this.CustomizeLaunchbarItems_Click);
             //
             // PrintPreviewDialog
             //
@@ -2774,24 +2793,28 @@ namespace SCI_Sound_Utilities {
             this.CntxtMenuSOUNDXListProfile.Name = "CntxtMenuSOUNDXListProfile";
             this.CntxtMenuSOUNDXListProfile.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuSOUNDXListProfile.Text = "Profile";
+            this.CntxtMenuSOUNDXListProfile.Click += new System.EventHandler(this.CntxtMenuSOUNDListProfile_Click);
             //
             // CntxtMenuSOUNDXListRemove
             //
             this.CntxtMenuSOUNDXListRemove.Name = "CntxtMenuSOUNDXListRemove";
             this.CntxtMenuSOUNDXListRemove.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuSOUNDXListRemove.Text = "Remove";
+            this.CntxtMenuSOUNDXListRemove.Click += new System.EventHandler(this.ButtonSOUNDFileXListRemove_Click);
             //
             // CntxtMenuSOUNDXListClear
             //
             this.CntxtMenuSOUNDXListClear.Name = "CntxtMenuSOUNDXListClear";
             this.CntxtMenuSOUNDXListClear.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuSOUNDXListClear.Text = "Clear";
+            this.CntxtMenuSOUNDXListClear.Click += new System.EventHandler(this.ButtonSOUNDFileXListClear_Click);
             //
             // CntxtMenuSOUNDXListProp
             //
             this.CntxtMenuSOUNDXListProp.Name = "CntxtMenuSOUNDXListProp";
             this.CntxtMenuSOUNDXListProp.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuSOUNDXListProp.Text = "Properties";
+            this.CntxtMenuSOUNDXListProp.Click += new System.EventHandler(this.CntxtMenuSOUNDListProp_Click);
             //
             // Launchbar
             //

@@ -48,7 +48,7 @@ namespace SCI_Sound_Utilities
             {
                 string tempKey = null;
                 Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser;
-                rk = rk.OpenSubKey("Software\\\\SCI Sound Utilities\\\\Projects\\\\", true);
+                rk = rk.OpenSubKey(@"Software\SCI Sound Utilities\Projects\", true);
                 foreach (string regValue in rk.GetValueNames())
                 {
                     tempKey = regValue;
@@ -258,7 +258,7 @@ namespace SCI_Sound_Utilities
                 {
                     string tempKey = null;
                     Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser;
-                    rk = rk.OpenSubKey("Software\\\\SCI Sound Utilities\\\\Projects\\\\", true);
+                    rk = rk.OpenSubKey(@"Software\SCI Sound Utilities\Projects\", true);
                     foreach (string regValue in rk.GetValueNames())
                     {
                         tempKey = regValue;
@@ -307,7 +307,7 @@ namespace SCI_Sound_Utilities
             Variables.ProjectName = string.Join(" ", listVal);
             Variables.ProjectFolderPath = Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects\", Variables.ProjectName, "0").ToString();
             // The chosen project is stored as current in the registry and in Variables before
-            // FormMain is created.
+            // the main window is retitled.
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProject", Variables.ProjectName);
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProjectPath", Variables.ProjectFolderPath);
             var newForm = FormMain.OpenMainWindow;
@@ -397,7 +397,7 @@ namespace SCI_Sound_Utilities
             {
                 string tempKey = null;
                 Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser;
-                rk = rk.OpenSubKey("Software\\\\SCI Sound Utilities\\\\Projects\\\\", true);
+                rk = rk.OpenSubKey(@"Software\SCI Sound Utilities\Projects\", true);
                 foreach (string regValue in rk.GetValueNames())
                 {
                     tempKey = regValue;
@@ -441,8 +441,8 @@ namespace SCI_Sound_Utilities
             this.ListBoxValueNames.SelectedItems.CopyTo(listVal, 0);
             Variables.ProjectName = string.Join(" ", listVal);
             Variables.ProjectFolderPath = Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects\", Variables.ProjectName, "0").ToString();
-            // The registry and Variables are filled with the chosen project before FormMain is
-            // created and this dialog closes.
+            // The registry and Variables are filled with the chosen project before the main
+            // window is retitled and this dialog closes.
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProject", Variables.ProjectName);
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProjectPath", Variables.ProjectFolderPath);
             var newForm = FormMain.OpenMainWindow;
