@@ -19,18 +19,13 @@ namespace SoundUtilities.Tests
     /// </summary>
     public class PaneTests : IDisposable
     {
-        readonly string folder = TestFiles.NewFolder();
-        readonly FormMain form;
+        readonly FormMain form = MainWindow.Open();
+        readonly string folder = Variables.ProjectFolderPath;
 
         public PaneTests()
         {
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            Registry.CurrentUser.CreateSubKey(@"Software\SCI Sound Utilities\AppPaths");
-            Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "SndPrfWarning", 0);
-            Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "SBANKWarning", 0);
-            form = new FormMain();
-            form.Show();
-            Variables.ProjectFolderPath = folder;
+            Registry.SetValue(MainWindow.Key, "SndPrfWarning", 0);
+            Registry.SetValue(MainWindow.Key, "SBANKWarning", 0);
         }
 
         public void Dispose()
