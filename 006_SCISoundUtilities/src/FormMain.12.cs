@@ -973,10 +973,7 @@ namespace SCI_Sound_Utilities
         /// </summary>
         private void MenuViewProjectFolder_Click(object sender, EventArgs e)
         {
-            if (Directory.Exists(Variables.ProjectFolderPath))
-                ShowFolder(Variables.ProjectFolderPath);
-            else
-                StatusMessage.Text = "No Opened Project";
+            ShowFolder(Variables.ProjectFolderPath);
         }
 
         /// <summary>
@@ -984,10 +981,7 @@ namespace SCI_Sound_Utilities
         /// </summary>
         private void MenuViewCaptures_Click(object sender, EventArgs e)
         {
-            if (Directory.Exists(Variables.Captures))
-                ShowFolder(Variables.Captures);
-            else
-                StatusMessage.Text = "Captures folder not found";
+            ShowFolder(Variables.Captures);
         }
 
         /// <summary>
@@ -995,27 +989,15 @@ namespace SCI_Sound_Utilities
         /// </summary>
         private void MenuViewLibrary_Click(object sender, EventArgs e)
         {
-            if (Directory.Exists(Variables.Library))
-                ShowFolder(Variables.Library);
-            else
-                StatusMessage.Text = "Library folder not found";
+            ShowFolder(Variables.Library);
         }
 
         /// <summary>
-        /// Hands the folder to the shell, which opens it in the file browser. A shell that cannot
-        /// open it throws Win32Exception, reported like the other starts.
+        /// Shows the folder in the file browser, explorer.exe.
         /// </summary>
         private void ShowFolder(string folder)
         {
-            try
-            {
-                Process.Start(folder);
-            }
-            catch (System.ComponentModel.Win32Exception ex)
-            {
-                StatusMessage.Text = "Error: " + ex.Message;
-                MessageBox.Show("Error: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
+            Process.Start("explorer.exe", "\"" + folder + "\"");
         }
 
         /// <summary>
