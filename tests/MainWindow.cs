@@ -46,5 +46,27 @@ namespace SoundUtilities.Tests
             DataObject data = new DataObject(DataFormats.FileDrop, paths);
             Raise(form, handler, target, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
         }
+
+        /// <summary>
+        /// The open and save dialogs are modal: a timer presses the next one's Open or Save button,
+        /// taking the file name it shows.
+        /// </summary>
+        public static void AcceptNextDialog()
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.Modal && open.AcceptButton != null)
+                    {
+                        timer.Dispose();
+                        open.AcceptButton.PerformClick();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
     }
 }

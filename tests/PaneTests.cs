@@ -53,28 +53,6 @@ namespace SoundUtilities.Tests
             return all;
         }
 
-        /// <summary>
-        /// The open and save dialogs are modal: a timer presses the next one's Open or Save button,
-        /// taking the file name it shows.
-        /// </summary>
-        static void AcceptNextDialog()
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open.Modal && open.AcceptButton != null)
-                    {
-                        timer.Dispose();
-                        open.AcceptButton.PerformClick();
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-        }
-
         [Fact]
         public void ProfileIsShownInThePane()
         {
@@ -91,7 +69,7 @@ namespace SoundUtilities.Tests
             form.TabControlConversion.SelectedIndex = 6;
             form.TextBoxSOUND.Text = MakeSound();
             form.TextBoxSndPrf.Text = "Channel  1: 2 voice(s)";
-            AcceptNextDialog();
+            MainWindow.AcceptNextDialog();
             form.ToolbarSndPrfSave.PerformClick();
             Assert.Equal("Channel  1: 2 voice(s)", File.ReadAllText(Path.Combine(folder, "SOUND_001.TXT")));
         }
@@ -130,13 +108,13 @@ namespace SoundUtilities.Tests
             string notes = Path.Combine(folder, "notes.txt");
             File.WriteAllText(notes, "first line");
             form.OpenFileDlgTXT.FileName = notes;
-            AcceptNextDialog();
+            MainWindow.AcceptNextDialog();
             form.ToolbarScratchOpen.PerformClick();
             Assert.Equal("first line", form.TextBoxScratch.Text);
 
             form.TextBoxScratch.AppendText(" and more");
             form.SaveFileDlgTXT.FileName = Path.Combine(folder, "saved.txt");
-            AcceptNextDialog();
+            MainWindow.AcceptNextDialog();
             form.ToolbarScratchSave.PerformClick();
             Assert.Equal("first line and more", File.ReadAllText(Path.Combine(folder, "saved.txt")));
         }
@@ -162,7 +140,7 @@ namespace SoundUtilities.Tests
             form.MenuToolsSBANK.PerformClick();
             FormSBANK sbank = (FormSBANK)Application.OpenForms["FormSBANK"];
             sbank.OpenFileDlgBnk.FileName = bank;
-            AcceptNextDialog();
+            MainWindow.AcceptNextDialog();
             sbank.ButtonSBANKGetBank.PerformClick();
             sbank.ComboBoxSBANKSaveType.SelectedIndex = 1;
             string outFile = Path.Combine(folder, "FOO.INS");

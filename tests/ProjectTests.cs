@@ -77,21 +77,33 @@ namespace SoundUtilities.Tests
         }
 
         [Fact]
-        public void LaunchbarShortcutIsRestoredAtStartAndRemoved()
+        public void LaunchbarShortcutIsAddedRestoredAtStartAndRemoved()
         {
-            string program = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Notepad.exe");
-            Registry.SetValue(MainWindow.Key + "\\Launchbar", "Notepad", program);
+            string program = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "explorer.exe");
             FormMain main = MainWindow.Open();
-            ToolStripItem shortcut = main.Launchbar.Items.Cast<ToolStripItem>().Single(item => item.Text == "Notepad");
-            Assert.Equal(program, shortcut.Tag);
-
             main.CustomizeLaunchbarItems.PerformClick();
             FormManageSC manage = Application.OpenForms.OfType<FormManageSC>().Single();
-            manage.ListViewShortcuts.Items.Cast<ListViewItem>().Single(item => item.Text == "Notepad").Selected = true;
+            manage.OpenFileDlgEXE.FileName = program;
+            MainWindow.AcceptNextDialog();
+            manage.ButtonAdd.PerformClick();
+            Assert.Equal(program, Registry.GetValue(MainWindow.Key + "\\Launchbar", "explorer", null));
+            manage.Close();
+            main.Close();
+
+            main = MainWindow.Open();
+            ToolStripItem shortcut = main.Launchbar.Items.Cast<ToolStripItem>().Single(item => item.Text == "explorer");
+            shortcut.PerformClick();
+            for (int wait = 0; wait < 50 && !MainWindow.Log().Contains("explorer:"); wait++)
+                System.Threading.Thread.Sleep(100);
+            Assert.Contains("explorer:", MainWindow.Log());
+
+            main.CustomizeLaunchbarItems.PerformClick();
+            manage = Application.OpenForms.OfType<FormManageSC>().Single();
+            manage.ListViewShortcuts.Items.Cast<ListViewItem>().Single(item => item.Text == "explorer").Selected = true;
             manage.ButtonRemove.PerformClick();
 
             Assert.DoesNotContain(shortcut, main.Launchbar.Items.Cast<ToolStripItem>());
-            Assert.Null(Registry.GetValue(MainWindow.Key + "\\Launchbar", "Notepad", null));
+            Assert.Null(Registry.GetValue(MainWindow.Key + "\\Launchbar", "explorer", null));
             manage.Close();
             main.Close();
         }

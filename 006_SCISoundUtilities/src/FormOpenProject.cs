@@ -48,7 +48,7 @@ namespace SCI_Sound_Utilities
             {
                 string tempKey = null;
                 Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser;
-                rk = rk.OpenSubKey(@"Software\SCI Sound Utilities\Projects\", true);
+                rk = rk.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true);
                 foreach (string regValue in rk.GetValueNames())
                 {
                     tempKey = regValue;
@@ -121,7 +121,7 @@ namespace SCI_Sound_Utilities
                 else
                 {
                     // string can be shown in box
-                    string RegPath = Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects\", str, "0").ToString();
+                    string RegPath = Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects", str, "0").ToString();
                     this.ToolTip1.SetToolTip((Control)this.ListBoxValueNames, RegPath);
                 }
                 g.Dispose();
@@ -159,7 +159,7 @@ namespace SCI_Sound_Utilities
             // SelectionMode is One, so the join yields the single selected name, or an empty
             // string when nothing is selected.
             Variables.ProjectName = string.Join(" ", listVal);
-            Variables.ProjectFolderPath = Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects\", Variables.ProjectName, "0").ToString();
+            Variables.ProjectFolderPath = Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects", Variables.ProjectName, "0").ToString();
             // The chosen name and path are written as the current project under the parent key
             // before this form closes.
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProject", Variables.ProjectName);
@@ -236,7 +236,7 @@ namespace SCI_Sound_Utilities
                 }
 
                 Microsoft.Win32.RegistryKey regKey1;
-                regKey1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects\", true);
+                regKey1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true);
 
                 Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects", InputRen, Variables.ProjectFolderPath);
                 regKey1.Close();
@@ -245,7 +245,7 @@ namespace SCI_Sound_Utilities
                 {   // delete previous registry entry
                     // DeleteValue throws when the name is absent; that is logged and the list is
                     // still reloaded.
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects\", true).DeleteValue(Variables.ProjectName);
+                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true).DeleteValue(Variables.ProjectName);
                 }
                 catch (Exception ex)
                 {
@@ -258,7 +258,7 @@ namespace SCI_Sound_Utilities
                 {
                     string tempKey = null;
                     Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser;
-                    rk = rk.OpenSubKey(@"Software\SCI Sound Utilities\Projects\", true);
+                    rk = rk.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true);
                     foreach (string regValue in rk.GetValueNames())
                     {
                         tempKey = regValue;
@@ -283,7 +283,7 @@ namespace SCI_Sound_Utilities
             // deletes registry entry, does not delete game's fiels
             try
             {
-                Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects\", true).DeleteValue(Variables.ProjectName);
+                Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true).DeleteValue(Variables.ProjectName);
             }
             catch (Exception ex)
             {
@@ -305,7 +305,7 @@ namespace SCI_Sound_Utilities
             var listVal = new string[this.ListBoxValueNames.SelectedItems.Count];
             this.ListBoxValueNames.SelectedItems.CopyTo(listVal, 0);
             Variables.ProjectName = string.Join(" ", listVal);
-            Variables.ProjectFolderPath = Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects\", Variables.ProjectName, "0").ToString();
+            Variables.ProjectFolderPath = Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects", Variables.ProjectName, "0").ToString();
             // The chosen project is stored as current in the registry and in Variables before
             // the main window is retitled.
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProject", Variables.ProjectName);
@@ -379,12 +379,12 @@ namespace SCI_Sound_Utilities
 
 
             Microsoft.Win32.RegistryKey regKey1;
-            regKey1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects\", true);
+            regKey1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true);
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects", InputRen, Variables.ProjectFolderPath);
             regKey1.Close();
             try
             {   // delete previous registry entry
-                Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects\", true).DeleteValue(Variables.ProjectName);
+                Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true).DeleteValue(Variables.ProjectName);
             }
             catch (Exception ex)
             {
@@ -397,7 +397,7 @@ namespace SCI_Sound_Utilities
             {
                 string tempKey = null;
                 Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser;
-                rk = rk.OpenSubKey(@"Software\SCI Sound Utilities\Projects\", true);
+                rk = rk.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true);
                 foreach (string regValue in rk.GetValueNames())
                 {
                     tempKey = regValue;
@@ -420,7 +420,7 @@ namespace SCI_Sound_Utilities
             // deletes registry entry, does not delete game's fiels
             try
             {
-                Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects\", true).DeleteValue(Variables.ProjectName);
+                Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true).DeleteValue(Variables.ProjectName);
             }
             catch (Exception ex)
             {
@@ -440,7 +440,7 @@ namespace SCI_Sound_Utilities
             var listVal = new string[this.ListBoxValueNames.SelectedItems.Count];
             this.ListBoxValueNames.SelectedItems.CopyTo(listVal, 0);
             Variables.ProjectName = string.Join(" ", listVal);
-            Variables.ProjectFolderPath = Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects\", Variables.ProjectName, "0").ToString();
+            Variables.ProjectFolderPath = Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects", Variables.ProjectName, "0").ToString();
             // The registry and Variables are filled with the chosen project before the main
             // window is retitled and this dialog closes.
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProject", Variables.ProjectName);
