@@ -21,9 +21,9 @@ namespace SoundUtilities.Tests
         {
             FormMain form = MainWindow.Open();
             string folder = TestFiles.NewFolder();
-            string small = folder + "\\A.WAV";
+            string small = Path.Combine(folder, "A.WAV");
             MakeWav(folder, "A.WAV", 8000, 8, 1, 16000);
-            string large = folder + "\\B.WAV";
+            string large = Path.Combine(folder, "B.WAV");
             MakeWav(folder, "B.WAV", 22050, 16, 2, 88200);
 
             MainWindow.Drop(form, "WavList_DragDrop", form.WavList, folder);
@@ -42,7 +42,7 @@ namespace SoundUtilities.Tests
         {
             FormMain form = MainWindow.Open();
             string folder = TestFiles.NewFolder();
-            string first = folder + "\\A.WAV";
+            string first = Path.Combine(folder, "A.WAV");
             MakeWav(folder, "A.WAV", 8000, 8, 1, 800);
             MakeWav(folder, "B.WAV", 8000, 8, 1, 800);
             MainWindow.Drop(form, "WavList_DragDrop", form.WavList, folder);
@@ -64,6 +64,8 @@ namespace SoundUtilities.Tests
         public void PreviewSendsTheDeviceCommands()
         {
             FormMain form = MainWindow.Open();
+            form.ButtonWAVBack.PerformClick();
+            form.ButtonWAVNext.PerformClick();
             string wav = MakeWav(TestFiles.NewFolder(), "A.WAV", 8000, 8, 1, 800);
             MainWindow.Drop(form, "WavList_DragDrop", form.WavList, wav);
             form.WavList.Items[0].Focused = true;
@@ -75,6 +77,7 @@ namespace SoundUtilities.Tests
             string log = MainWindow.Log();
             Assert.Contains("open \"" + wav + "\" type mpegvideo alias MyWAV", log);
             Assert.Contains("play MyWAV", log);
+            Assert.Contains("setaudio MyWAV volume to 1000", log);
             Assert.Contains("stop MyWAV", log);
             form.Close();
         }

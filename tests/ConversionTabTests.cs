@@ -178,6 +178,42 @@ namespace SoundUtilities.Tests
             }
         }
 
+        [Fact]
+        public void FolderAddFindsLowerCaseNamesAndRefusesTheSameFolderAgain()
+        {
+            string folder = TestFiles.NewFolder();
+            File.WriteAllBytes(Path.Combine(folder, "song.mid"), Encoding.ASCII.GetBytes("MThd"));
+            using (FormMain form = NewWindow(folder))
+            {
+                MainWindow.AcceptNextDialog();
+                Click(form, form.TabPageMIDI2SND, form.ButtonAddMIDIFolder);
+                Assert.Equal(new[] { Path.Combine(folder, "song.mid") }, form.MIDIList.Items.Cast<ListViewItem>().Select(item => item.Text));
+
+                // The folder dialog, then the notice that the file is listed already.
+                MainWindow.AcceptNextDialog(2);
+                Click(form, form.TabPageMIDI2SND, form.ButtonAddMIDIFolder);
+                Assert.Single(form.MIDIList.Items);
+            }
+        }
+
+        [Fact]
+        public void SecondClickOnAColumnSortsEachListDescending()
+        {
+            using (FormMain form = NewWindow(TestFiles.NewFolder()))
+            {
+                foreach (ListView list in new[] { form.WavList, form.MIDIList, form.PATCHList, form.SOUNDList })
+                {
+                    form.TabControlConversion.SelectedTab = (TabPage)list.Parent;
+                    list.Items.Add("A");
+                    list.Items.Add("B");
+                    MainWindow.Raise(form, list.Name + "_ColumnClick", list, new ColumnClickEventArgs(0));
+                    MainWindow.Raise(form, list.Name + "_ColumnClick", list, new ColumnClickEventArgs(0));
+                    Assert.EndsWith(" ˅", list.Columns[0].Text, StringComparison.Ordinal);
+                    Assert.Equal("B", list.Items[0].Text);
+                }
+            }
+        }
+
         static DragEventArgs Drop(params string[] paths)
         {
             return new DragEventArgs(new DataObject(DataFormats.FileDrop, paths), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);

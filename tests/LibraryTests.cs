@@ -41,6 +41,17 @@ namespace SoundUtilities.Tests
         }
 
         [Fact]
+        public void AutoScaleSliderKeepsItsThumbInsideAfterAResize()
+        {
+            Slider slider = new Slider();
+            slider.AutoScale = true;
+            slider.SetBounds(0, 0, 200, 50);
+            slider.Value = slider.Maximum;
+            slider.SetBounds(0, 0, 200, 100);
+            Assert.Equal(200, slider.m_xLeftImg + slider.m_widthImgScaled);
+        }
+
+        [Fact]
         public void FontLinkKeepsBoldAndItalic()
         {
             FontAttrs font = new FontAttrs();

@@ -49,9 +49,9 @@ namespace SoundUtilities.Tests
 
         /// <summary>
         /// The open and save dialogs are modal: a timer presses the next one's Open or Save button,
-        /// taking the file name it shows.
+        /// taking the file name it shows, and as many after it as are asked for.
         /// </summary>
-        public static void AcceptNextDialog()
+        public static void AcceptNextDialog(int dialogs = 1)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
@@ -60,7 +60,8 @@ namespace SoundUtilities.Tests
                 {
                     if (open.Modal && open.AcceptButton != null)
                     {
-                        timer.Dispose();
+                        if (--dialogs == 0)
+                            timer.Dispose();
                         open.AcceptButton.PerformClick();
                         return;
                     }

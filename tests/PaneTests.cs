@@ -132,6 +132,30 @@ namespace SoundUtilities.Tests
         }
 
         [Fact]
+        public void RightClickShowsTheProgramsMenusAndScratchItemsAct()
+        {
+            form.TabControlConversion.SelectedIndex = 8;
+            form.TextBoxScratch.Text = "scratch";
+            foreach (TextBox box in new[] { form.TextBoxSOUND, form.TextBoxSndPrf, form.TextBoxScratch })
+            {
+                bool opened = false;
+                box.ContextMenuStrip.Opening += (s, e) => { opened = true; e.Cancel = true; };
+                // The message a right-click's release sends, WM_CONTEXTMENU. Mono's own TextBox menu
+                // would wait in a loop of its own for a click, so a watchdog ends that loop.
+                using (new System.Threading.Timer(_ => box.BeginInvoke(new Action(Application.ExitThread)), null, 5000, Timeout.Infinite))
+                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(box, new object[] { Message.Create(box.Handle, 0x007B, box.Handle, (IntPtr)(5 + (5 << 16))) });
+                Assert.True(opened, box.Name);
+            }
+
+            form.CntxtMenuScratchSelectAll.PerformClick();
+            form.CntxtMenuScratchCut.PerformClick();
+            Assert.Equal("", form.TextBoxScratch.Text);
+            form.CntxtMenuScratchPaste.PerformClick();
+            Assert.Equal("scratch", form.TextBoxScratch.Text);
+        }
+
+        [Fact]
         public void SbankWritesTheOutFileNamedInTheBox()
         {
             string bank = Path.Combine(folder, "FOO.BNK");

@@ -77,6 +77,19 @@ namespace SoundUtilities.Tests
         }
 
         [Fact]
+        public void StoredCapturesFolderIsShownAfterARestart()
+        {
+            string captures = TestFiles.NewFolder();
+            Registry.SetValue(MainWindow.Key, "CapturesPath", captures);
+            FormMain main = MainWindow.Open();
+            main.MenuViewCaptures.PerformClick();
+            for (int wait = 0; wait < 50 && !MainWindow.Log().Contains("explorer:"); wait++)
+                System.Threading.Thread.Sleep(100);
+            Assert.Contains("explorer: " + captures, MainWindow.Log());
+            main.Close();
+        }
+
+        [Fact]
         public void LaunchbarShortcutIsAddedRestoredAtStartAndRemoved()
         {
             string program = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "explorer.exe");

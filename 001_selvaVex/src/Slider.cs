@@ -373,21 +373,6 @@ namespace selvaVex
 			float scaleTop;
 			float scaleBot;
 
-			if (m_iStyleProp == CTLSTYLE_Slider)
-			{
-				int iY;
-
-				this.m_fVerticalOrientation = m_widthCtrl < m_heightCtrl;
-
-				iY = this.m_iValue;
-				// Vertical position of top of white mark
-				this.m_yTopImg = (m_heightCtrl - m_heightImgScaled) * (m_iMax - iY) / Range();
-
-				// Horizontal position of left edge of slider as value goes from iMin to iMax
-				// Make white slider fit completely in the box when value is minimum or maximum value.
-				m_xLeftImg = (iY - m_iMin) * (m_widthCtrl - m_widthImgScaled) / Range();
-			}
-
 			// adjust white thermometer scale factor to "fill" the container
 			// smallest scale factor is used, so height or width will fit in information area
 			m_scaleImg = 1f;
@@ -409,6 +394,21 @@ namespace selvaVex
 
 			this.m_widthImgScaled = (int)((float)m_widthImg * m_scaleImg);
 			this.m_heightImgScaled = (int)((float)m_heightImg * m_scaleImg);
+
+			if (m_iStyleProp == CTLSTYLE_Slider)
+			{
+				int iY;
+
+				this.m_fVerticalOrientation = m_widthCtrl < m_heightCtrl;
+
+				iY = this.m_iValue;
+				// Vertical position of top of white mark
+				this.m_yTopImg = (m_heightCtrl - m_heightImgScaled) * (m_iMax - iY) / Range();
+
+				// Horizontal position of left edge of slider as value goes from iMin to iMax
+				// Make white slider fit completely in the box when value is minimum or maximum value.
+				m_xLeftImg = (iY - m_iMin) * (m_widthCtrl - m_widthImgScaled) / Range();
+			}
 
 			this.Invalidate();
 

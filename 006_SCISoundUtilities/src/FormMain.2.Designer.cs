@@ -43,7 +43,7 @@ namespace SCI_Sound_Utilities
 
             DirectoryInfo di = new DirectoryInfo(thefolder);
 
-            FileInfo[] fiArr = di.GetFiles("*.MID");
+            FileInfo[] fiArr = Array.FindAll(di.GetFiles(), midFile => midFile.Extension.Equals(".MID", StringComparison.OrdinalIgnoreCase));
             FileInfo f = null;
 
             string DupedFileName = "";
@@ -53,7 +53,7 @@ namespace SCI_Sound_Utilities
                 Console.WriteLine("File Name: {0}", f.Name);
                 Console.WriteLine("File Full Name: {0}", f.FullName);
                 Console.WriteLine("File Extension: {0}", f.Extension);
-                FilePath = thefolder + "\\" + f.ToString();
+                FilePath = Path.Combine(thefolder, f.Name);
                 if (File.Exists(f.FullName))
                 {
                     foreach (ListViewItem item in MIDIList.Items)
@@ -414,7 +414,7 @@ namespace SCI_Sound_Utilities
             {
                 if (new_sorting_column.Equals(m_SortingColumn))
                 {
-                    if (m_SortingColumn.Text.EndsWith(" ˄"))
+                    if (m_SortingColumn.Text.EndsWith(" ˄", StringComparison.Ordinal))
                     {
                         sort_order = SortOrder.Descending;
                     }
@@ -485,13 +485,13 @@ namespace SCI_Sound_Utilities
                         foreach (string sourceDirectory in sourceFilesOrDirectories)
                         {
                             DirectoryInfo di = new DirectoryInfo(sourceDirectory);
-                            FileInfo[] fiArr = di.GetFiles("*.MID");
+                            FileInfo[] fiArr = Array.FindAll(di.GetFiles(), midFile => midFile.Extension.Equals(".MID", StringComparison.OrdinalIgnoreCase));
                             FileInfo f = null;
                             foreach (FileInfo file in fiArr)
                             {
                                 f = file;
                                 string FilePath;
-                                FilePath = filepath + "\\" + f.ToString();
+                                FilePath = Path.Combine(filepath, f.Name);
                                 FileInfo fileinfo = new FileInfo(FilePath);
                                 decimal length = (decimal)fileinfo.Length / 1024;
                                 decimal cost = Decimal.Round(length, 2, MidpointRounding.AwayFromZero);

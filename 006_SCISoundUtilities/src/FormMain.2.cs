@@ -614,9 +614,9 @@ namespace SCI_Sound_Utilities
             StatusMessage.Text = "Adding WAV files in " + selectedPath + " to list";
 
             DirectoryInfo InFileDirectory = new DirectoryInfo(selectedPath);
-            // The "*.WAV" pattern matches files regardless of letter case on Windows, and only the
-            // chosen folder is searched, not its subfolders.
-            FileInfo[] InFile = InFileDirectory.GetFiles("*.WAV");
+            // Names ending in .WAV match whatever their letter case, and only the chosen folder is
+            // searched, not its subfolders.
+            FileInfo[] InFile = Array.FindAll(InFileDirectory.GetFiles(), wavInFile => wavInFile.Extension.Equals(".WAV", StringComparison.OrdinalIgnoreCase));
             FileInfo currentFile = null;
             string fileName = "";
 
@@ -633,10 +633,8 @@ namespace SCI_Sound_Utilities
                 Console.WriteLine("File Extension: {0}", currentFile.Extension);
 
                 // The path is rebuilt from the selected folder and the file name instead of taking
-                // FullName. The duplicate check compares FullName, but the list stores this
-                // rebuilt path, so the two strings must produce identical text for later
-                // duplicates to be found.
-                string filePath = selectedPath + @"\" + currentFile.ToString();
+                // FullName; the duplicate check compares FullName, which this path equals.
+                string filePath = Path.Combine(selectedPath, currentFile.Name);
 
                 if (File.Exists(currentFile.FullName))
                 {

@@ -138,7 +138,7 @@ namespace SCI_Sound_Utilities
 		       	// We've clicked on an already selected column.
 		       	if(newSortingColumn.Equals(this.m_SortingColumn))
 		       	{
-		      	   	if(m_SortingColumn.Text.EndsWith(" ˄"))
+		      	   	if(m_SortingColumn.Text.EndsWith(" ˄", StringComparison.Ordinal))
 					{
 						sortingOrder = System.Windows.Forms.SortOrder.Descending;
 					}
@@ -216,7 +216,7 @@ namespace SCI_Sound_Utilities
                         {
                             string path = array4[k];
                             DirectoryInfo directoryInfo = new DirectoryInfo(path);
-                            FileInfo[] files = directoryInfo.GetFiles("*.WAV");
+                            FileInfo[] files = Array.FindAll(directoryInfo.GetFiles(), wavDropFile => wavDropFile.Extension.Equals(".WAV", StringComparison.OrdinalIgnoreCase));
                             FileInfo fileInfo = null;
                             FileInfo[] array5 = files;
                             for (int l = 0; l < array5.Length; l++)
@@ -225,7 +225,7 @@ namespace SCI_Sound_Utilities
                                 fileInfo = fileInfo2;
                                 num++;
                                 StatusMessage.Text = "Adding WAV files in " + path.ToString();
-                                string text7 = text6 + "\\" + fileInfo.Name;
+                                string text7 = Path.Combine(text6, fileInfo.Name);
                                 if (System.IO.File.Exists(text7))
                                 {
                                     bool alreadyAdded = false;

@@ -205,7 +205,7 @@ namespace SCI_Sound_Utilities
             StatusMessage.Text = "Adding BNK files in " + FolderPath + " to list";
 
             //  Add all files in that folder to the BNK list.
-            string[] files = Directory.GetFiles(FolderPath, "*.BNK");
+            string[] files = Array.FindAll(Directory.GetFiles(FolderPath), bnkFile => bnkFile.EndsWith(".BNK", StringComparison.OrdinalIgnoreCase));
             AddBNKFiles(files, " from " + FolderPath);
         }
 
@@ -691,9 +691,8 @@ namespace SCI_Sound_Utilities
             //  Add all files in that folder to the PATCH list.
             StatusMessage.Text = "Adding PATCH files in " + FolderPath + " to list";
             DirectoryInfo dir = new DirectoryInfo(FolderPath);
-            // On Windows, GetFiles matches the pattern case-insensitively, so patch.001 is found
-            // too.
-            FileInfo[] files = dir.GetFiles("PATCH.*");
+            // Names starting with PATCH. match whatever their case, so patch.001 is found too.
+            FileInfo[] files = Array.FindAll(dir.GetFiles(), patchFile => patchFile.Name.StartsWith("PATCH.", StringComparison.OrdinalIgnoreCase));
             FileInfo dirfile = null;
 
             string dupe = "";
@@ -708,15 +707,14 @@ namespace SCI_Sound_Utilities
 
                 //  Get file name.
 
-                string filepath = FolderPath + "\\" + dirfile.ToString();
+                string filepath = Path.Combine(FolderPath, dirfile.Name);
 
                 if (File.Exists(dirfile.FullName) == true)
                 {
                     foreach (ListViewItem patchitem in PATCHList.Items)
                     {
-                        // The listed text is compared with FullName here, but the new item is
-                        // added under the path built from the chosen folder. Both forms agree for
-                        // an ordinary folder path.
+                        // The listed text is compared with FullName, which the path built from
+                        // the chosen folder equals.
                         if (patchitem.SubItems[0].Text == dirfile.FullName)
                         {
                             duplicaterowcount++;
@@ -891,7 +889,7 @@ namespace SCI_Sound_Utilities
                 //  See if this is the same column.
                 if (new_sorting_column == m_SortingColumn)
 
-                    if (m_SortingColumn.Text.EndsWith(" ˄"))
+                    if (m_SortingColumn.Text.EndsWith(" ˄", StringComparison.Ordinal))
                     {
                         sort_order = SortOrder.Descending;
                     }
@@ -976,7 +974,7 @@ namespace SCI_Sound_Utilities
 
                             //  Add all files in that folder to the PATCH list.
                             DirectoryInfo DropLocDir = new DirectoryInfo(DropLoc);
-                            FileInfo[] DropLocFiles = DropLocDir.GetFiles("PATCH.*");
+                            FileInfo[] DropLocFiles = Array.FindAll(DropLocDir.GetFiles(), patchDropFile => patchDropFile.Name.StartsWith("PATCH.", StringComparison.OrdinalIgnoreCase));
                             FileInfo DropLocFile = null;
 
                             foreach (FileInfo fi in DropLocFiles)
@@ -985,7 +983,7 @@ namespace SCI_Sound_Utilities
                                 rowcount++;
 
                                 //  Set file path.
-                                string FilePath = path2 + "\\" + DropLocFile.ToString();
+                                string FilePath = Path.Combine(path2, DropLocFile.Name);
 
                                 //  Get file size and add to list.
                                 FileInfo info = new FileInfo(FilePath);

@@ -475,7 +475,7 @@ namespace SCI_Sound_Utilities
             selectedPath = aFolderBrowserDialog1.SelectedPath.ToString();
             StatusMessage.Text = "Adding SOUND files in " + selectedPath + " to list";
             DirectoryInfo SoundDirectoryInfo = new DirectoryInfo(selectedPath);
-            FileInfo[] fi = SoundDirectoryInfo.GetFiles("SOUND.*");
+            FileInfo[] fi = Array.FindAll(SoundDirectoryInfo.GetFiles(), soundFile => soundFile.Name.StartsWith("SOUND.", StringComparison.OrdinalIgnoreCase));
             FileInfo aFileInfo = null;
             string soundfilepath = "";
             foreach (FileInfo aFileInfo_loopVariable in fi) {
@@ -484,9 +484,8 @@ namespace SCI_Sound_Utilities
                 System.Console.WriteLine("File Full Name: {0}", aFileInfo.FullName);
                 System.Console.WriteLine("File Extension: {0}", aFileInfo.Extension);
                 // The list stores the folder path joined with the file name, and the duplicate
-                // check compares against FullName; both name the same file unless the chosen path
-                // ends with a separator.
-                string getfile = selectedPath + "\\" + aFileInfo.Name;
+                // check compares against FullName, which names the same file the same way.
+                string getfile = Path.Combine(selectedPath, aFileInfo.Name);
                 if (File.Exists(aFileInfo.FullName)) {
                     bool alreadyinlist = false;
                     foreach (ListViewItem existingitem in SOUNDList.Items) {
@@ -638,7 +637,7 @@ namespace SCI_Sound_Utilities
                 order = SortOrder.Ascending;
             } else {
                 if (col.Equals(m_SortingColumn)) {
-                    if (m_SortingColumn.Text.EndsWith(" ˄")){
+                    if (m_SortingColumn.Text.EndsWith(" ˄", StringComparison.Ordinal)){
                         order = SortOrder.Descending;
                     } else {
                         order = SortOrder.Ascending;
@@ -700,11 +699,11 @@ namespace SCI_Sound_Utilities
                         files1234 = (string[])e.Data.GetData(DataFormats.FileDrop);
                         // adding files from folder ---------------
                         DirectoryInfo SoundDirectoryInfo = new DirectoryInfo(files);
-                        FileInfo[] fi = SoundDirectoryInfo.GetFiles("SOUND.*");
+                        FileInfo[] fi = Array.FindAll(SoundDirectoryInfo.GetFiles(), soundFile => soundFile.Name.StartsWith("SOUND.", StringComparison.OrdinalIgnoreCase));
                         FileInfo aFileInfo = null;
                         foreach (FileInfo aFileInfo_loopVariable in fi) {
                             aFileInfo = aFileInfo_loopVariable;
-                            string getfile = files + "\\" + aFileInfo.Name;
+                            string getfile = Path.Combine(files, aFileInfo.Name);
                             bool alreadyinlist = false;
                             if (File.Exists(getfile)) {
                                 foreach (ListViewItem existingitem in SOUNDList.Items) {

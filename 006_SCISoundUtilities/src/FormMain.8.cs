@@ -748,7 +748,7 @@ namespace SCI_Sound_Utilities
             }
 
             StatusMessage.Text = "Adding SOUND files in " + SndFolderDialog.SelectedPath + " to list";
-            AddSOUNDXFiles(Directory.GetFiles(SndFolderDialog.SelectedPath, "SOUND.*"));
+            AddSOUNDXFiles(Array.FindAll(Directory.GetFiles(SndFolderDialog.SelectedPath), SndFile => Path.GetFileName(SndFile).StartsWith("SOUND.", StringComparison.OrdinalIgnoreCase)));
         }
 
         /// <summary>

@@ -680,7 +680,7 @@ namespace SCI_Sound_Utilities {
             //
             // ToolbarBtnMIDIEditor
             //
-            this.ToolbarBtnMIDIEditor.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.ToolbarBtnMIDIEditor.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.ToolbarBtnMIDIEditor.Name = "ToolbarBtnMIDIEditor";
             this.ToolbarBtnMIDIEditor.Size = new System.Drawing.Size(76, 22);
             this.ToolbarBtnMIDIEditor.Text = "MIDI Editor";
@@ -688,7 +688,7 @@ namespace SCI_Sound_Utilities {
             //
             // ToolbarBtnWAVEditor
             //
-            this.ToolbarBtnWAVEditor.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.ToolbarBtnWAVEditor.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.ToolbarBtnWAVEditor.Name = "ToolbarBtnWAVEditor";
             this.ToolbarBtnWAVEditor.Size = new System.Drawing.Size(70, 22);
             this.ToolbarBtnWAVEditor.Text = "WAV Editor";
@@ -791,6 +791,7 @@ namespace SCI_Sound_Utilities {
             //
             // ButtonAppendWav
             //
+            this.ButtonAppendWav.Enabled = false;
             this.ButtonAppendWav.Location = new System.Drawing.Point(636, 180);
             this.ButtonAppendWav.Name = "ButtonAppendWav";
             this.ButtonAppendWav.Size = new System.Drawing.Size(148, 23);
@@ -846,6 +847,7 @@ namespace SCI_Sound_Utilities {
             //
             // ButtonWAVBack
             //
+            this.ButtonWAVBack.Enabled = false;
             this.ButtonWAVBack.Location = new System.Drawing.Point(3, 3);
             this.ButtonWAVBack.Name = "ButtonWAVBack";
             this.ButtonWAVBack.Size = new System.Drawing.Size(60, 23);
@@ -856,6 +858,7 @@ namespace SCI_Sound_Utilities {
             //
             // ButtonWAVMute
             //
+            this.ButtonWAVMute.Enabled = false;
             this.ButtonWAVMute.Location = new System.Drawing.Point(333, 3);
             this.ButtonWAVMute.Name = "ButtonWAVMute";
             this.ButtonWAVMute.Size = new System.Drawing.Size(60, 23);
@@ -868,15 +871,17 @@ namespace SCI_Sound_Utilities {
             //
             this.WAVVolume.LargeChange = 1;
             this.WAVVolume.Location = new System.Drawing.Point(405, 6);
-            this.WAVVolume.Maximum = 100;
+            this.WAVVolume.Maximum = 1000;
             this.WAVVolume.Minimum = 0;
             this.WAVVolume.Name = "WAVVolume";
             this.WAVVolume.Size = new System.Drawing.Size(200, 17);
             this.WAVVolume.TabIndex = 6;
+            this.WAVVolume.Value = 1000;
             this.WAVVolume.Scroll += new System.Windows.Forms.ScrollEventHandler(this.WAVVolume_Scroll);
             //
             // ButtonWAVPause
             //
+            this.ButtonWAVPause.Enabled = false;
             this.ButtonWAVPause.Location = new System.Drawing.Point(135, 3);
             this.ButtonWAVPause.Name = "ButtonWAVPause";
             this.ButtonWAVPause.Size = new System.Drawing.Size(60, 23);
@@ -887,6 +892,7 @@ namespace SCI_Sound_Utilities {
             //
             // ButtonWAVPlay
             //
+            this.ButtonWAVPlay.Enabled = false;
             this.ButtonWAVPlay.Location = new System.Drawing.Point(69, 3);
             this.ButtonWAVPlay.Name = "ButtonWAVPlay";
             this.ButtonWAVPlay.Size = new System.Drawing.Size(60, 23);
@@ -897,6 +903,7 @@ namespace SCI_Sound_Utilities {
             //
             // ButtonWAVStop
             //
+            this.ButtonWAVStop.Enabled = false;
             this.ButtonWAVStop.Location = new System.Drawing.Point(201, 3);
             this.ButtonWAVStop.Name = "ButtonWAVStop";
             this.ButtonWAVStop.Size = new System.Drawing.Size(60, 23);
@@ -907,6 +914,7 @@ namespace SCI_Sound_Utilities {
             //
             // ButtonWAVNext
             //
+            this.ButtonWAVNext.Enabled = false;
             this.ButtonWAVNext.Location = new System.Drawing.Point(267, 3);
             this.ButtonWAVNext.Name = "ButtonWAVNext";
             this.ButtonWAVNext.Size = new System.Drawing.Size(60, 23);
@@ -928,6 +936,7 @@ namespace SCI_Sound_Utilities {
             //
             // ButtonWavListClear
             //
+            this.ButtonWavListClear.Enabled = false;
             this.ButtonWavListClear.Location = new System.Drawing.Point(636, 93);
             this.ButtonWavListClear.Name = "ButtonWavListClear";
             this.ButtonWavListClear.Size = new System.Drawing.Size(148, 23);
@@ -938,6 +947,7 @@ namespace SCI_Sound_Utilities {
             //
             // ButtonWavListRemove
             //
+            this.ButtonWavListRemove.Enabled = false;
             this.ButtonWavListRemove.Location = new System.Drawing.Point(636, 64);
             this.ButtonWavListRemove.Name = "ButtonWavListRemove";
             this.ButtonWavListRemove.Size = new System.Drawing.Size(148, 23);
@@ -1813,11 +1823,12 @@ namespace SCI_Sound_Utilities {
             //
             this.MIDIVolume.LargeChange = 1;
             this.MIDIVolume.Location = new System.Drawing.Point(405, 6);
-            this.MIDIVolume.Maximum = 100;
+            this.MIDIVolume.Maximum = 1000;
             this.MIDIVolume.Minimum = 0;
             this.MIDIVolume.Name = "MIDIVolume";
             this.MIDIVolume.Size = new System.Drawing.Size(200, 17);
             this.MIDIVolume.TabIndex = 6;
+            this.MIDIVolume.Value = 1000;
             //
             // ButtonMIDIListRemove
             //
@@ -1920,6 +1931,7 @@ namespace SCI_Sound_Utilities {
             //
             this.TextBoxSOUND.AllowDrop = true;
             this.TextBoxSOUND.ContextMenuStrip = this.CntxtMenuSndPrfIn;
+            this.TextBoxSOUND.ContextMenu = null;
             this.TextBoxSOUND.Location = new System.Drawing.Point(90, 35);
             this.TextBoxSOUND.Name = "TextBoxSOUND";
             this.TextBoxSOUND.Size = new System.Drawing.Size(400, 20);
@@ -2077,6 +2089,7 @@ namespace SCI_Sound_Utilities {
             // TextBoxSndPrf
             //
             this.TextBoxSndPrf.ContextMenuStrip = this.CntxtMenuSndPrf;
+            this.TextBoxSndPrf.ContextMenu = null;
             this.TextBoxSndPrf.Location = new System.Drawing.Point(6, 62);
             this.TextBoxSndPrf.Multiline = true;
             this.TextBoxSndPrf.Name = "TextBoxSndPrf";
@@ -2138,6 +2151,7 @@ namespace SCI_Sound_Utilities {
             // TextBoxScratch
             //
             this.TextBoxScratch.ContextMenuStrip = this.CntxtMenuScratch;
+            this.TextBoxScratch.ContextMenu = null;
             this.TextBoxScratch.Location = new System.Drawing.Point(6, 60);
             this.TextBoxScratch.Multiline = true;
             this.TextBoxScratch.Name = "TextBoxScratch";
@@ -2304,12 +2318,14 @@ namespace SCI_Sound_Utilities {
             this.CntxtMenuScratchUndo.Name = "CntxtMenuScratchUndo";
             this.CntxtMenuScratchUndo.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuScratchUndo.Text = "Undo";
+            this.CntxtMenuScratchUndo.Click += new System.EventHandler(this.ToolbarScratchUnDo_Click);
             //
             // CntxtMenuScratchRedo
             //
             this.CntxtMenuScratchRedo.Name = "CntxtMenuScratchRedo";
             this.CntxtMenuScratchRedo.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuScratchRedo.Text = "Redo";
+            this.CntxtMenuScratchRedo.Click += new System.EventHandler(this.ToolbarScratchReDo_Click);
             //
             // ToolStripSeparator9
             //
@@ -2321,24 +2337,28 @@ namespace SCI_Sound_Utilities {
             this.CntxtMenuScratchCut.Name = "CntxtMenuScratchCut";
             this.CntxtMenuScratchCut.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuScratchCut.Text = "Cut";
+            this.CntxtMenuScratchCut.Click += new System.EventHandler(this.ToolbarScratchCut_Click);
             //
             // CntxtMenuScratchCopy
             //
             this.CntxtMenuScratchCopy.Name = "CntxtMenuScratchCopy";
             this.CntxtMenuScratchCopy.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuScratchCopy.Text = "Copy";
+            this.CntxtMenuScratchCopy.Click += new System.EventHandler(this.ToolbarScratchCopy_Click);
             //
             // CntxtMenuScratchPaste
             //
             this.CntxtMenuScratchPaste.Name = "CntxtMenuScratchPaste";
             this.CntxtMenuScratchPaste.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuScratchPaste.Text = "Paste";
+            this.CntxtMenuScratchPaste.Click += new System.EventHandler(this.ToolbarScratchPaste_Click);
             //
             // CntxtMenuScratchDel
             //
             this.CntxtMenuScratchDel.Name = "CntxtMenuScratchDel";
             this.CntxtMenuScratchDel.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuScratchDel.Text = "Delete";
+            this.CntxtMenuScratchDel.Click += new System.EventHandler(this.ToolbarScratchDelete_Click);
             //
             // ToolStripSeparator10
             //
@@ -2350,6 +2370,7 @@ namespace SCI_Sound_Utilities {
             this.CntxtMenuScratchSelectAll.Name = "CntxtMenuScratchSelectAll";
             this.CntxtMenuScratchSelectAll.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuScratchSelectAll.Text = "Select All";
+            this.CntxtMenuScratchSelectAll.Click += new System.EventHandler(this.ToolbarScratchSelectAll_Click);
             //
             // CntxtMenuLaunchbar
             //
@@ -2398,6 +2419,7 @@ namespace SCI_Sound_Utilities {
             //
             // CntxtMenuWAVListPreview
             //
+            this.CntxtMenuWAVListPreview.Enabled = false;
             this.CntxtMenuWAVListPreview.Name = "CntxtMenuWAVListPreview";
             this.CntxtMenuWAVListPreview.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuWAVListPreview.Text = "Preview";
@@ -2405,6 +2427,7 @@ namespace SCI_Sound_Utilities {
             //
             // CntxtMenuWAVListStop
             //
+            this.CntxtMenuWAVListStop.Enabled = false;
             this.CntxtMenuWAVListStop.Name = "CntxtMenuWAVListStop";
             this.CntxtMenuWAVListStop.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuWAVListStop.Text = "Stop";
@@ -2412,6 +2435,7 @@ namespace SCI_Sound_Utilities {
             //
             // CntxtMenuWAVListEdit
             //
+            this.CntxtMenuWAVListEdit.Enabled = false;
             this.CntxtMenuWAVListEdit.Name = "CntxtMenuWAVListEdit";
             this.CntxtMenuWAVListEdit.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuWAVListEdit.Text = "Edit";
@@ -2419,6 +2443,7 @@ namespace SCI_Sound_Utilities {
             //
             // CntxtMenuWAVListRemove
             //
+            this.CntxtMenuWAVListRemove.Enabled = false;
             this.CntxtMenuWAVListRemove.Name = "CntxtMenuWAVListRemove";
             this.CntxtMenuWAVListRemove.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuWAVListRemove.Text = "Remove";
@@ -2426,6 +2451,7 @@ namespace SCI_Sound_Utilities {
             //
             // CntxtMenuWAVListClear
             //
+            this.CntxtMenuWAVListClear.Enabled = false;
             this.CntxtMenuWAVListClear.Name = "CntxtMenuWAVListClear";
             this.CntxtMenuWAVListClear.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuWAVListClear.Text = "Clear";
@@ -2433,6 +2459,7 @@ namespace SCI_Sound_Utilities {
             //
             // CntxtMenuWAVListProp
             //
+            this.CntxtMenuWAVListProp.Enabled = false;
             this.CntxtMenuWAVListProp.Name = "CntxtMenuWAVListProp";
             this.CntxtMenuWAVListProp.Size = new System.Drawing.Size(180, 22);
             this.CntxtMenuWAVListProp.Text = "Properties";

@@ -390,6 +390,8 @@ namespace SCI_Sound_Utilities
 				Variables.ProjectFolderPath = Convert.ToString(Microsoft.Win32.Registry.GetValue(key, "CurrentProjectPath", ""));
 				Text = "SCI Sound Utilities - " + Variables.ProjectName;
 			}
+			Variables.Captures = Microsoft.Win32.Registry.GetValue(key, "CapturesPath", 0).ToString();
+			Variables.Library = Microsoft.Win32.Registry.GetValue(key, "LibraryPath", 0).ToString();
 		}
 
 		/// <summary>
