@@ -35,6 +35,14 @@ namespace SoundUtilities.Tests
             return File.Exists(StubLog) ? File.ReadAllText(StubLog) : "";
         }
 
+        /// <summary>The stand-ins run as processes of their own: waits up to 5 s for the text to be logged.</summary>
+        public static string WaitForLog(string text)
+        {
+            for (int wait = 0; wait < 50 && !Log().Contains(text); wait++)
+                System.Threading.Thread.Sleep(100);
+            return Log();
+        }
+
         /// <summary>Calls one of the form's event handlers, as its control would.</summary>
         public static void Raise(Form form, string handler, object sender, EventArgs e)
         {

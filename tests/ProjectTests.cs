@@ -83,9 +83,7 @@ namespace SoundUtilities.Tests
             Registry.SetValue(MainWindow.Key, "CapturesPath", captures);
             FormMain main = MainWindow.Open();
             main.MenuViewCaptures.PerformClick();
-            for (int wait = 0; wait < 50 && !MainWindow.Log().Contains("explorer:"); wait++)
-                System.Threading.Thread.Sleep(100);
-            Assert.Contains("explorer: " + captures, MainWindow.Log());
+            Assert.Contains("explorer: " + captures, MainWindow.WaitForLog("explorer:"));
             main.Close();
         }
 
@@ -106,9 +104,7 @@ namespace SoundUtilities.Tests
             main = MainWindow.Open();
             ToolStripItem shortcut = main.Launchbar.Items.Cast<ToolStripItem>().Single(item => item.Text == "explorer");
             shortcut.PerformClick();
-            for (int wait = 0; wait < 50 && !MainWindow.Log().Contains("explorer:"); wait++)
-                System.Threading.Thread.Sleep(100);
-            Assert.Contains("explorer:", MainWindow.Log());
+            Assert.Contains("explorer:", MainWindow.WaitForLog("explorer:"));
 
             main.CustomizeLaunchbarItems.PerformClick();
             manage = Application.OpenForms.OfType<FormManageSC>().Single();
