@@ -468,6 +468,7 @@ namespace selvaVex
 				img = m_img;
 				if (img != null) g.DrawImage(img, m_xLeftImg, 0, m_widthImgScaled, m_heightImgScaled);
 			}
+			backBrush.Dispose();
 		}
 
 		// Check hit test: mouse cursor must be over the image.
@@ -533,12 +534,12 @@ namespace selvaVex
 					iY = e.Y - m_yMouseOffset;
 					if (iY < 0) iY = 0;
 					// This is the travel distance in pixels. If the image is as tall as the
-					// control, it is zero and the division below throws.
+					// control, it is zero and the value stays as it is.
 					iYOld = m_heightCtrl - m_heightImgScaled;
 					if (iY > iYOld) iY = iYOld;
 
 					// Calculate measurement value
-					iValue = this.m_iMax - Range() * iY / iYOld;
+					iValue = iYOld == 0 ? m_iValue : this.m_iMax - Range() * iY / iYOld;
 					m_yTopImg = iY;
 				}
 				else
@@ -550,7 +551,7 @@ namespace selvaVex
 					if (iX > iXMax) iX = iXMax;
 					
 					// Calculate measurement value
-					iValue = Range() * iX / iXMax + m_iMin;
+					iValue = iXMax == 0 ? m_iValue : Range() * iX / iXMax + m_iMin;
 					m_xLeftImg = iX;
 				}
 
@@ -607,10 +608,9 @@ namespace selvaVex
 			if (iValueMeterMax > iValueMeterMin)
 			{
 				int iValueCur = m_iValue;
-				// This is integer division, so the ratio is whole. With Max 100, Min 0, and Value
-				// 50, it gives 150/100 = 1. It falls below 0.03 only when 2*Max - Value is smaller
-				// than the range.
-				dblValueMeter = (iValueMeterMax2 - iValueCur) / (iValueMeterMax - iValueMeterMin);
+				// With Max 100, Min 0, and Value 50, this gives 150/100 = 1.5. It falls below 0.03
+				// only when 2*Max - Value is under 3% of the range.
+				dblValueMeter = (double)(iValueMeterMax2 - iValueCur) / (iValueMeterMax - iValueMeterMin);
 				if (dblValueMeter < 0.03)
 				{
 					workaroundReturn = true;
@@ -692,14 +692,16 @@ namespace selvaVex
 				// Move the mouse to the top of the control to increase the value
 				double fltSensitivity = m_iSensitivity * 0.05 + 1;
 
-				int iValueMeter = (int)(((double)((m_yMouseMovePrev - e.Y)) + fltSensitivity * 0.5) / fltSensitivity + m_iValue);
+				int iValueOld = m_iValue;
+				int iValueMeter = (int)System.Math.Floor(((double)((m_yMouseMovePrev - e.Y)) + fltSensitivity * 0.5) / fltSensitivity + m_iValue);
 
 				SetValueInternal(iValueMeter, true);
 
-				if (m_iValue != 0)
+				if (iValueMeter != iValueOld)
 				{
-					// The reference point moves only when the value is non-zero. At value 0, drag
-					// distance keeps accumulating from the last reference point.
+					// The reference point moves only when the drag makes a step, so slow moves add
+					// up until they do. A step past Minimum or Maximum is clamped, and its distance
+					// is not kept.
 					m_yMouseMovePrev = e.Y;
 				}
 			}

@@ -73,9 +73,9 @@ namespace selvaVex
 			if (!String.IsNullOrEmpty(itemText))
 			{
 				//Rectangle with text
-				Rectangle rwt = e.ClipRectangle;
+				Rectangle rwt = this.ClientRectangle;
 				// The caption background is inset 6 pixels and padded by 12, with its origin taken
-				// from the clip rectangle.
+				// from the control's top left.
 				rwt.X = rwt.X + 6;
 				rwt.Width = textSize.Width + 12;
 				rwt.Height = textSize.Height;
@@ -99,11 +99,13 @@ namespace selvaVex
 					}
 					while (c.A == 0);
 				}
-				e.Graphics.FillRectangle(new SolidBrush(c), rwt);
+				using (SolidBrush brush = new SolidBrush(c))
+					e.Graphics.FillRectangle(brush, rwt);
 
 				System.Drawing.RectangleF rect = rwt;
 				System.Drawing.Color c2 = this.ForeColor;
-				e.Graphics.DrawString(itemText, this.Font, new SolidBrush(c2), rect);
+				using (SolidBrush brush = new SolidBrush(c2))
+					e.Graphics.DrawString(itemText, this.Font, brush, rect);
 			}
 		}
 
