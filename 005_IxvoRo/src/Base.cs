@@ -818,7 +818,7 @@ namespace IxvoRo
         public static String DecSep()
         {
             if (StrUtl.m_strDecSep == null) {
-                StrUtl.m_strDecSep = NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator;
+                StrUtl.m_strDecSep = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
                 StrUtl.m_fDecimalSep = (StrUtl.m_strDecSep == ".");
             }
             return StrUtl.m_strDecSep;

@@ -199,18 +199,18 @@ namespace IxvoRo
 
         public void Changed()
         {
-            m_font = null;
             if (m_font != null)
             {
                 m_font.Dispose();
             }
+            m_font = null;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowFontDialog()
         {
-            FontDialog fontDialog = new FontDialog();
             bool result;
+            using (FontDialog fontDialog = new FontDialog())
             {
                 Font reference = Font;
                 // The dialog starts from the current settings. If the Font getter returned null,

@@ -31,6 +31,7 @@ public sealed class UiCtrl
 			}
 		}
 
+		m_rcScreens = new Rectangle(0, 0, 0, 0);
 		foreach (var scrn in Screen.AllScreens) {
 
 			// The union starts from an empty rectangle at the origin, so the result always
