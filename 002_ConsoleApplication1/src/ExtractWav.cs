@@ -326,21 +326,22 @@ foreach (Match m in matches)
             FileInfo wavFile = new FileInfo(outputFile);
             wavFile.Directory.Create(); // If the directory already exists, this method does nothing.
 			
-			FileStream wav = new FileStream(outputFile, FileMode.Create, FileAccess.Write);
-			wav.Write(riffByte, 0, riffByte.Length); //byte[] array name, offset in that array, number of bytes to write 
-		    wav.Write(chunkSize, 0, chunkSize.Length);
-			wav.Write(formatByte, 0, formatByte.Length);
-			// Written twice, as sample rate and byte rate. These are equal because 8-bit mono uses
-			// one byte per sample.
-			wav.Write(headerSize, 0, headerSize.Length);
-			wav.Write(headerSize, 0, headerSize.Length);			
-			wav.Write(freqByte, 0, freqByte.Length);
-			wav.Write(subData, 0, subData.Length);
-			// A match spans 88 hex characters (6+22+4+10+22+4+20), so sample bytes follow it
-			// directly.
-			byte[] resource = HexStringToBytes(data.Substring(c.Index + 88, raw_size * 2));
-			wav.Write(resource, 0, resource.Length);
-			wav.Close();
+			using (FileStream wav = new FileStream(outputFile, FileMode.Create, FileAccess.Write))
+			{
+				wav.Write(riffByte, 0, riffByte.Length); //byte[] array name, offset in that array, number of bytes to write 
+			    wav.Write(chunkSize, 0, chunkSize.Length);
+				wav.Write(formatByte, 0, formatByte.Length);
+				// Written twice, as sample rate and byte rate. These are equal because 8-bit mono uses
+				// one byte per sample.
+				wav.Write(headerSize, 0, headerSize.Length);
+				wav.Write(headerSize, 0, headerSize.Length);			
+				wav.Write(freqByte, 0, freqByte.Length);
+				wav.Write(subData, 0, subData.Length);
+				// A match spans 88 hex characters (6+22+4+10+22+4+20), so sample bytes follow it
+				// directly.
+				byte[] resource = HexStringToBytes(data.Substring(c.Index + 88, raw_size * 2));
+				wav.Write(resource, 0, resource.Length);
+			}
     	}
 }
 
