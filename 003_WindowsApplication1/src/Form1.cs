@@ -35,12 +35,12 @@ namespace WindowsApplication1
             // is what remains.
             if (CheckBox1.CheckState == CheckState.Checked)
             {
-                My.MyProject.Computer.Registry.CurrentUser.CreateSubKey("Software\\SCI Sound Utilities");
+                My.MyProject.Computer.Registry.CurrentUser.CreateSubKey("Software\\SCI Sound Utilities").Close();
                 My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\SCI Sound Utilities", "ZedsWarning", "false");
             }
             if (CheckBox1.CheckState == CheckState.Unchecked)
             {
-                My.MyProject.Computer.Registry.CurrentUser.CreateSubKey("Software\\SCI Sound Utilities");
+                My.MyProject.Computer.Registry.CurrentUser.CreateSubKey("Software\\SCI Sound Utilities").Close();
                 My.MyProject.Computer.Registry.SetValue("HKEY_CURRENT_USER\\Software\\SCI Sound Utilities", "ZedsWarning", "true");
             }
         }

@@ -383,18 +383,17 @@ namespace SCI_Sound_Utilities
         }
 
         /// <summary>
-        /// Removes the selected characters by rebuilding the whole text, then updates the items.
+        /// Removes the selected characters as an edit the box can undo, then updates the items.
         /// With nothing selected the text is left alone and only the items are updated.
         /// </summary>
         private void ToolbarScratchDelete_Click(object sender, EventArgs e)
         {
             if (TextBoxScratch.SelectionLength > 0)
             {
-                // Remove takes the start index and the count. For example, with "abcdef",
-                // SelectionStart 2 and SelectionLength 3, the result is "abf". The guard keeps the
-                // count above zero, and start plus length always lies within the text because both
-                // come from the box's own selection.
-                TextBoxScratch.Text = TextBoxScratch.Text.Remove(TextBoxScratch.SelectionStart, TextBoxScratch.SelectionLength);
+                // Replacing the selection keeps the box's undo and leaves the caret where the
+                // selection began. For example, with "abcdef", SelectionStart 2 and SelectionLength
+                // 3, the result is "abf".
+                TextBoxScratch.SelectedText = "";
             }
 
             if (String.IsNullOrEmpty(TextBoxScratch.Text))
@@ -565,14 +564,14 @@ namespace SCI_Sound_Utilities
             {
                 // CreateSubKey opens the key if it exists and creates it if it does not, so a
                 // first run with no key does not fail here.
-                Registry.CurrentUser.CreateSubKey(@"Software\SCI Sound Utilities");
+                Registry.CurrentUser.CreateSubKey(@"Software\SCI Sound Utilities").Close();
                 // An int argument is stored as a DWORD value. Anything that reads KeepNotes back
                 // must expect 0 or 1 as a number, not a string.
                 Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "KeepNotes", 0);
             }
             if (CheckBoxKeepNotes.Checked == true)
             {
-                Registry.CurrentUser.CreateSubKey(@"Software\SCI Sound Utilities");
+                Registry.CurrentUser.CreateSubKey(@"Software\SCI Sound Utilities").Close();
                 Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "KeepNotes", 1);
             }
         }

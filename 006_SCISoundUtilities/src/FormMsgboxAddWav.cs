@@ -37,14 +37,14 @@ namespace SCI_Sound_Utilities
 		{
 			if (CheckBox1.Checked)
 			{
-				Registry.CurrentUser.CreateSubKey("Software\\SCI Sound Utilities");
+				Registry.CurrentUser.CreateSubKey("Software\\SCI Sound Utilities").Close();
 				Registry.SetValue("HKEY_CURRENT_USER\\Software\\SCI Sound Utilities", "AddWavWarning", 0);
 			}
 			// Testing Unchecked rather than !Checked means an indeterminate state writes nothing,
 			// so exactly one branch runs for each toggle.
 			if (CheckBox1.CheckState == CheckState.Unchecked)
 			{
-				Registry.CurrentUser.CreateSubKey("Software\\SCI Sound Utilities");
+				Registry.CurrentUser.CreateSubKey("Software\\SCI Sound Utilities").Close();
 				Registry.SetValue("HKEY_CURRENT_USER\\Software\\SCI Sound Utilities", "AddWavWarning", 1);
 			}
 		}
