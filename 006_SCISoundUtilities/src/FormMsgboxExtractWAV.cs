@@ -37,12 +37,12 @@ namespace SCI_Sound_Utilities
 		{
 			if (CheckBox1.Checked)
 			{
-				Registry.CurrentUser.CreateSubKey("Software\\SCI Sound Utilities");
+				Registry.CurrentUser.CreateSubKey("Software\\SCI Sound Utilities").Close();
 				Registry.SetValue("HKEY_CURRENT_USER\\Software\\SCI Sound Utilities", "ExtractWAVWarning", 0);
 			}
 			if (CheckBox1.CheckState == CheckState.Unchecked)
 			{
-				Registry.CurrentUser.CreateSubKey("Software\\SCI Sound Utilities");
+				Registry.CurrentUser.CreateSubKey("Software\\SCI Sound Utilities").Close();
 				Registry.SetValue("HKEY_CURRENT_USER\\Software\\SCI Sound Utilities", "ExtractWAVWarning", 1);
 			}
 		}

@@ -16,12 +16,12 @@ namespace SCI_Sound_Utilities
             // Stored on each toggle rather than at close, so the choice holds however the dialog
             // is dismissed.
             if (CheckBox1.Checked) {
-                Registry.CurrentUser.CreateSubKey("Software\\SCI Sound Utilities");
+                Registry.CurrentUser.CreateSubKey("Software\\SCI Sound Utilities").Close();
                 // Pat2BnkWarning 0 records "do not show again"; unchecking writes 1.
                 Registry.SetValue("HKEY_CURRENT_USER\\Software\\SCI Sound Utilities", "Pat2BnkWarning", 0);
             }
             if (CheckBox1.CheckState == CheckState.Unchecked) {
-                Registry.CurrentUser.CreateSubKey("Software\\SCI Sound Utilities");
+                Registry.CurrentUser.CreateSubKey("Software\\SCI Sound Utilities").Close();
                 Registry.SetValue("HKEY_CURRENT_USER\\Software\\SCI Sound Utilities", "Pat2BnkWarning", 1);
             }
         }
