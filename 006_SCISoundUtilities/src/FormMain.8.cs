@@ -300,7 +300,7 @@ namespace SCI_Sound_Utilities
                 StatusMessage.Text = "Profiling " + Variables.SOUNDFile;
                 var strSndFilePath = Variables.SOUNDFile + "";
                 strSndFilePath = strSndFilePath.Replace(strSndFilename + "", "");
-                strSndFilename.Substring(strSndFilename.Length - 3, 3);
+                strSndFilename.Substring(Math.Max(strSndFilename.Length - 3, 0));
                 string strPrfFileName = null;
                 // A sound resource named "SOUND.001" gives the profile name "SOUND_001", and line
                 // 284 adds ".TXT".
@@ -621,16 +621,17 @@ namespace SCI_Sound_Utilities
                         //trap an error if it occurs
                         try
                         {
-                            // This relative path resolves against the process working directory,
-                            // not the application folder. It only works while that directory stays
-                            // the install folder. RestoreDirectory on the file dialogs helps keep
-                            // it there.
-                            PrcSndToMid.StartInfo.FileName = "Tools\\SoundToMidi.exe";
+                            // The converter is located from the application base directory, so it
+                            // does not depend on the current working directory.
+                            PrcSndToMid.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + @"\Tools\SoundToMidi.exe";
                             PrcSndToMid.StartInfo.Arguments = strRunSndToMid;
                             PrcSndToMid.StartInfo.UseShellExecute = false;
                             PrcSndToMid.StartInfo.RedirectStandardError = true;
                             PrcSndToMid.StartInfo.CreateNoWindow = true;
                             PrcSndToMid.Start();
+                            // Read all of the converter's diagnostics before WaitForExit, so a
+                            // converter that fills the redirected pipe is not left blocked.
+                            PrcSndToMid.StandardError.ReadToEnd();
                             PrcSndToMid.WaitForExit();
                             // This counts successful launches. Files that run but produce no
                             // output are tallied separately below.
@@ -902,8 +903,8 @@ namespace SCI_Sound_Utilities
                 var PrcExtractWav = new Process();
                 try
                 {
-                    // Relative to the process working directory, as the other tools are.
-                    PrcExtractWav.StartInfo.FileName = "Tools\\ExtractWav.exe";
+                    // Located from the application base directory, as the converter is.
+                    PrcExtractWav.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + @"\Tools\ExtractWav.exe";
                     PrcExtractWav.StartInfo.Arguments = '"' + SelSnd.Text + '"' + " " + '"' + Variables.ProjectFolderPath + '"';
                     PrcExtractWav.StartInfo.UseShellExecute = false;
                     PrcExtractWav.StartInfo.RedirectStandardOutput = true;
