@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
@@ -26,6 +27,7 @@ namespace SoundUtilities.Tests
         {
             Registry.SetValue(MainWindow.Key, "SndPrfWarning", 0);
             Registry.SetValue(MainWindow.Key, "SBANKWarning", 0);
+            Registry.SetValue(MainWindow.Key, "Snd2MidWarning", 0);
         }
 
         public void Dispose()
@@ -64,7 +66,7 @@ namespace SoundUtilities.Tests
         }
 
         [Fact]
-        public void ProfileSavesBesideTheSound()
+        public void ProfileSavesBesideTheSoundOrAsNamed()
         {
             form.TabControlConversion.SelectedIndex = 6;
             form.TextBoxSOUND.Text = MakeSound();
@@ -72,6 +74,13 @@ namespace SoundUtilities.Tests
             MainWindow.AcceptNextDialog();
             form.ToolbarSndPrfSave.PerformClick();
             Assert.Equal("Channel  1: 2 voice(s)", File.ReadAllText(Path.Combine(folder, "SOUND_001.TXT")));
+
+            // With no SOUND named, the profile goes where the dialog says.
+            form.TextBoxSOUND.Text = "";
+            form.SaveFileDlgTXT.FileName = Path.Combine(folder, "profile.txt");
+            MainWindow.AcceptNextDialog();
+            form.ToolbarSndPrfSave.PerformClick();
+            Assert.Equal("Channel  1: 2 voice(s)", File.ReadAllText(Path.Combine(folder, "profile.txt")));
         }
 
         [Fact]
@@ -153,6 +162,41 @@ namespace SoundUtilities.Tests
             Assert.Equal("", form.TextBoxScratch.Text);
             form.CntxtMenuScratchPaste.PerformClick();
             Assert.Equal("scratch", form.TextBoxScratch.Text);
+        }
+
+        [Fact]
+        public void PathBoxRefusesAShortNameDraggedOverIt()
+        {
+            string shortName = Path.Combine(folder, "ab");
+            File.WriteAllText(shortName, "");
+            DragEventArgs drag = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { shortName }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+            MainWindow.Raise(form, "TextBoxSOUND_DragEnter", form.TextBoxSOUND, drag);
+            Assert.Equal(DragDropEffects.None, drag.Effect);
+        }
+
+        /// <summary>
+        /// A converter that writes more to standard error than a pipe holds (for 5 s at most), then
+        /// its MIDI file with the exit code of that write.
+        /// </summary>
+        [Fact]
+        public void ConvertReadsAWordyConvertersErrors()
+        {
+            string tool = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tools", "SoundToMidi.exe");
+            File.Move(tool, tool + ".keep");
+            try
+            {
+                File.WriteAllText(tool, "#!/bin/sh\ntimeout 5 head -c 200000 /dev/zero >&2; echo $? > \"$2\"\n");
+                Process.Start("chmod", "+x \"" + tool + "\"").WaitForExit();
+                form.SOUNDList.Items.Add(MakeSound());
+                form.TabControlConversion.SelectedTab = form.TabPageSND2MIDI;
+                form.ButtonSnd2MidConvert.PerformClick();
+                Assert.Equal("0", File.ReadAllText(Path.Combine(folder, "SOUND_001.MID")).Trim());
+            }
+            finally
+            {
+                File.Delete(tool);
+                File.Move(tool + ".keep", tool);
+            }
         }
 
         [Fact]

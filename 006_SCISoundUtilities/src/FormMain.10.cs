@@ -112,8 +112,8 @@ namespace SCI_Sound_Utilities
                     ExtractedFile = System.IO.Path.GetFileName(ReceivedFile);
                     // The last three characters of the file name are taken as the number part, so
                     // "SOUND.001" gives "001" and leaves "SOUND." after the replace. A name
-                    // shorter than three characters makes Substring throw.
-                    string ExtractedChain = ExtractedFile.Substring(ExtractedFile.Length - 3, 3);
+                    // shorter than three characters is taken whole, and leaves nothing.
+                    string ExtractedChain = ExtractedFile.Substring(System.Math.Max(ExtractedFile.Length - 3, 0));
                     // Replace removes every occurrence of the three characters, not only the last
                     // ones, so a name whose ending also appears earlier in it loses both copies
                     // before the comparison.
@@ -148,7 +148,7 @@ namespace SCI_Sound_Utilities
                 {
                     System.IO.File.GetAttributes(ReceivedFile);
                     ExtractedFile = System.IO.Path.GetFileName(ReceivedFile);
-                    string ExtractedChain = ExtractedFile.Substring(ExtractedFile.Length - 3, 3);
+                    string ExtractedChain = ExtractedFile.Substring(System.Math.Max(ExtractedFile.Length - 3, 0));
                     string CheckedChain = ExtractedFile.Replace(ExtractedChain, "");
                     // Unlike DragEnter this also requires the file to exist, so a path that
                     // matched the name test but vanished before the drop is not taken.
@@ -288,11 +288,12 @@ namespace SCI_Sound_Utilities
                 CntxtMenuSndPrfInSelectAll.Enabled = false;
                 CntxtMenuSndPrfInClear.Enabled = false;
                 ButtonSndPrf.Enabled = false;
+                ToolbarSndPrfClear.Enabled = !string.IsNullOrEmpty(TextBoxSndPrf.Text);
             }
             else
             {
                 // Only this handler touches the toolbar Clear button for the path box; it is set
-                // on here and never turned off in this branch.
+                // on here, and with an empty box it stays on only for the profile's text.
                 ToolbarSndPrfClear.Enabled = true;
                 CntxtMenuSndPrfInSelectAll.Enabled = true;
                 CntxtMenuSndPrfInClear.Enabled = true;

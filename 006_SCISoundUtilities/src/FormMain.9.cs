@@ -143,7 +143,9 @@ namespace SCI_Sound_Utilities
             }
 
             TextBoxSOUND.Text = OpenFileDlgSound.FileName;
-            if (OpenFileDlgSound.FileName == "SOUND.*")
+            // The dialog gives the filter pattern itself only when no real file was picked; any
+            // picked file turns the profile button on.
+            if (OpenFileDlgSound.FileName != "SOUND.*")
             {
                 ButtonSndPrf.Enabled = true;
             }
@@ -163,8 +165,8 @@ namespace SCI_Sound_Utilities
             Variables.SOUNDFile = TextBoxSOUND.Text;
 
             string SndFileName = Path.GetFileName(Variables.SOUNDFile);
-            string SndFilePath = Variables.SOUNDFile.Replace(SndFileName, "");
-            string Val = SndFileName.Substring(SndFileName.Length - 3, 3);
+            string SndFilePath = Variables.SOUNDFile.Substring(0, Variables.SOUNDFile.Length - SndFileName.Length);
+            string Val = SndFileName.Substring(Math.Max(SndFileName.Length - 3, 0));
             // Only the "SOUND." prefix is rewritten; the rest of the name is kept. For example,
             // SOUND.001 gives SOUND_001, and the default becomes SOUND_001.TXT.
             string NoPrf = SndFileName.Replace("SOUND.", "SOUND_");
