@@ -34,6 +34,8 @@ namespace SCI_Sound_Utilities
             Variables.SOUNDFile = TextBoxSOUND.Text;
             // The SndPrf batch file path
             String txtBatPath = "";
+            // Set when the batch file cannot be launched, so its error stays on the status bar
+            bool blnSndPrfFailed = false;
 
             // A project must be open before any file is touched. Returning here leaves the status
             // bar reading "Browsing for SOUND file".
@@ -97,8 +99,8 @@ namespace SCI_Sound_Utilities
                     // cmd.
                     txt_p.StartInfo.UseShellExecute = false;
                     // The profiler's report does not come through these streams, because the batch
-                    // file already redirects it to SndPrf.log. Standard error is redirected but
-                    // not read here.
+                    // file already redirects it to SndPrf.log. Both are read in the background
+                    // and dropped, so a full pipe cannot block the run.
                     txt_p.StartInfo.RedirectStandardOutput = true;
                     txt_p.StartInfo.RedirectStandardError = true;
                     // Hides the console window, so the user sees only the report text box update.
@@ -106,6 +108,8 @@ namespace SCI_Sound_Utilities
                     // The handler blocks on WaitForExit until SndPrf finishes. The UI is frozen
                     // for the whole run.
                     txt_p.Start();
+                    txt_p.BeginOutputReadLine();
+                    txt_p.BeginErrorReadLine();
                     // Wait until SndPrf process ends
                     txt_p.WaitForExit();
                     // Open and read SndPrf file containing results
@@ -123,7 +127,9 @@ namespace SCI_Sound_Utilities
                     String str_SndMsgBoxContent = "Error: " + ex.Message;
                     MessageBox.Show(str_SndMsgBoxContent, "Error", MessageBoxButtons.OK,
                                      MessageBoxIcon.Warning);
+                    blnSndPrfFailed = true;
                 }
+                txt_p.Dispose();
             }
 
             // Cleanup runs after both a successful run and a caught launch error. The batch file
@@ -148,9 +154,11 @@ namespace SCI_Sound_Utilities
                 ToolbarSndPrfSave.Enabled = false;
                 ToolbarSndPrfPrint.Enabled = false;
             }
-            // This is set on every path that reaches this point, so it replaces the error text set
-            // in the catch block.
-            StatusMessage.Text = Variables.SOUNDFile + " profiled";
+            // A launch error set in the catch block is left showing.
+            if (!blnSndPrfFailed)
+            {
+                StatusMessage.Text = Variables.SOUNDFile + " profiled";
+            }
         }
 
         // CntxtMenuSndPrfUndo 
