@@ -562,16 +562,16 @@ namespace SCI_Sound_Utilities
         }
 
         /// <summary>
-        /// Removing the selection through Text rather than a key stroke fires TextChanged; with no
-        /// selection nothing is removed.
+        /// Removing the selection through SelectedText rather than a key stroke fires TextChanged;
+        /// with no selection nothing is removed.
         /// </summary>
         private void CntxtMenuSndPrfInDel_Click(object sender, System.EventArgs e)
         {
             if (TextBoxSOUND.SelectionLength > 0)
             {
-                // Setting Text replaces the content as a whole, which also resets the caret and
-                // selection to the start.
-                TextBoxSOUND.Text = TextBoxSOUND.Text.Remove(TextBoxSOUND.SelectionStart, TextBoxSOUND.SelectionLength);
+                // Replacing the selection keeps the box's undo and leaves the caret where the
+                // selection began.
+                TextBoxSOUND.SelectedText = "";
             }
             if (string.IsNullOrEmpty(TextBoxSOUND.Text))
             {

@@ -567,10 +567,9 @@ namespace SCI_Sound_Utilities
             // Delete selection
             if (TextBoxSndPrf.SelectionLength > 0)
             {
-                // Removes the selected range by rebuilding Text. For example, with "abcdef",
-                // SelectionStart 2 and SelectionLength 3, the result is "abf". This reassigns the
-                // whole Text rather than editing in place.
-                TextBoxSndPrf.Text = TextBoxSndPrf.Text.Remove(TextBoxSndPrf.SelectionStart, TextBoxSndPrf.SelectionLength);
+                // Removes the selected range as an edit the box can undo. For example, with
+                // "abcdef", SelectionStart 2 and SelectionLength 3, the result is "abf".
+                TextBoxSndPrf.SelectedText = "";
             }
 
             // Manage enabling properties

@@ -770,15 +770,14 @@ namespace SCI_Sound_Utilities
         #region Delete
 
         /// <summary>
-        /// Removes the selected characters by rebuilding Text, not through the clipboard, so the
-        /// clipboard contents are never touched. SelectionStart and SelectionLength are read before
-        /// the assignment, because assigning Text changes the selection.
+        /// Removes the selected characters by replacing the selection, not through the clipboard, so
+        /// the clipboard contents are never touched, and the box can undo it.
         /// </summary>
         private void ToolbarSndPrfDelete_Click(System.Object sender, System.EventArgs e)
         {
             if (TextBoxSndPrf.SelectionLength > 0)
             {
-                TextBoxSndPrf.Text = TextBoxSndPrf.Text.Remove(TextBoxSndPrf.SelectionStart, TextBoxSndPrf.SelectionLength);
+                TextBoxSndPrf.SelectedText = "";
             }
 
             if (string.IsNullOrEmpty(TextBoxSndPrf.Text) == true)
