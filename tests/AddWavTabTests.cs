@@ -70,15 +70,57 @@ namespace SoundUtilities.Tests
             MainWindow.Drop(form, "WavList_DragDrop", form.WavList, wav);
             form.WavList.Items[0].Focused = true;
             form.WavList.Items[0].Selected = true;
+            // Still selected, but no row has the keyboard focus.
+            form.WavList.Items[0].Focused = false;
+            MainWindow.Raise(form, "WavList_MouseDown", form.WavList, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
 
             form.ButtonWAVPlay.PerformClick();
             form.CntxtMenuWAVListStop.PerformClick();
+            // Next on the last row keeps it selected.
+            form.WavList.Items[0].Focused = true;
+            MainWindow.Raise(form, "ButtonWAVNext_Click", form.ButtonWAVNext, EventArgs.Empty);
+            Assert.True(form.WavList.Items[0].Selected);
+            Assert.False(form.ButtonWAVNext.Enabled);
 
             string log = MainWindow.Log();
             Assert.Contains("open \"" + wav + "\" type mpegvideo alias MyWAV", log);
             Assert.Contains("play MyWAV", log);
             Assert.Contains("setaudio MyWAV volume to 1000", log);
             Assert.Contains("stop MyWAV", log);
+            form.Close();
+        }
+
+        [Fact]
+        public void AppendWithoutTheToolsReportsEachOnce()
+        {
+            FormMain form = MainWindow.Open();
+            string folder = TestFiles.NewFolder();
+            MakeWav(folder, "A.WAV", 44100, 8, 1, 70000);
+            MainWindow.Drop(form, "WavList_DragDrop", form.WavList, folder);
+            // Started from a folder without Tools: neither sox nor AddWav can start.
+            Environment.CurrentDirectory = TestFiles.NewFolder();
+            int boxes = 0;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open.Modal)
+                        {
+                            // The fifth message gives the tools back, so a loop that would not end does.
+                            if (++boxes == 5)
+                                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                            open.Close();
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                form.ButtonAppendWav.PerformClick();
+            }
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.Equal(2, boxes);
             form.Close();
         }
 

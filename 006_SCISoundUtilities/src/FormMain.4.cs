@@ -88,9 +88,9 @@ namespace SCI_Sound_Utilities
 
                     // FocusedItem is the item with keyboard focus, not necessarily a selected one;
                     // the Next and Back states below follow that index. With several items
-                    // selected they reflect only the focused row. If no item has focus this line
-                    // throws a NullReferenceException, because FocusedItem is then null.
-                    selectedIndex = WavList.FocusedItem.Index;
+                    // selected they reflect only the focused row. If no item has focus,
+                    // FocusedItem is null and the first selected item stands in for it.
+                    selectedIndex = (WavList.FocusedItem ?? WavList.SelectedItems[0]).Index;
                     int maxIndex = 0;
                     maxIndex = WavList.Items.Count - 1;
                     // The index is bumped and then restored rather than compared directly. Next
@@ -218,9 +218,9 @@ namespace SCI_Sound_Utilities
             ButtonWAVMute.Enabled = true;
             ButtonAppendWav.Enabled = true;
 
-            // This uses the same FocusedItem rule as the MouseDown handler. It throws if no item
-            // has focus, even though a selection exists.
-            i = WavList.FocusedItem.Index;
+            // This uses the same FocusedItem rule as the MouseDown handler, with the first
+            // selected item standing in when no item has focus.
+            i = (WavList.FocusedItem ?? WavList.SelectedItems[0]).Index;
             int j2 = 0;
             j2 = WavList.Items.Count - 1;
             i++;
@@ -363,7 +363,7 @@ namespace SCI_Sound_Utilities
                     ButtonWAVMute.Enabled = true;
                     ButtonAppendWav.Enabled = true;
 
-                    i = WavList.FocusedItem.Index;
+                    i = (WavList.FocusedItem ?? WavList.SelectedItems[0]).Index;
                     j2 = 0;
                     j2 = WavList.Items.Count - 1;
                     i++;
@@ -503,9 +503,8 @@ namespace SCI_Sound_Utilities
                     ButtonWAVMute.Enabled = true;
                     ButtonAppendWav.Enabled = true;
 
-                    // This is the same focused-item Next/Back computation as elsewhere; it throws
-                    // if no item has focus.
-                    i = WavList.FocusedItem.Index;
+                    // This is the same focused-item Next/Back computation as elsewhere.
+                    i = (WavList.FocusedItem ?? WavList.SelectedItems[0]).Index;
                     j = 0;
                     j = WavList.Items.Count - 1;
                     i++;
@@ -694,8 +693,8 @@ namespace SCI_Sound_Utilities
                 ButtonWAVMute.Enabled = true;
 
                 // The extra brace block only scopes maxIndex; the logic is the same Next/Back
-                // rule, and it throws if no item has focus.
-                int selectedIndex = WavList.FocusedItem.Index;
+                // rule.
+                int selectedIndex = (WavList.FocusedItem ?? WavList.SelectedItems[0]).Index;
                 {
                     int maxIndex = 0;
                     maxIndex = WavList.Items.Count - 1;
@@ -817,9 +816,9 @@ namespace SCI_Sound_Utilities
                         ButtonWAVPlay.Enabled = true;
                         ButtonWAVMute.Enabled = true;
 
-                        // If focus was on a removed item, FocusedItem can be null here and this
-                        // line throws.
-                        selectedIndex = WavList.FocusedItem.Index;
+                        // If focus was on a removed item, FocusedItem is null here and the first
+                        // selected item stands in.
+                        selectedIndex = (WavList.FocusedItem ?? WavList.SelectedItems[0]).Index;
                         maxIndex = 0;
                         maxIndex = WavList.Items.Count - 1;
                         selectedIndex++;

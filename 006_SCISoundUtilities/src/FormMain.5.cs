@@ -174,7 +174,7 @@ namespace SCI_Sound_Utilities {
                 ButtonWAVMute.Enabled = true;
             }
 
-            i = WavList.FocusedItem.Index;
+            i = (WavList.FocusedItem ?? WavList.SelectedItems[0]).Index;
             int j = 0;
             j = WavList.Items.Count - 1;
             i += 1;
@@ -307,12 +307,13 @@ namespace SCI_Sound_Utilities {
                 Variables.WAVFile = Variables.WAVFile.Replace("ListView", "");
                 Variables.WAVFile = Variables.WAVFile.Replace("Item: ", "");
                 mediaFile = "\"" + Variables.WAVFile + "\"";
-                // PPState toggles between pause and resume. After pausing, the loop breaks, so
-                // only the first selected item is affected.
+                // PPState toggles between pause and resume. Either way the loop breaks, so only
+                // the first selected item is affected.
                 if (PPState == "Pause") {
                     retVal = mciSendString("resume MyWAV", null, 0, IntPtr.Zero);
                     PPState = "Play";
                     StatusMessage.Text = "Previewing " + Variables.WAVFile;
+                    break;
                 } else {
                     retVal = mciSendString("pause MyWAV", null, 0, IntPtr.Zero);
                     PPState = "Pause";
@@ -383,12 +384,13 @@ namespace SCI_Sound_Utilities {
                     item.Selected = false;
                 }
             }
-            // Step forward one item, bounded by the last index j. On the last item nothing new is
-            // selected and Next is disabled.
+            // Step forward one item, bounded by the last index j. On the last item that item is
+            // selected again and Next is disabled.
             i += 1;
             if (i <= j) {
                 WavList.Items[i].Selected = true;
             } else {
+                WavList.Items[j].Selected = true;
                 ButtonWAVNext.Enabled = false;
             }
 
@@ -625,8 +627,9 @@ namespace SCI_Sound_Utilities {
                         // re-encodes from the source WAV rather than from the previous output.
                         // Worked rates: 44100 - 7350 = 36750, then 36750 - 6125 = 30625, then
                         // 30625 - 5104 = 25521. The loop stops once the output measures 65536
-                        // bytes or less.
-                        while (WAVsize > 65536) {
+                        // bytes or less, once the rate can drop no further, or once sox fails to
+                        // start, which is reported once.
+                        while (WAVsize > 65536 && rate / 6 > 0) {
                             height = rate / 6;
                             rate = rate - height;
                             Sox2Args = "\"" + Variables.WAVFile + "\"" + " -b 8 -c 1 -r " + rate + Variables.norm + " " + "\"" + OutWav + "\"";
@@ -643,9 +646,10 @@ namespace SCI_Sound_Utilities {
                                 StatusMessage.Text = "Error: " + ex.Message;
                                 string message = "Error: " + ex.Message;
                                 MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                break;
                             }
-                            // The size is re-read after every pass because it alone decides
-                            // whether another, lower rate is tried.
+                            // The size is re-read after every pass because it decides whether
+                            // another, lower rate is tried.
                             WAVsize = Microsoft.VisualBasic.FileSystem.FileLen(OutWav);
                         }
                     }
