@@ -20,6 +20,24 @@ namespace SoundUtilities.Tests
             return form;
         }
 
+        /// <summary>
+        /// Until disposed, a timer presses the default button of each modal dialog (OK, or Yes),
+        /// typing the name into the one that asks for it.
+        /// </summary>
+        static IDisposable AnswerDialogs(string name)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.Modal && open.AcceptButton != null);
+                foreach (TextBox box in dialog?.Controls.OfType<TextBox>() ?? Enumerable.Empty<TextBox>())
+                    box.Text = name;
+                dialog?.AcceptButton.PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+
         [Fact]
         public void NewProjectIsCurrentAndListedAndOpens()
         {
@@ -74,6 +92,74 @@ namespace SoundUtilities.Tests
             Assert.Equal("Options", Variables.ProjectName);
             Assert.Equal("SCI Sound Utilities - Options", next.Text);
             Registry.SetValue(MainWindow.Key, "LastProjectAutoLoad", 0);
+        }
+
+        [Fact]
+        public void OptionsProjectFolderFollowsTheTypedGameName()
+        {
+            FormMain main = MainWindow.Open();
+            main.MenuToolsOptions.PerformClick();
+            FormOptions options = Application.OpenForms.OfType<FormOptions>().Single();
+            options.ButtonClearHistory.PerformClick();
+            foreach (string typed in new[] { "K", "KQ", "KQ6" })
+                options.TextBoxGameName.Text = typed;
+            Assert.Equal(Variables.DocsPath + @"\KQ6", options.TextBoxProjectFold.Text);
+            options.Close();
+            main.Close();
+        }
+
+        [Fact]
+        public void ClearProjectsLeavesAnEmptyKeyWhetherItHadSubkeysOrWasMissing()
+        {
+            FormMain main = MainWindow.Open();
+            main.MenuToolsOptions.PerformClick();
+            FormOptions options = Application.OpenForms.OfType<FormOptions>().Single();
+            Registry.CurrentUser.CreateSubKey(@"Software\SCI Sound Utilities\Projects\Sub").Close();
+            options.ButtonClearProjects.PerformClick();
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\SCI Sound Utilities\Projects");
+            options.ButtonClearProjects.PerformClick();
+            using (RegistryKey projects = Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects"))
+                Assert.Empty(projects.GetSubKeyNames().Concat(projects.GetValueNames()));
+            options.Close();
+            main.Close();
+        }
+
+        [Fact]
+        public void RenameKeepsItsEntryAndLeavesOtherProjectsAndFoldersAlone()
+        {
+            const string projects = MainWindow.Key + "\\Projects";
+            FormMain main = MainWindow.Open();
+            foreach (bool button in new[] { true, false })
+            {
+                string id = Guid.NewGuid().ToString("N").Substring(0, 6), name = "Ren" + id, other = "Other" + id, taken = "Taken" + id;
+                string parent = TestFiles.NewFolder(), folder = Path.Combine(parent, name);
+                Directory.CreateDirectory(folder);
+                Directory.CreateDirectory(Path.Combine(parent, taken));
+                Registry.SetValue(projects, name, folder);
+                Registry.SetValue(projects, other, parent);
+                main.MenuFileOpenProject.PerformClick();
+                FormOpenProject open = Application.OpenForms.OfType<FormOpenProject>().Single();
+                Action<string, string> rename = (from, to) =>
+                {
+                    open.ListBoxValueNames.SelectedItem = from;
+                    using (AnswerDialogs(to))
+                        if (button) open.ButtonRename.PerformClick(); else open.ContextMenuRename.PerformClick();
+                };
+
+                // Each answers Yes to renaming the folder too.
+                rename(name, name);
+                Assert.Equal(folder, Registry.GetValue(projects, name, null));
+                rename(name, other);
+                Assert.Equal(parent, Registry.GetValue(projects, other, null));
+                Assert.Equal(folder, Registry.GetValue(projects, name, null));
+                // A sibling folder of that name exists, so the folder keeps its name and path.
+                rename(name, taken);
+                Assert.Equal(folder, Registry.GetValue(projects, taken, null));
+                Assert.Null(Registry.GetValue(projects, name, null));
+                Assert.True(Directory.Exists(folder));
+                open.Close();
+            }
+            main.Close();
         }
 
         [Fact]

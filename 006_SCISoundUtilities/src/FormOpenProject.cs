@@ -215,6 +215,12 @@ namespace SCI_Sound_Utilities
                     return;
 
                 }
+                // A name held by another project is refused, so its entry is not overwritten.
+                if (!string.Equals(InputRen, Variables.ProjectName, StringComparison.OrdinalIgnoreCase) && Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects", InputRen, null) != null)
+                {
+                    MessageBox.Show("Project already exists", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
                 // rename folder too?
 
                 DialogResult respons = MessageBox.Show("Do you wish to rename the project's folder name, too?", "Change Path?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
@@ -222,27 +228,27 @@ namespace SCI_Sound_Utilities
                 // rename the registry entry.
                 if (respons == DialogResult.Yes)
                 {
-                    if (Directory.Exists(Variables.ProjectFolderPath))
+                    // RenameDirectory fails when the target name is taken, so that is reported too.
+                    if (Directory.Exists(Variables.ProjectFolderPath) && !Directory.Exists(newPath))
                     {
                         Microsoft.VisualBasic.FileIO.FileSystem.RenameDirectory(Variables.ProjectFolderPath, InputRen);
+                        // The registry entry records newPath only once the folder was renamed.
+                        Variables.ProjectFolderPath = newPath;
                     }
                     else
                     {
                         MessageBox.Show("Unable to rename folder", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
-                    // When Yes was chosen, the registry entry records newPath whether or not the
-                    // folder rename ran.
-                    Variables.ProjectFolderPath = newPath;
                 }
 
                 Microsoft.Win32.RegistryKey regKey1;
                 regKey1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true);
 
-                Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects", InputRen, Variables.ProjectFolderPath);
                 regKey1.Close();
 
                 try
-                {   // delete previous registry entry
+                {   // delete previous registry entry before the new one is written, so a name kept
+                    // as it was, or in other letter case, is not deleted with it
                     // DeleteValue throws when the name is absent; that is logged and the list is
                     // still reloaded.
                     Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true).DeleteValue(Variables.ProjectName);
@@ -251,6 +257,7 @@ namespace SCI_Sound_Utilities
                 {
                     Console.WriteLine(ex);
                 }
+                Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects", InputRen, Variables.ProjectFolderPath);
                 // The list is rebuilt from the registry rather than edited in place; Sorted keeps
                 // it alphabetical.
                 ListBoxValueNames.Items.Clear();
@@ -350,6 +357,12 @@ namespace SCI_Sound_Utilities
             {   // cancelled
                 return;
             }
+            // As in the context menu, a name held by another project is refused.
+            if (!string.Equals(InputRen, Variables.ProjectName, StringComparison.OrdinalIgnoreCase) && Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects", InputRen, null) != null)
+            {
+                MessageBox.Show("Project already exists", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             // rename folder too?
             DialogResult respons = MessageBox.Show("Do you wish to rename the project's folder name, too?", "Change Path?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             if (respons == DialogResult.Yes)
@@ -365,31 +378,30 @@ namespace SCI_Sound_Utilities
                     else
                     {
                         Microsoft.VisualBasic.FileIO.FileSystem.RenameDirectory(Variables.ProjectFolderPath, InputRen);
+                        // The registry records newPath only once the folder was renamed.
+                        Variables.ProjectFolderPath = newPath;
                     }
                 }
                 else
                 {
                     MessageBox.Show("Unable to rename folder.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
-                // When Yes was chosen, the registry records newPath whether or not either check
-                // let the rename run.
-                Variables.ProjectFolderPath = newPath;
 
             }
 
 
             Microsoft.Win32.RegistryKey regKey1;
             regKey1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true);
-            Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects", InputRen, Variables.ProjectFolderPath);
             regKey1.Close();
             try
-            {   // delete previous registry entry
+            {   // delete previous registry entry before the new one is written (same name kept)
                 Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true).DeleteValue(Variables.ProjectName);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex);
             }
+            Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects", InputRen, Variables.ProjectFolderPath);
             // Reloads from the registry so the list matches the renamed values; Sorted re-orders
             // the new name.
             ListBoxValueNames.Items.Clear();

@@ -47,6 +47,12 @@ namespace SCI_Sound_Utilities {
         /// restart message to show.
         /// </summary>
         public bool APPLIED;
+
+        /// <summary>
+        /// The folder TextBoxGameName_TextChanged last filled in; cleared when load shows the
+        /// stored folder, which then no longer follows the name.
+        /// </summary>
+        private string filledProjectFold;
     }
 }
 
@@ -888,6 +894,7 @@ namespace SCI_Sound_Utilities {
             // TextBoxGameName_TextChanged, which fills the still-empty folder box with DocsPath
             // plus the name. This line then replaces that guess with the stored folder.
             TextBoxProjectFold.Text = Variables.ProjectFolderPath;
+            filledProjectFold = null;
             TextBoxCaptures.Text = Variables.Captures;
             TextBoxLibrary.Text = Variables.Library;
 
@@ -1051,8 +1058,9 @@ namespace SCI_Sound_Utilities {
 
         private void ButtonClearHistory_Click(object sender, EventArgs e) {
             // The order matters here. The name is cleared while the folder box still holds text,
-            // so its TextChanged handler leaves the folder alone. If the folder were cleared
-            // first, that handler would refill it with DocsPath plus "\".
+            // so its TextChanged handler leaves a stored folder alone (one it filled in becomes
+            // DocsPath plus "\" until the next line). If the folder were cleared first, that
+            // handler would refill it with DocsPath plus "\".
             TextBoxGameName.Text = "";
             TextBoxProjectFold.Text = "";
         }
@@ -1065,11 +1073,10 @@ namespace SCI_Sound_Utilities {
         }
 
         private void TextBoxGameName_TextChanged(object sender, EventArgs e) {
-            // This fills the folder only while it is empty, so it follows just the first
-            // keystroke. Typing "KQ6" into an empty form gives DocsPath\K, and the later letters
-            // do not change it.
-            if (String.IsNullOrEmpty(TextBoxProjectFold.Text)) {
-                TextBoxProjectFold.Text = Variables.DocsPath + @"\" + TextBoxGameName.Text;
+            // This fills the folder while it is empty or still holds the folder filled in here,
+            // so it follows each keystroke. Typing "KQ6" into an empty form gives DocsPath\KQ6.
+            if (String.IsNullOrEmpty(TextBoxProjectFold.Text) || TextBoxProjectFold.Text == filledProjectFold) {
+                TextBoxProjectFold.Text = filledProjectFold = Variables.DocsPath + @"\" + TextBoxGameName.Text;
             }
         }
 
@@ -1110,11 +1117,11 @@ namespace SCI_Sound_Utilities {
                 FolderBrowserDialogProj.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SCI Sound Utilities\" + Variables.ProjectName;
             }
 
-            // The dialog result is not checked. After Cancel, SelectedPath still holds the path
-            // preset above, and that path is stored and shown even when the folder does not exist.
-            FolderBrowserDialogProj.ShowDialog();
-            // Variables changes at once, not only on OK or Apply. Cancel does not restore the
-            // previous value.
+            // Cancel leaves the box and Variables unchanged.
+            if (FolderBrowserDialogProj.ShowDialog() == DialogResult.Cancel) {
+                return;
+            }
+            // Variables changes at once, not only on OK or Apply.
             Variables.ProjectFolderPath = FolderBrowserDialogProj.SelectedPath;
             TextBoxProjectFold.Text = Variables.ProjectFolderPath;
         }
@@ -1133,8 +1140,10 @@ namespace SCI_Sound_Utilities {
                 FolderBrowserDialogCaptures.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SCI Sound Utilities\Captures";
             }
 
-            // As with the project folder, Cancel still stores the preset path in Variables.
-            FolderBrowserDialogCaptures.ShowDialog();
+            // As with the project folder, Cancel leaves the box and Variables unchanged.
+            if (FolderBrowserDialogCaptures.ShowDialog() == DialogResult.Cancel) {
+                return;
+            }
             Variables.Captures = FolderBrowserDialogCaptures.SelectedPath;
             TextBoxCaptures.Text = Variables.Captures;
         }
@@ -1153,8 +1162,10 @@ namespace SCI_Sound_Utilities {
                 FolderBrowserDialogLibrary.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SCI Sound Utilities\Library";
             }
 
-            // As with the project folder, Cancel still stores the preset path in Variables.
-            FolderBrowserDialogLibrary.ShowDialog();
+            // As with the project folder, Cancel leaves the box and Variables unchanged.
+            if (FolderBrowserDialogLibrary.ShowDialog() == DialogResult.Cancel) {
+                return;
+            }
 
             Variables.Library = FolderBrowserDialogLibrary.SelectedPath;
             TextBoxLibrary.Text = Variables.Library;
@@ -1170,7 +1181,7 @@ namespace SCI_Sound_Utilities {
             OpenFileDlgEXE.Title = "Select MIDI Editor";
             OpenFileDlgEXE.Filter = "EXE Files|*.EXE|All Files|*.*";
 
-            // Unlike the folder browsers, Cancel here leaves the box and Variables unchanged.
+            // As with the folder browsers, Cancel here leaves the box and Variables unchanged.
             if (OpenFileDlgEXE.ShowDialog() == DialogResult.Cancel) {
                 return;
             }
@@ -1210,11 +1221,9 @@ namespace SCI_Sound_Utilities {
             // paths below are relative to that.
             Microsoft.Win32.RegistryKey SCISUReg = null;
             SCISUReg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software", true);
-            // Passing true makes DeleteSubKey throw when Projects is missing. It also throws when
-            // Projects has subkeys of its own, so this only works while project entries are stored
-            // as values. Recreating the key right after leaves an empty Projects key for later
-            // reads.
-            SCISUReg.DeleteSubKey(@"SCI Sound Utilities\Projects", true);
+            // The whole Projects key goes, subkeys too, and a missing one is no error. Recreating
+            // the key right after leaves an empty Projects key for later reads.
+            SCISUReg.DeleteSubKeyTree(@"SCI Sound Utilities\Projects", false);
             SCISUReg.CreateSubKey(@"SCI Sound Utilities\Projects");
             SCISUReg.Close();
 
