@@ -162,7 +162,7 @@ namespace SoundUtilities.Tests
         public void DropsCountOnlyTheFilesAdded()
         {
             string folder = TestFiles.NewFolder();
-            foreach (string name in new[] { "PATCH.001", "PATCH.002", "SOUND.003", "notes.txt" })
+            foreach (string name in new[] { "PATCH.001", "PATCH.002", "SOUND.003", "notes.txt", "A.MID", "B.MID" })
                 File.WriteAllBytes(Path.Combine(folder, name), new byte[] { 0x89, 0x00 });
             using (FormMain form = NewWindow(folder))
             {
@@ -175,6 +175,13 @@ namespace SoundUtilities.Tests
                 Raise(form.SOUNDList, "OnDragDrop", Drop(Path.Combine(folder, "SOUND.003"), Path.Combine(folder, "notes.txt")));
                 Assert.Equal("SOUND.003 added", form.StatusMessage.Text);
                 Assert.Single(form.SOUNDList.Items.Cast<ListViewItem>());
+
+                // The folder's first MIDI file is listed already (one notice); the next is still added.
+                form.TabControlConversion.SelectedTab = form.TabPageMIDI2SND;
+                form.MIDIList.Items.Add(new DirectoryInfo(folder).GetFiles("*.MID")[0].FullName);
+                MainWindow.AcceptNextDialog();
+                Raise(form.MIDIList, "OnDragDrop", Drop(folder));
+                Assert.Equal(2, form.MIDIList.Items.Count);
             }
         }
 

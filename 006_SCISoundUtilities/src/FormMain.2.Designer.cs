@@ -90,7 +90,7 @@ namespace SCI_Sound_Utilities
 
             if (Duplicates > 1)
             {
-                if (Duplicates == Added)
+                if (Added == 0)
                 {
                     MessageBox.Show("All items have already been added.");
                 }
@@ -515,8 +515,8 @@ namespace SCI_Sound_Utilities
                                     newItem.SubItems.Add(cost.ToString());
 
                                 }
+                            DoneWithThisDirectory:;
                             }
-                        DoneWithThisDirectory:;
                         }
                     }
                     else
@@ -570,7 +570,7 @@ namespace SCI_Sound_Utilities
 
             if (Duplicates > 1)
             {
-                if (Duplicates == Added)
+                if (Added == 0)
                 {
                     MessageBox.Show("All items have already been added.");
                 }
@@ -663,8 +663,8 @@ namespace SCI_Sound_Utilities
         {
             MIDIList.Focus();
             int z = 0;
-            retVal = mciSendString("set MIDI time format ms", null, 0, IntPtr.Zero);
-            retVal = mciSendString("play MIDI from " + z, null, 0, IntPtr.Zero);
+            retVal = mciSendString("set MyMIDI time format ms", null, 0, IntPtr.Zero);
+            retVal = mciSendString("play MyMIDI from " + z, null, 0, IntPtr.Zero);
             retVal = mciSendString("stop MyMIDI", null, 0, IntPtr.Zero);
             PPState = "Stopped";
             StatusMessage.Text = "";
@@ -784,8 +784,8 @@ namespace SCI_Sound_Utilities
             MIDIList.Focus();
             int z = 0;
 
-            retVal = mciSendString("set MIDI time format ms", null, 0, IntPtr.Zero);
-            retVal = mciSendString("play MIDI from " + z, null, 0, IntPtr.Zero);
+            retVal = mciSendString("set MyMIDI time format ms", null, 0, IntPtr.Zero);
+            retVal = mciSendString("play MyMIDI from " + z, null, 0, IntPtr.Zero);
             retVal = mciSendString("stop MyMIDI", null, 0, IntPtr.Zero);
             PPState = "Stopped";
 
@@ -900,11 +900,7 @@ namespace SCI_Sound_Utilities
 
                 foreach (ListViewItem lvItem in MIDIList.SelectedItems)
                 {
-                    Variables.MIDIFile = lvItem.ToString();
-                    Variables.MIDIFile = Variables.MIDIFile.Replace("}", "");
-                    Variables.MIDIFile = Variables.MIDIFile.Replace("{", "");
-                    Variables.MIDIFile = Variables.MIDIFile.Replace("ListView", "");
-                    Variables.MIDIFile = Variables.MIDIFile.Replace("Item: ", "");
+                    Variables.MIDIFile = lvItem.Text;
 
                     mediaFile = '"' + Variables.MIDIFile + '"';
 

@@ -398,13 +398,13 @@ namespace SCI_Sound_Utilities
             if (newfilecount > 1) {
                 StatusMessage.Text = newfilecount + " SOUND files added";
             }
-            // One duplicate is named; with several, "All" is shown when the duplicate count equals
-            // the added count, and "Some" otherwise.
+            // One duplicate is named; with several, "All" is shown when no file was added, and
+            // "Some" otherwise.
             if (i == 1) {
                 MessageBox.Show(alreadyadded + " has already been added.");
             }
             if (i > 1) {
-                if (i == newfilecount) {
+                if (newfilecount == 0) {
                     MessageBox.Show("All items have already been added.");
                 } else {
                     MessageBox.Show("Some items have already been added.");
@@ -526,7 +526,7 @@ namespace SCI_Sound_Utilities
                 MessageBox.Show(alreadyadded + " has already been added.");
             }
             if (i > 1) {
-                if (i == newfilecount) {
+                if (newfilecount == 0) {
                     MessageBox.Show("All items have already been added.");
                 } else {
                     MessageBox.Show("Some items have already been added.");
@@ -754,10 +754,10 @@ namespace SCI_Sound_Utilities
                             continue;
                         }
                         string originalvalue = System.IO.Path.GetFileName(files);
-                        // Takes the last three characters, e.g. "SOUND.001" gives "001" and leaves
-                        // "SOUND.". Replace removes every occurrence of those characters, not only
-                        // the trailing one.
-                        string checkvalue = originalvalue.Substring((originalvalue.Length - 3), 3);
+                        // Takes the last three characters (all of a shorter name), e.g. "SOUND.001"
+                        // gives "001" and leaves "SOUND.". Replace removes every occurrence of those
+                        // characters, not only the trailing one.
+                        string checkvalue = originalvalue.Substring(Math.Max(originalvalue.Length - 3, 0));
                         string adjustedvalue1 = originalvalue.Replace(checkvalue, "");
                         bool testit = false;
                         if (adjustedvalue1 == "SOUND." | adjustedvalue1 == "Sound." | adjustedvalue1 == "sound.") {
@@ -790,7 +790,7 @@ namespace SCI_Sound_Utilities
                 MessageBox.Show(alreadyadded + " has already been added.");
             }
             if (i > 1) {
-                if (i == newfilecount) {
+                if (newfilecount == 0) {
                     MessageBox.Show("All items have already been added.");
                 } else {
                     MessageBox.Show("Some items have already been added.");
