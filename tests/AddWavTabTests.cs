@@ -131,5 +131,26 @@ namespace SoundUtilities.Tests
             append.Close();
             form.Close();
         }
+
+        [Fact]
+        public void FolderAddWhoseToolWillNotStartAddsNothing()
+        {
+            FormMain form = MainWindow.Open();
+            MakeWav(Variables.ProjectFolderPath, "A.WAV", 8000, 8, 1, 800);
+            // cmd.exe is found in the current folder only.
+            Environment.CurrentDirectory = TestFiles.NewFolder();
+            try
+            {
+                // The folder dialog, then the notice that the tool did not start.
+                MainWindow.AcceptNextDialog(2);
+                form.ButtonAddWavFolder.PerformClick();
+            }
+            finally
+            {
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            }
+            Assert.Empty(form.WavList.Items);
+            form.Close();
+        }
     }
 }

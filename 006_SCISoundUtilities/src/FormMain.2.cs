@@ -229,6 +229,7 @@ namespace SCI_Sound_Utilities
             string strFile = "";
             int x = 0;
             int y = 0;
+            int added = 0;
             string strList = "";
 
             try
@@ -258,8 +259,8 @@ namespace SCI_Sound_Utilities
                 foreach (string file in this.OpenFileDlgWav.FileNames)
                 {
                     string str = file;
-                    // x counts every selected file, duplicates included, so "N WAV files added"
-                    // includes skipped duplicates.
+                    // x counts every selected file, duplicates included; added counts only the
+                    // files listed, for "N WAV files added".
                     x++;
                     bool isDuplicate = false;
 
@@ -368,6 +369,7 @@ namespace SCI_Sound_Utilities
 
                             MessageBox.Show(ProcessError, Caption1, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
+                        process.Dispose();
 
                         // Get WAV encoding using Sox log
                         string soxlog2 = Variables.tempPath + "\\wav.log";
@@ -444,11 +446,9 @@ namespace SCI_Sound_Utilities
                             StringBuilder Channels = new StringBuilder();
 
                             string line;
-                            // Once a line yields Mono or Stereo, later lines no longer change
-                            // wavChannels. Until that happens, every line overwrites it with that
-                            // line's text minus the label. If no line reports 1 or 2 channels, the
-                            // column ends up showing the last line of the log, or an empty string
-                            // if the log is empty.
+                            // A Channels line gives Mono, Stereo or, for any other count, that
+                            // line's text minus the label. If the log has no Channels line, the
+                            // column shows an empty string.
                             while ((line = textinChannels.ReadLine()) != null)
                             {
                                 if (line.Contains("Channels       : 1"))
@@ -460,7 +460,7 @@ namespace SCI_Sound_Utilities
                                     wavChannels = ("Stereo");
                                 }
 
-                                if (wavChannels != "Mono" && wavChannels != "Stereo")
+                                if (wavChannels != "Mono" && wavChannels != "Stereo" && line.Contains(searchStr))
                                 {
                                     Channels.AppendLine(line.ToString());
                                     wavChannels = line.ToString();
@@ -506,6 +506,7 @@ namespace SCI_Sound_Utilities
                         fiListViewItem.SubItems.Add(wavChannels);
                         fiListViewItem.SubItems.Add(duration);
                         fiListViewItem.SubItems.Add(kiloByteSizeRounded.ToString());
+                        added++;
                     }
                 }
             }
@@ -519,17 +520,17 @@ namespace SCI_Sound_Utilities
                 MessageBox.Show(FileError, Caption1, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
 
-            if (x == 0)
+            if (added == 0)
             {
                 StatusMessage.Text = String.Format("No WAV files added");
             }
-            if (x == 1)
+            if (added == 1)
             {
                 StatusMessage.Text = strFile + " added";
             }
-            if (x > 1)
+            if (added > 1)
             {
-                StatusMessage.Text = String.Format(x + " WAV files added");
+                StatusMessage.Text = String.Format(added + " WAV files added");
             }
 
             if (y == 1)
@@ -597,6 +598,7 @@ namespace SCI_Sound_Utilities
             string selectedPath = null;
             int folderCount = 0;
             int duplicateItems = 0;
+            int addedItems = 0;
 
             FolderBrowserDialog FolderDialog = new FolderBrowserDialog();
             FolderDialog.RootFolder = Environment.SpecialFolder.Desktop;
@@ -714,7 +716,10 @@ namespace SCI_Sound_Utilities
                             const string Caption1 = "Error";
 
                             MessageBox.Show(ProcessError, Caption1, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            // The tool never ran, so there is no log to read: the file is left out.
+                            continue;
                         }
+                        process.Dispose();
 
                         // Get WAV encoding using Sox log
                         string soxlog2 = Variables.tempPath + "\\wav.log";
@@ -808,7 +813,7 @@ namespace SCI_Sound_Utilities
                                     wavChannels = ("Stereo");
                                 }
 
-                                if (wavChannels != "Mono" && wavChannels != "Stereo")
+                                if (wavChannels != "Mono" && wavChannels != "Stereo" && line.Contains(searchStr))
                                 {
                                     Channels.AppendLine(line.ToString());
                                     wavChannels = line.ToString();
@@ -847,25 +852,26 @@ namespace SCI_Sound_Utilities
                         fiListViewItem.SubItems.Add(wavChannels);
                         fiListViewItem.SubItems.Add(duration);
                         fiListViewItem.SubItems.Add(kiloByteSizeRounded.ToString());
+                        addedItems++;
                     }
                 }
             }
 
-            // folderCount is never negative, so this branch always runs; the next two checks then
-            // replace the message when one or more files were found.
-            if (folderCount >= 0)
+            // addedItems is never negative, so this branch always runs; the next two checks then
+            // replace the message when one or more files were added.
+            if (addedItems >= 0)
             {
                 StatusMessage.Text = String.Format("No WAV files added");
             }
-            if (folderCount == 1)
+            if (addedItems == 1)
             {
                 // strFile here is the quoted path of the last file that was processed, not
                 // necessarily the only one.
                 StatusMessage.Text = strFile + " added";
             }
-            if (folderCount > 1)
+            if (addedItems > 1)
             {
-                StatusMessage.Text = String.Format(folderCount + " WAV files added");
+                StatusMessage.Text = String.Format(addedItems + " WAV files added");
             }
 
             if (duplicateItems == 1)
@@ -916,6 +922,7 @@ namespace SCI_Sound_Utilities
                 else
                 {
                     ButtonWavListRemove.Enabled = true;
+                    CntxtMenuWAVListEdit.Enabled = true;
                     CntxtMenuWAVListRemove.Enabled = true;
                     CntxtMenuWAVListProp.Enabled = true;
                     ButtonAppendWav.Enabled = true;
@@ -965,10 +972,9 @@ namespace SCI_Sound_Utilities
             }
 
             // These commands run even when nothing is removed, so preview is always reported as
-            // stopped afterwards. The first two address the MCI alias WAV, while the stop
-            // addresses MyWAV.
-            this.retVal = mciSendString("set WAV time format ms", null, 0, new IntPtr());
-            this.retVal = mciSendString("play WAV from " + mciSendStringCurrentSongMsPosition, null, 0, new IntPtr());
+            // stopped afterwards.
+            this.retVal = mciSendString("set MyWAV time format ms", null, 0, new IntPtr());
+            this.retVal = mciSendString("play MyWAV from " + mciSendStringCurrentSongMsPosition, null, 0, new IntPtr());
             this.retVal = mciSendString("stop MyWAV", null, 0, new IntPtr());
             PPState = "Stopped";
 
@@ -1082,8 +1088,8 @@ namespace SCI_Sound_Utilities
             int WavListCount = 0;
             int mciSendStringCurrentSongMsPosition = 0;
 
-            this.retVal = mciSendString("set WAV time format ms", null, 0, new IntPtr());
-            this.retVal = mciSendString("play WAV from " + mciSendStringCurrentSongMsPosition, null, 0, new IntPtr());
+            this.retVal = mciSendString("set MyWAV time format ms", null, 0, new IntPtr());
+            this.retVal = mciSendString("play MyWAV from " + mciSendStringCurrentSongMsPosition, null, 0, new IntPtr());
             this.retVal = mciSendString("stop MyWAV", null, 0, new IntPtr());
             PPState = "Stopped";
 

@@ -18,8 +18,8 @@ namespace SCI_Sound_Utilities
 
             int i = 0;
             int num = 0;
-            this.retVal = mciSendString("set WAV time format ms", (StringBuilder) null, 0, IntPtr.Zero);
-            this.retVal = mciSendString("play WAV from " + i, (StringBuilder) null, 0, IntPtr.Zero);
+            this.retVal = mciSendString("set MyWAV time format ms", (StringBuilder) null, 0, IntPtr.Zero);
+            this.retVal = mciSendString("play MyWAV from " + i, (StringBuilder) null, 0, IntPtr.Zero);
             this.retVal = mciSendString("stop MyWAV", (StringBuilder) null, 0, IntPtr.Zero);
 
             PPState = "Stopped";
@@ -193,6 +193,7 @@ namespace SCI_Sound_Utilities
 
             int num = 0;
             int num2 = 0;
+            int added = 0;
             string text = "";
             string text2 = "";
             int i = 0;
@@ -287,11 +288,13 @@ namespace SCI_Sound_Utilities
                                             string text9 = "Error: " + ex.Message;
                                             MessageBox.Show(text9, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                         }
+                                        process.Dispose();
                                         string path2 = Variables.tempPath + "\\wav.log";
                                         string[] array7 = new string[1];
                                         int num4 = 0;
                                         string value2 = string.Empty;
                                         int startIndex = 0;
+                                        text3 = text4 = text5 = "";
                                         StreamReader streamReader = new StreamReader(path2);
                                         while (streamReader.Peek() != -1)
                                         {
@@ -351,7 +354,7 @@ namespace SCI_Sound_Utilities
                                                         text4 = "Stereo";
                                                     }
                                                 }
-                                                if (text4 != "Mono" && text4 != "Stereo")
+                                                if (text4 != "Mono" && text4 != "Stereo" && text10.Contains(value2))
                                                 {
                                                     stringBuilder.AppendLine(text10.ToString());
                                                     text4 = text10.ToString();
@@ -385,6 +388,7 @@ namespace SCI_Sound_Utilities
                                         listViewItem2.SubItems.Add(text4);
                                         listViewItem2.SubItems.Add(durationString);
                                         listViewItem2.SubItems.Add(value3.ToString());
+                                        added++;
                                     }
                                 }
                             }
@@ -454,12 +458,14 @@ namespace SCI_Sound_Utilities
                                     string text9 = "Error: " + ex.Message;
                                     MessageBox.Show(text9, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 }
+                                process.Dispose();
 
                                 string path2 = Variables.tempPath + "\\wav.log";
                                 string[] array7 = new string[1];
                                 int num4 = 0;
                                 string value2 = string.Empty;
                                 int startIndex = 0;
+                                text3 = text4 = text5 = "";
                                 StreamReader streamReader = new StreamReader(path2);
                                 while (streamReader.Peek() != -1)
                                 {
@@ -520,7 +526,7 @@ namespace SCI_Sound_Utilities
                                                 text4 = "Stereo";
                                             }
                                         }
-                                        if (text4 != "Mono" && text4 != "Stereo")
+                                        if (text4 != "Mono" && text4 != "Stereo" && text10.Contains(value2))
                                         {
                                             stringBuilder.AppendLine(text10.ToString());
                                             text4 = text10.ToString();
@@ -554,23 +560,24 @@ namespace SCI_Sound_Utilities
                                 listViewItem2.SubItems.Add(text4);
                                 listViewItem2.SubItems.Add(durationString);
                                 listViewItem2.SubItems.Add(value3.ToString());
+                                added++;
                             }
                         }
                     }
                 }
             }
 
-            if (num >= 0)
+            if (added >= 0)
             {
                 StatusMessage.Text = "No WAV files added";
             }
-            if (num == 1)
+            if (added == 1)
             {
                 StatusMessage.Text = text2 + " added";
             }
-            if (num > 1)
+            if (added > 1)
             {
-                StatusMessage.Text = num + " WAV files added";
+                StatusMessage.Text = added + " WAV files added";
             }
             if (num2 == 1)
             {
@@ -590,8 +597,8 @@ namespace SCI_Sound_Utilities
 
             {
                 int num5 = 0;
-                this.retVal = mciSendString("set WAV time format ms", (StringBuilder)null, 0, IntPtr.Zero);
-                this.retVal = mciSendString("play WAV from " + num5, (StringBuilder)null, 0, IntPtr.Zero);
+                this.retVal = mciSendString("set MyWAV time format ms", (StringBuilder)null, 0, IntPtr.Zero);
+                this.retVal = mciSendString("play MyWAV from " + num5, (StringBuilder)null, 0, IntPtr.Zero);
                 this.retVal = mciSendString("stop MyWAV", (StringBuilder)null, 0, IntPtr.Zero);
 
                 this.PPState = "Stopped";
@@ -689,8 +696,8 @@ namespace SCI_Sound_Utilities
 
             int num = 0;
             int i = 0;
-            this.retVal = mciSendString("set WAV time format ms", (StringBuilder)null, 0, IntPtr.Zero);
-            this.retVal = mciSendString("play WAV from " + i, (StringBuilder)null, 0, IntPtr.Zero);
+            this.retVal = mciSendString("set MyWAV time format ms", (StringBuilder)null, 0, IntPtr.Zero);
+            this.retVal = mciSendString("play MyWAV from " + i, (StringBuilder)null, 0, IntPtr.Zero);
             this.retVal = mciSendString("stop MyWAV", (StringBuilder)null, 0, IntPtr.Zero);
 
             this.PPState = "Stopped";
@@ -883,11 +890,7 @@ namespace SCI_Sound_Utilities
                 }
                 foreach (ListViewItem current in this.WavList.SelectedItems)
                 {
-                    Variables.WAVFile = current.ToString();
-                    Variables.WAVFile = Variables.WAVFile.Replace("}", "");
-                    Variables.WAVFile = Variables.WAVFile.Replace("{", "");
-                    Variables.WAVFile = Variables.WAVFile.Replace("ListView", "");
-                    Variables.WAVFile = Variables.WAVFile.Replace("Item: ", "");
+                    Variables.WAVFile = current.Text;
                     this.mediaFile = '"' + Variables.WAVFile + '"';
                     this.retVal = mciSendString("close MyWAV", (StringBuilder)null, 0, IntPtr.Zero);
                     this.retVal = mciSendString("open " + this.mediaFile + " type mpegvideo alias MyWAV ", (StringBuilder)null, 0, IntPtr.Zero);
