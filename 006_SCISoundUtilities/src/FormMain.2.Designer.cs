@@ -161,7 +161,7 @@ namespace SCI_Sound_Utilities
                 ButtonMIDIStop.Enabled = true;
                 ButtonMIDIPlay.Enabled = true;
                 int itemIndex = 0;
-                itemIndex = MIDIList.FocusedItem.Index;
+                itemIndex = (MIDIList.FocusedItem ?? MIDIList.SelectedItems[0]).Index;
                 int theend = 0;
                 theend = MIDIList.Items.Count - 1;
                 itemIndex = itemIndex + 1;
@@ -282,7 +282,7 @@ namespace SCI_Sound_Utilities
                 ButtonMIDIPlay.Enabled = true;
                 ButtonMid2SndConvert.Enabled = true;
 
-                itemIndex = MIDIList.FocusedItem.Index;
+                itemIndex = (MIDIList.FocusedItem ?? MIDIList.SelectedItems[0]).Index;
                 int theend = 0;
                 theend = MIDIList.Items.Count - 1;
                 itemIndex = itemIndex + 1;
@@ -374,7 +374,7 @@ namespace SCI_Sound_Utilities
                 ButtonMIDIPlay.Enabled = true;
 
                 ButtonMid2SndConvert.Enabled = true;
-                itemIndex = MIDIList.FocusedItem.Index;
+                itemIndex = (MIDIList.FocusedItem ?? MIDIList.SelectedItems[0]).Index;
                 int theend = 0;
                 theend = MIDIList.Items.Count - 1;
                 itemIndex = itemIndex + 1;
@@ -635,7 +635,7 @@ namespace SCI_Sound_Utilities
                 ButtonMIDIStop.Enabled = true;
                 ButtonMIDIPlay.Enabled = true;
                 ButtonMid2SndConvert.Enabled = true;
-                itemIndex = MIDIList.FocusedItem.Index;
+                itemIndex = (MIDIList.FocusedItem ?? MIDIList.SelectedItems[0]).Index;
                 int theend = 0;
                 theend = MIDIList.Items.Count - 1;
                 itemIndex = itemIndex + 1;
@@ -734,7 +734,7 @@ namespace SCI_Sound_Utilities
                 ButtonMIDIStop.Enabled = true;
                 ButtonMIDIPlay.Enabled = true;
                 int itemIndex = 0;
-                itemIndex = MIDIList.FocusedItem.Index;
+                itemIndex = (MIDIList.FocusedItem ?? MIDIList.SelectedItems[0]).Index;
                 int theend = 0;
                 theend = MIDIList.Items.Count - 1;
                 itemIndex = itemIndex + 1;
@@ -872,7 +872,7 @@ namespace SCI_Sound_Utilities
                 ButtonMIDIPlay.Enabled = true;
                 ButtonMid2SndConvert.Enabled = true;
 
-                itemIndex = MIDIList.FocusedItem.Index;
+                itemIndex = (MIDIList.FocusedItem ?? MIDIList.SelectedItems[0]).Index;
                 int theend = 0;
                 theend = MIDIList.Items.Count - 1;
                 itemIndex = itemIndex + 1;

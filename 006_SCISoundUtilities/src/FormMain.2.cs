@@ -1035,9 +1035,9 @@ namespace SCI_Sound_Utilities
                     ButtonWAVMute.Enabled = true;
                     ButtonAppendWav.Enabled = true;
 
-                    // FocusedItem can be null even while items are selected; the code does not
-                    // check for this.
-                    WavListCount = WavList.FocusedItem.Index;
+                    // FocusedItem can be null even while items are selected; the first selected
+                    // item then stands in.
+                    WavListCount = (WavList.FocusedItem ?? WavList.SelectedItems[0]).Index;
 
                     int WavListCounter = 0;
                     WavListCounter = WavList.Items.Count - 1;
@@ -1149,7 +1149,7 @@ namespace SCI_Sound_Utilities
                     ButtonWAVMute.Enabled = true;
                     ButtonAppendWav.Enabled = true;
 
-                    WavListCount = WavList.FocusedItem.Index;
+                    WavListCount = (WavList.FocusedItem ?? WavList.SelectedItems[0]).Index;
 
                     int WavListCounter = 0;
                     WavListCounter = WavList.Items.Count - 1;

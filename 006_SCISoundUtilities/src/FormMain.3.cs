@@ -84,7 +84,7 @@ namespace SCI_Sound_Utilities
             this.ButtonWAVMute.Enabled = true;
             this.ButtonAppendWav.Enabled = true;
 
-            num = this.WavList.FocusedItem.Index;
+            num = (this.WavList.FocusedItem ?? this.WavList.SelectedItems[0]).Index;
             int num2 = 0;
             num2 = this.WavList.Items.Count - 1;
             num = (num + 1);
@@ -664,7 +664,7 @@ namespace SCI_Sound_Utilities
                 this.ButtonWAVMute.Enabled = true;
                 this.ButtonAppendWav.Enabled = true;
 
-                i = this.WavList.FocusedItem.Index;
+                i = (this.WavList.FocusedItem ?? this.WavList.SelectedItems[0]).Index;
                 int num6 = 0;
                 num6 = this.WavList.Items.Count - 1;
                 i = (i + 1);
@@ -778,7 +778,7 @@ namespace SCI_Sound_Utilities
                     this.ButtonWAVMute.Enabled = true;
                     this.ButtonAppendWav.Enabled = true;
 
-                    num = this.WavList.FocusedItem.Index;
+                    num = (this.WavList.FocusedItem ?? this.WavList.SelectedItems[0]).Index;
                     int num2 = 0;
                     num2 = this.WavList.Items.Count - 1;
                     num = (num + 1);
@@ -867,7 +867,7 @@ namespace SCI_Sound_Utilities
                 this.ButtonWAVMute.Enabled = true;
                 this.ButtonAppendWav.Enabled = true;
 
-                num = this.WavList.FocusedItem.Index;
+                num = (this.WavList.FocusedItem ?? this.WavList.SelectedItems[0]).Index;
                 int num3 = 0;
                 num3 = this.WavList.Items.Count - 1;
                 num = (num + 1);

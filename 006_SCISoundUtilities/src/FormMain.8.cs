@@ -1114,7 +1114,7 @@ namespace SCI_Sound_Utilities
                     ButtonMIDIPlay.Enabled = true;
                     int midiItemIndex = 0;
                     // FocusedItem is used as the current position for the Next and Back buttons.
-                    midiItemIndex = MIDIList.FocusedItem.Index;
+                    midiItemIndex = (MIDIList.FocusedItem ?? MIDIList.SelectedItems[0]).Index;
                     int totalItems = 0;
                     totalItems = MIDIList.Items.Count - 1;
                     midiItemIndex = midiItemIndex + 1;
