@@ -97,8 +97,9 @@ namespace SoundUtilities.Tests
             string folder = TestFiles.NewFolder();
             MakeWav(folder, "A.WAV", 44100, 8, 1, 70000);
             MainWindow.Drop(form, "WavList_DragDrop", form.WavList, folder);
-            // Started from a folder without Tools: neither sox nor AddWav can start.
-            Environment.CurrentDirectory = TestFiles.NewFolder();
+            // Without the Tools folder neither sox nor AddWav can start.
+            string tools = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tools");
+            Directory.Move(tools, tools + ".keep");
             int boxes = 0;
             using (Timer timer = new Timer { Interval = 100 })
             {
@@ -110,7 +111,7 @@ namespace SoundUtilities.Tests
                         {
                             // The fifth message gives the tools back, so a loop that would not end does.
                             if (++boxes == 5)
-                                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                                Directory.Move(tools + ".keep", tools);
                             open.Close();
                             return;
                         }
@@ -119,7 +120,8 @@ namespace SoundUtilities.Tests
                 timer.Start();
                 form.ButtonAppendWav.PerformClick();
             }
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            if (boxes < 5)
+                Directory.Move(tools + ".keep", tools);
             Assert.Equal(2, boxes);
             form.Close();
         }

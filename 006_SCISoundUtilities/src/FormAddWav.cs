@@ -110,14 +110,14 @@ namespace SCI_Sound_Utilities
         }
 
         /// <summary>
-        /// Runs a tool (the path is relative to the working directory) and returns its exit code
+        /// Runs a tool (the path is relative to the application folder) and returns its exit code
         /// with what it wrote to standard error, or null after reporting that it could not start.
         /// </summary>
         private int? RunTool(string fileName, string arguments, out string errorOutput)
         {
             errorOutput = "";
             using (Process tool = new Process()) {
-                tool.StartInfo.FileName = fileName;
+                tool.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + @"\" + fileName;
                 tool.StartInfo.Arguments = arguments;
                 tool.StartInfo.UseShellExecute = false;
                 tool.StartInfo.RedirectStandardOutput = true;

@@ -78,7 +78,7 @@ namespace SCI_Sound_Utilities {
 
             // Next is enabled only when an item follows the focused one. Back is enabled only when
             // the focused item is not the first.
-            i = WavList.FocusedItem.Index;
+            i = (WavList.FocusedItem ?? WavList.SelectedItems[0]).Index;
             int j = 0;
             j = WavList.Items.Count - 1;
             i += 1;
@@ -606,10 +606,10 @@ namespace SCI_Sound_Utilities {
                         string args = "\"" + Variables.WAVFile + "\"" + " -b 8 -c 1 " + "\"" + OutWav + "\"";
                         Process Sox = new Process();
                         try {
-                            // The sox path is relative to the current working directory. A
+                            // sox is found from the application folder. A
                             // Win32Exception from Start, for example when the tool is missing, is
                             // reported and the size check continues.
-                            Sox.StartInfo.FileName = "Tools\\sox.exe";
+                            Sox.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + @"\Tools\sox.exe";
                             Sox.StartInfo.Arguments = args;
                             Sox.StartInfo.UseShellExecute = false;
                             Sox.StartInfo.RedirectStandardError = true;
@@ -635,7 +635,7 @@ namespace SCI_Sound_Utilities {
                             Sox2Args = "\"" + Variables.WAVFile + "\"" + " -b 8 -c 1 -r " + rate + Variables.norm + " " + "\"" + OutWav + "\"";
                             Process Sox2 = new Process();
                             try {
-                                Sox2.StartInfo.FileName = "Tools\\sox.exe";
+                                Sox2.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + @"\Tools\sox.exe";
                                 Sox2.StartInfo.Arguments = Sox2Args;
                                 Sox2.StartInfo.UseShellExecute = false;
                                 Sox2.StartInfo.RedirectStandardError = true;
@@ -677,7 +677,7 @@ namespace SCI_Sound_Utilities {
                     OutSND = "\"" + OutWav + "\"";
                     Process AddWav = new Process();
                     try {
-                        AddWav.StartInfo.FileName = "Tools\\AddWav.exe";
+                        AddWav.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + @"\Tools\AddWav.exe";
                         AddWav.StartInfo.Arguments = AddWavAppend;
                         AddWav.StartInfo.UseShellExecute = false;
                         AddWav.StartInfo.RedirectStandardOutput = true;

@@ -444,7 +444,7 @@ namespace SCI_Sound_Utilities
                         msgbox.ShowDialog();
                     }
 
-                    bnk2patProcess.StartInfo.FileName = "Tools\\Bnk2Pat.exe";
+                    bnk2patProcess.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + @"\Tools\Bnk2Pat.exe";
                     bnk2patProcess.StartInfo.Arguments = Args;
                     // UseShellExecute must be false for standard output and error to be
                     // redirected. CreateNoWindow keeps a console window from opening for each

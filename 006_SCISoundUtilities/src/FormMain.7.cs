@@ -276,9 +276,8 @@ namespace SCI_Sound_Utilities
 					string parameters = "\"" + lvitem + "\" \"" + bnkfile + "\"";
 					Process sciutil = new Process();
 					try {
-						// Relative to the process working directory, not to the executable's
-						// folder.
-						sciutil.StartInfo.FileName = "Tools\\Pat2Bnk.exe";
+						// Found from the executable's folder, not the working directory.
+						sciutil.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + @"\Tools\Pat2Bnk.exe";
 						sciutil.StartInfo.Arguments = parameters;
 						// UseShellExecute must be false for the output streams to be redirected.
 						sciutil.StartInfo.UseShellExecute = false;

@@ -425,10 +425,10 @@ namespace SCI_Sound_Utilities
                 // use Process.Start() vs Shell function
                 try
                 {
-                    // Tools\SBANK.EXE is a relative path, resolved against the process's current
+                    // Tools\SBANK.EXE is found from the application folder, whatever the current
                     // directory. The tool runs in the temp folder, where the bank's copy is. A
                     // start failure goes to both the status bar and a message box.
-                    Process.Start(new ProcessStartInfo(Path.GetFullPath("Tools\\SBANK.EXE"), SBNKCommandLineArgs) { WorkingDirectory = appFilePath });
+                    Process.Start(new ProcessStartInfo(AppDomain.CurrentDomain.BaseDirectory + @"\Tools\SBANK.EXE", SBNKCommandLineArgs) { WorkingDirectory = appFilePath });
 
                 }
                 catch (Exception ex)
