@@ -596,14 +596,14 @@ namespace SCI_Sound_Utilities
                 StatusMessage.Text = "No PATCH files added";
             }
             
-            if (rowcount == 1)
+            if (rowcount - duplicaterowcount == 1)
             {
                 StatusMessage.Text = patchfilepath + " added";
             }
 
-            if (rowcount > 1)
+            if (rowcount - duplicaterowcount > 1)
             {
-                StatusMessage.Text = rowcount + " PATCH files added";
+                StatusMessage.Text = (rowcount - duplicaterowcount) + " PATCH files added";
             }
 
             if (duplicaterowcount == 1)
@@ -744,14 +744,14 @@ namespace SCI_Sound_Utilities
                 StatusMessage.Text = "No PATCH files added";
             }
 
-            if (rowcount == 1)
+            if (rowcount - duplicaterowcount == 1)
             {
                 StatusMessage.Text = patchfilepath + " added";
             }
 
-            if (rowcount > 1)
+            if (rowcount - duplicaterowcount > 1)
             {
-                StatusMessage.Text = rowcount + " PATCH files added from " + FolderPath;
+                StatusMessage.Text = (rowcount - duplicaterowcount) + " PATCH files added from " + FolderPath;
             }
 
             if (duplicaterowcount == 1)
