@@ -241,11 +241,6 @@ namespace SCI_Sound_Utilities
                     }
                 }
 
-                Microsoft.Win32.RegistryKey regKey1;
-                regKey1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true);
-
-                regKey1.Close();
-
                 try
                 {   // delete previous registry entry before the new one is written, so a name kept
                     // as it was, or in other letter case, is not deleted with it
@@ -257,7 +252,12 @@ namespace SCI_Sound_Utilities
                 {
                     Console.WriteLine(ex);
                 }
+
+                Microsoft.Win32.RegistryKey regKey1;
+                regKey1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true);
+
                 Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects", InputRen, Variables.ProjectFolderPath);
+                regKey1.Close();
                 // The list is rebuilt from the registry rather than edited in place; Sorted keeps
                 // it alphabetical.
                 ListBoxValueNames.Items.Clear();
@@ -390,9 +390,6 @@ namespace SCI_Sound_Utilities
             }
 
 
-            Microsoft.Win32.RegistryKey regKey1;
-            regKey1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true);
-            regKey1.Close();
             try
             {   // delete previous registry entry before the new one is written (same name kept)
                 Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true).DeleteValue(Variables.ProjectName);
@@ -401,7 +398,10 @@ namespace SCI_Sound_Utilities
             {
                 Console.WriteLine(ex);
             }
+            Microsoft.Win32.RegistryKey regKey1;
+            regKey1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true);
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects", InputRen, Variables.ProjectFolderPath);
+            regKey1.Close();
             // Reloads from the registry so the list matches the renamed values; Sorted re-orders
             // the new name.
             ListBoxValueNames.Items.Clear();
