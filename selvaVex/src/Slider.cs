@@ -34,14 +34,14 @@ namespace selvaVex
 
 		private static string m_def_ToolTipText = "";
 
-		private static int intm_def_Min = 0;
-		private static int intm_def_Max = 100;
-		private static int intm_def_BorderStyle = 0;
-		private static int intm_def_Value = 0;
+		private static int m_def_Min = 0;
+		private static int m_def_Max = 100;
+		private static int m_def_BorderStyle = 0;
+		private static int m_def_Value = 0;
 
-		private static int intm_def_BorderWidth = 0;
-		private static int intm_def_Sensitivity = 50; // rotation units per mouse movement in pixels
-		private static int intm_def_Style = 0;
+		private static int m_def_BorderWidth = 0;
+		private static int m_def_Sensitivity = 50; // rotation units per mouse movement in pixels
+		private static int m_def_Style = 0;
 
 		private static int SRCPAINT = 0xee0086;   // dest = source OR dest
 		private static int SRCAND = 0x8800C6;  // dest = source AND dest
@@ -167,7 +167,7 @@ namespace selvaVex
 				m_imgDot1 = ImageResource(StrNameOfImage(5));
 
 				this.m_iSensitivity = 50;
-				this.m_iStyleProp = intm_def_Style;
+				this.m_iStyleProp = m_def_Style;
 				this.m_iMin = 0;
 				this.m_iMax = 100;
 				this.m_iValue = 0;
