@@ -29,7 +29,7 @@ namespace ConsoleApplication1
 			ushort bitsize = 9;
 			ushort mask = 0x1ff;
 			ushort bitpos = 0;
-			ushort uncomlen = 0;
+			ushort srcptr = 0;
 			ushort value;
 			ushort chunksize = 512;
 			ushort[] loseq = new ushort[4096];
@@ -38,12 +38,12 @@ namespace ConsoleApplication1
 			ushort thischarlen = 0;
 			ushort destptr = 0;
 
-			while (uncomlen < complength) {
-				ushort cbyte = (ushort)(src[uncomlen++] >> bitpos);
-				if (uncomlen < complength)
-					cbyte |= (ushort)(src[uncomlen] << (8-bitpos));
-				if (uncomlen + 1 < complength)
-					cbyte |= (ushort)(src[uncomlen+1] << (16 - bitpos));
+			while (srcptr < complength) {
+				ushort cbyte = (ushort)(src[srcptr++] >> bitpos);
+				if (srcptr < complength)
+					cbyte |= (ushort)(src[srcptr] << (8-bitpos));
+				if (srcptr + 1 < complength)
+					cbyte |= (ushort)(src[srcptr+1] << (16 - bitpos));
 				value = (ushort)(cbyte & mask);
 				// The first byte was consumed by the increment above; this carries the remaining
 				// bitsize-8 bits into further whole bytes.
@@ -51,7 +51,7 @@ namespace ConsoleApplication1
 
 				while (bitpos >= 8) {
 				    bitpos-=8;
-				    uncomlen++;
+				    srcptr++;
 				}
 
 				if (value == 0x101)
