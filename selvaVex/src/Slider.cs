@@ -164,13 +164,13 @@ namespace selvaVex
 
 
 				// Index 5 is the rotation marker, which the dial draws on top of its face image.
-				m_imgDot1 = ImageResource(StrNameOfImage(5));
+				m_imgDot1 = ImageResource(StrNameOfImage(IMG_Dot1));
 
-				this.m_iSensitivity = 50;
+				this.m_iSensitivity = m_def_Sensitivity;
 				this.m_iStyleProp = m_def_Style;
-				this.m_iMin = 0;
-				this.m_iMax = 100;
-				this.m_iValue = 0;
+				this.m_iMin = m_def_Min;
+				this.m_iMax = m_def_Max;
+				this.m_iValue = m_def_Value;
 
 				this.Enabled = true;
 
@@ -178,7 +178,7 @@ namespace selvaVex
 				// Setting Image runs StyleOrImageChanged, which loads the image and its size. The
 				// -1 written next marks the property as not yet chosen, while m_img keeps the
 				// image loaded here.
-				Image=(0);
+				Image = m_def_Image;
 				this.m_iImageProp = -1;
 
 				fInitialized = true;
