@@ -126,10 +126,10 @@ namespace ConsoleApplication1
 		public static void processResource(string hexString) {
 			int resourceSize = 0;
 			int resourceSizeDecompressed = 0;
-			int packedBits = 0;
+			int resourceType = 0;
 			int resourceID = -1;
 			int compressionMethod = 0;
-			string resoureHeader = "";
+			string resourceData = "";
 			
 			// Data starting with bytes 84 00 is treated as a single patch, named without a
 			// resource number (-1).
@@ -144,7 +144,7 @@ namespace ConsoleApplication1
 			    resourceSize = Convert.ToInt32(hexString.Substring(4,2), 16) + (Convert.ToInt32(hexString.Substring(6,2), 16) * 256) + 4;
                 resourceSizeDecompressed = Convert.ToInt32(hexString.Substring(8, 2), 16) + (Convert.ToInt32(hexString.Substring(10, 2), 16) * 256) + 4;
                 // PadLeft just in case the number in the file is completely shifted out
-                packedBits =  Convert.ToInt32(hex2binary(hexString.Substring(2, 2)).PadLeft(8,'0').Substring(0, 5), 2);
+                resourceType =  Convert.ToInt32(hex2binary(hexString.Substring(2, 2)).PadLeft(8,'0').Substring(0, 5), 2);
                 // Byte 1 holds a 5-bit type in its top bits and the high 3 bits of an 11-bit ID.
                 // Bytes 34 0A give ID 0x234 and type 1.
                 resourceID = Convert.ToInt32(hexString.Substring(0, 2), 16) + (Convert.ToInt32(hex2binary(hexString.Substring(2, 2)).PadLeft(8,'0').Substring(5, 3), 2) * 256);
@@ -152,7 +152,7 @@ namespace ConsoleApplication1
                 try {
                     // Throws when the declared size is under 8 or longer than the remaining data,
                     // and that is reported as a non-SCI0 file.
-                    resoureHeader = hexString.Substring(16, (resourceSize*2)-16);
+                    resourceData = hexString.Substring(16, (resourceSize*2)-16);
                     hexString = hexString.Substring(resourceSize*2, hexString.Length - (resourceSize*2));
                 }
                 catch
@@ -163,14 +163,14 @@ namespace ConsoleApplication1
  
 				// Only type 4 entries are searched. Compression methods other than 0, 1 and 2 are
 				// skipped without a message.
-				if (packedBits == 4) {
+				if (resourceType == 4) {
 					if (compressionMethod == 0) {
-						extractWav(resoureHeader, resourceID);
+						extractWav(resourceData, resourceID);
 					}
 					if (compressionMethod == 1) {
-					   byte[] decompressedResource = decrypt1(HexStringToBytes(resoureHeader),resourceSizeDecompressed-4,resourceSize-8);
-					   string resoureHeaderDecompressed =  BytesToHexString(decompressedResource);
-					   extractWav(resoureHeaderDecompressed, resourceID);
+					   byte[] decompressedResource = decrypt1(HexStringToBytes(resourceData),resourceSizeDecompressed-4,resourceSize-8);
+					   string resourceDataDecompressed =  BytesToHexString(decompressedResource);
+					   extractWav(resourceDataDecompressed, resourceID);
 					}
 
 					if (compressionMethod == 2) {
