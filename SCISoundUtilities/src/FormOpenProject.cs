@@ -46,13 +46,11 @@ namespace SCI_Sound_Utilities
             this.ListBoxValueNames.Size = new System.Drawing.Size(346, 160);
             try
             {
-                string tempKey = null;
                 Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser;
                 rk = rk.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true);
                 foreach (string regValue in rk.GetValueNames())
                 {
-                    tempKey = regValue;
-                    this.ListBoxValueNames.Items.Add(tempKey);
+                    this.ListBoxValueNames.Items.Add(regValue);
                 }
             }
             catch (Exception ex)
@@ -116,13 +114,13 @@ namespace SCI_Sound_Utilities
                 if (g.MeasureString(str, this.ListBoxValueNames.Font).Width > this.ListBoxValueNames.ClientRectangle.Width)
                 {
                     // string / value too wide to show in box (print full string in tooltip)
-                    this.ToolTip1.SetToolTip((Control)this.ListBoxValueNames, str);
+                    this.ToolTip1.SetToolTip(this.ListBoxValueNames, str);
                 }
                 else
                 {
                     // string can be shown in box
                     string RegPath = Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities\Projects", str, "0").ToString();
-                    this.ToolTip1.SetToolTip((Control)this.ListBoxValueNames, RegPath);
+                    this.ToolTip1.SetToolTip(this.ListBoxValueNames, RegPath);
                 }
                 g.Dispose();
             }
@@ -153,7 +151,6 @@ namespace SCI_Sound_Utilities
         }
         private void ListBoxValueNames_DoubleClick(object sender, EventArgs e)
         {
-            var Selection = this.ListBoxValueNames.SelectedIndex;
             var listVal = new string[this.ListBoxValueNames.SelectedItems.Count];
             this.ListBoxValueNames.SelectedItems.CopyTo(listVal, 0);
             // SelectionMode is One, so the join yields the single selected name, or an empty
@@ -164,9 +161,9 @@ namespace SCI_Sound_Utilities
             // before this form closes.
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProject", Variables.ProjectName);
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProjectPath", Variables.ProjectFolderPath);
-            var newForm = FormMain.OpenMainWindow;
-            newForm.Text = "SCI Sound Utilities - " + Variables.ProjectName;
-            newForm.Refresh();
+            var main = FormMain.OpenMainWindow;
+            main.Text = "SCI Sound Utilities - " + Variables.ProjectName;
+            main.Refresh();
             this.ButtonOpenProject.Enabled = true;
             this.ButtonRename.Enabled = true;
             this.ButtonDelete.Enabled = true;
@@ -185,7 +182,6 @@ namespace SCI_Sound_Utilities
             else
             {
                 this.ContextMenuRename.Enabled = true;
-                var Selectionctx = this.ListBoxValueNames.SelectedIndex;
                 var listVal = new string[this.ListBoxValueNames.SelectedItems.Count];
                 this.ListBoxValueNames.SelectedItems.CopyTo(listVal, 0);
                 Variables.ProjectName = string.Join(" ", listVal);
@@ -263,13 +259,11 @@ namespace SCI_Sound_Utilities
                 ListBoxValueNames.Items.Clear();
                 try
                 {
-                    string tempKey = null;
                     Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser;
                     rk = rk.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true);
                     foreach (string regValue in rk.GetValueNames())
                     {
-                        tempKey = regValue;
-                        this.ListBoxValueNames.Items.Add(tempKey);
+                        this.ListBoxValueNames.Items.Add(regValue);
                     }
                 }
                 catch (Exception ex)
@@ -281,7 +275,6 @@ namespace SCI_Sound_Utilities
         }
         private void ContextMenuDelete_Click(object sender, EventArgs e)
         {
-            var Selectionctx = this.ListBoxValueNames.SelectedIndex;
             var listVal = new string[this.ListBoxValueNames.SelectedItems.Count];
             this.ListBoxValueNames.SelectedItems.CopyTo(listVal, 0);
             Variables.ProjectName = string.Join(" ", listVal);
@@ -308,7 +301,6 @@ namespace SCI_Sound_Utilities
         }
         private void ContextMenuOpen_Click(object sender, EventArgs e)
         {
-            var Selection = this.ListBoxValueNames.SelectedIndex;
             var listVal = new string[this.ListBoxValueNames.SelectedItems.Count];
             this.ListBoxValueNames.SelectedItems.CopyTo(listVal, 0);
             Variables.ProjectName = string.Join(" ", listVal);
@@ -317,15 +309,14 @@ namespace SCI_Sound_Utilities
             // the main window is retitled.
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProject", Variables.ProjectName);
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProjectPath", Variables.ProjectFolderPath);
-            var newForm = FormMain.OpenMainWindow;
-            newForm.Text = "SCI Sound Utilities - " + Variables.ProjectName;
-            newForm.Refresh();
+            var main = FormMain.OpenMainWindow;
+            main.Text = "SCI Sound Utilities - " + Variables.ProjectName;
+            main.Refresh();
             Close();
         }
 
         private void ButtonRename_Click(object sender, EventArgs e)
         {
-            var Selection = this.ListBoxValueNames.SelectedIndex;
             var listVal = new string[this.ListBoxValueNames.SelectedItems.Count];
             this.ListBoxValueNames.SelectedItems.CopyTo(listVal, 0);
             Variables.ProjectName = string.Join(" ", listVal);
@@ -407,13 +398,11 @@ namespace SCI_Sound_Utilities
             ListBoxValueNames.Items.Clear();
             try
             {
-                string tempKey = null;
                 Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser;
                 rk = rk.OpenSubKey(@"Software\SCI Sound Utilities\Projects", true);
                 foreach (string regValue in rk.GetValueNames())
                 {
-                    tempKey = regValue;
-                    this.ListBoxValueNames.Items.Add(tempKey);
+                    this.ListBoxValueNames.Items.Add(regValue);
                 }
             }
             catch (Exception ex)
@@ -425,7 +414,6 @@ namespace SCI_Sound_Utilities
 
         private void ButtonDelete_Click(object sender, EventArgs e)
         {
-            var Selection = this.ListBoxValueNames.SelectedIndex;
             var listVal = new string[this.ListBoxValueNames.SelectedItems.Count];
             this.ListBoxValueNames.SelectedItems.CopyTo(listVal, 0);
             Variables.ProjectName = string.Join(" ", listVal);
@@ -448,7 +436,6 @@ namespace SCI_Sound_Utilities
         }
         private void ButtonOpenProject_Click(object sender, EventArgs e)
         {
-            var Selection = this.ListBoxValueNames.SelectedIndex;
             var listVal = new string[this.ListBoxValueNames.SelectedItems.Count];
             this.ListBoxValueNames.SelectedItems.CopyTo(listVal, 0);
             Variables.ProjectName = string.Join(" ", listVal);
@@ -457,9 +444,9 @@ namespace SCI_Sound_Utilities
             // window is retitled and this dialog closes.
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProject", Variables.ProjectName);
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\SCI Sound Utilities", "CurrentProjectPath", Variables.ProjectFolderPath);
-            var newForm = FormMain.OpenMainWindow;
-            newForm.Text = "SCI Sound Utilities - " + Variables.ProjectName;
-            newForm.Refresh();
+            var main = FormMain.OpenMainWindow;
+            main.Text = "SCI Sound Utilities - " + Variables.ProjectName;
+            main.Refresh();
             Close();
         }
 
