@@ -95,13 +95,13 @@ namespace SCI_Sound_Utilities
             }
 
 
-            var temp = TextBoxSBANKGetBank.Text;
-            var dest = tempFolder + "BANK" + Path.GetExtension(temp);
-            if (File.Exists(temp))
+            var bankFile = TextBoxSBANKGetBank.Text;
+            var dest = tempFolder + "BANK" + Path.GetExtension(bankFile);
+            if (File.Exists(bankFile))
             {
                 try
                 {
-                    File.Copy(temp, dest);
+                    File.Copy(bankFile, dest);
                 }
                 catch (Exception ex)
                 {
@@ -147,7 +147,6 @@ namespace SCI_Sound_Utilities
             OpenFileDlgTXT.InitialDirectory = Variables.ProjectFolderPath;
             OpenFileDlgTXT.Title = "Open Instrument List File";
             OpenFileDlgTXT.Filter = "TXT Files|*.TXT|All Files|*.*";
-            var instrumentListFilename = OpenFileDlgTXT.FileName;
 
             if (OpenFileDlgTXT.ShowDialog() == DialogResult.Cancel)
                 return;
@@ -156,7 +155,6 @@ namespace SCI_Sound_Utilities
 
         private void ComboBoxSBANKSaveType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var otpuutType = ComboBoxSBANKSaveType.Text;
             // Until a bank has been picked the out-file box is empty. Changing the type then
             // leaves it empty instead of building a name from unset statics.
             if (string.IsNullOrEmpty(TextBoxSBANKInsFile.Text))
