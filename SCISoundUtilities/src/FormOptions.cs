@@ -1344,8 +1344,8 @@ namespace SCI_Sound_Utilities {
             Variables.MIDIEditorIcon = tempIconMIDIEditor.ToBitmap();
 
             FormMain FormMain = FormMain.OpenMainWindow;
-            FormMain.ToolbarBtnMIDIEditor.Image = (Image)Variables.MIDIEditorIcon;
-            FormMain.CntxtMenuMIDIListEdit.Image = (Image)Variables.MIDIEditorIcon;
+            FormMain.ToolbarBtnMIDIEditor.Image = Variables.MIDIEditorIcon;
+            FormMain.CntxtMenuMIDIListEdit.Image = Variables.MIDIEditorIcon;
             FormMain.ToolbarBtnMIDIEditor.ToolTipText = FileVersionInfo.GetVersionInfo(Variables.MIDIEditor).FileDescription;
 
             // audioEditor
@@ -1372,8 +1372,8 @@ namespace SCI_Sound_Utilities {
             Variables.AudioEditorIcon = tempIconAudioEditor.ToBitmap();
             Variables.AudioEditorIcon = tempIconAudioEditor.ToBitmap();
 
-            FormMain.ToolbarBtnWAVEditor.Image = (Image)Variables.AudioEditorIcon;
-            FormMain.CntxtMenuWAVListEdit.Image = (Image)Variables.AudioEditorIcon;
+            FormMain.ToolbarBtnWAVEditor.Image = Variables.AudioEditorIcon;
+            FormMain.CntxtMenuWAVListEdit.Image = Variables.AudioEditorIcon;
             FormMain.ToolbarBtnWAVEditor.ToolTipText = FileVersionInfo.GetVersionInfo(Variables.AudioEditor).FileDescription;
 
             // This writes 1 or 0 as a DWORD, the form FormOptions_Load reads back with
