@@ -370,8 +370,8 @@ namespace selvaVex
 		// style,  image, autoscale, new image width, new image height, control width, control height
 		private void SetTopLeftImg()
 		{
-			float scaleTop;
-			float scaleBot;
+			float scaleHeight;
+			float scaleWidth;
 
 			// adjust white thermometer scale factor to "fill" the container
 			// smallest scale factor is used, so height or width will fit in information area
@@ -383,12 +383,12 @@ namespace selvaVex
 				// With AutoScale, the smaller of the width and height ratios is used, so the whole
 				// image fits. For example, a 200x50 control with a 100x100 image gives min(2, 0.5)
 				// = 0.5.
-				scaleBot = (float)m_widthCtrl / (float)m_widthImg;
-				m_scaleImg = scaleBot;
-				scaleTop = (float)m_heightCtrl / (float)m_heightImg;
-				if (scaleTop < scaleBot)
+				scaleWidth = (float)m_widthCtrl / (float)m_widthImg;
+				m_scaleImg = scaleWidth;
+				scaleHeight = (float)m_heightCtrl / (float)m_heightImg;
+				if (scaleHeight < scaleWidth)
 				{
-					m_scaleImg = scaleTop;
+					m_scaleImg = scaleHeight;
 				}
 			}
 
@@ -435,14 +435,14 @@ namespace selvaVex
 
 			if (m_fVerticalOrientation)
 			{
-				int x = m_heightCtrl;
+				int iHeight = m_heightCtrl;
 				xLeft = m_widthImgScaled / 2;
 
 				// paint background - erase entire are in control's background color
-				g.FillRectangle(backBrush, 0, 0, xLeft - 1, x); //left
+				g.FillRectangle(backBrush, 0, 0, xLeft - 1, iHeight); //left
 				// The two fills leave a strip of about two pixels at xLeft uncovered, and the
 				// black and white track lines are drawn in that strip.
-				g.FillRectangle(backBrush, xLeft + 2, 0, m_widthCtrl - xLeft, x); //right
+				g.FillRectangle(backBrush, xLeft + 2, 0, m_widthCtrl - xLeft, iHeight); //right
 
 				// This is a vertical slider:
 				// Draw black line on the top border of the image.
@@ -456,10 +456,10 @@ namespace selvaVex
 			else
 			{
 				// white thermometer image crosses control from left to right.
-				int x = m_widthCtrl;
+				int iWidth = m_widthCtrl;
 				yTop = m_heightImgScaled / 2;
-				g.FillRectangle(backBrush, 0, 0, x, yTop - 1);
-				g.FillRectangle(backBrush, 0, yTop + 2, x, m_heightCtrl);
+				g.FillRectangle(backBrush, 0, 0, iWidth, yTop - 1);
+				g.FillRectangle(backBrush, 0, yTop + 2, iWidth, m_heightCtrl);
 
 				g.DrawLine(System.Drawing.Pens.Black, 0, yTop, m_widthCtrl, yTop);
 				// Below the black line draw a white line
@@ -520,7 +520,7 @@ namespace selvaVex
 		private void SliderMouseMove(System.Windows.Forms.MouseEventArgs e)
 		{
 			int iY, iX;
-			int iYOld;
+			int iYMax;
 			int iXMax;
 
 			// Save old value for scroll event.
@@ -535,11 +535,11 @@ namespace selvaVex
 					if (iY < 0) iY = 0;
 					// This is the travel distance in pixels. If the image is as tall as the
 					// control, it is zero and the value stays as it is.
-					iYOld = m_heightCtrl - m_heightImgScaled;
-					if (iY > iYOld) iY = iYOld;
+					iYMax = m_heightCtrl - m_heightImgScaled;
+					if (iY > iYMax) iY = iYMax;
 
 					// Calculate measurement value
-					iValue = iYOld == 0 ? m_iValue : this.m_iMax - Range() * iY / iYOld;
+					iValue = iYMax == 0 ? m_iValue : this.m_iMax - Range() * iY / iYMax;
 					m_yTopImg = iY;
 				}
 				else
@@ -586,7 +586,7 @@ namespace selvaVex
 			// Dial hand
 			int xDot;
 			int yDot;
-			double xyCenter;
+			double yCenter;
 
 			int iValueMeterMax;
 
@@ -598,7 +598,7 @@ namespace selvaVex
 			iValueMeterMax = m_iMax;
 
 			int iValueMeterMin;
-			bool workaroundReturn = false;
+			bool fSkipPaint = false;
 
 			int iValueMeterMax2 = iValueMeterMax * 2;
 			m_iValuePrevPaint = iValueMeterMax2;
@@ -613,10 +613,10 @@ namespace selvaVex
 				dblValueMeter = (double)(iValueMeterMax2 - iValueCur) / (iValueMeterMax - iValueMeterMin);
 				if (dblValueMeter < 0.03)
 				{
-					workaroundReturn = true;
+					fSkipPaint = true;
 				}
 
-				if (!workaroundReturn)
+				if (!fSkipPaint)
 				{
 					m_iValuePrevPaint = iValueCur;
 
@@ -667,8 +667,8 @@ namespace selvaVex
 
 					// polar coordinates converted to Cartesian coordinates for placement of the dot
 					xDot = (int)(iWidthImg / 2 - System.Math.Sin(position) * dblValueMeter - 1);
-					xyCenter = m_heightImgScaled / 2;
-					yDot = (int)(xyCenter - System.Math.Cos(position) * dblValueMeter - 1);
+					yCenter = m_heightImgScaled / 2;
+					yDot = (int)(yCenter - System.Math.Cos(position) * dblValueMeter - 1);
 
 					// draw the hand or measurement indicator.
 					img = m_imgDot1;
@@ -693,7 +693,7 @@ namespace selvaVex
 				double fltSensitivity = m_iSensitivity * 0.05 + 1;
 
 				int iValueOld = m_iValue;
-				int iValueMeter = (int)System.Math.Floor(((double)((m_yMouseMovePrev - e.Y)) + fltSensitivity * 0.5) / fltSensitivity + m_iValue);
+				int iValueMeter = (int)System.Math.Floor(((m_yMouseMovePrev - e.Y) + fltSensitivity * 0.5) / fltSensitivity + m_iValue);
 
 				SetValueInternal(iValueMeter, true);
 
