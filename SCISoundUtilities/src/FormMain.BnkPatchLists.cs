@@ -201,7 +201,7 @@ namespace SCI_Sound_Utilities
                 return;
             }
 
-            string FolderPath = fbd.SelectedPath.ToString();
+            string FolderPath = fbd.SelectedPath;
             StatusMessage.Text = "Adding BNK files in " + FolderPath + " to list";
 
             //  Add all files in that folder to the BNK list.
@@ -686,20 +686,18 @@ namespace SCI_Sound_Utilities
                 return;
             }
 
-            FolderPath = fbd.SelectedPath.ToString();
+            FolderPath = fbd.SelectedPath;
 
             //  Add all files in that folder to the PATCH list.
             StatusMessage.Text = "Adding PATCH files in " + FolderPath + " to list";
             DirectoryInfo dir = new DirectoryInfo(FolderPath);
             // Names starting with PATCH. match whatever their case, so patch.001 is found too.
             FileInfo[] files = Array.FindAll(dir.GetFiles(), patchFile => patchFile.Name.StartsWith("PATCH.", StringComparison.OrdinalIgnoreCase));
-            FileInfo dirfile = null;
 
             string dupe = "";
 
-            foreach (FileInfo fi in files)
+            foreach (FileInfo dirfile in files)
             {
-                dirfile = fi;
                 rowcount++;
                 Console.WriteLine("File Name: {0}", dirfile.Name);
                 Console.WriteLine("File Full Name: {0}", dirfile.FullName);
@@ -718,7 +716,7 @@ namespace SCI_Sound_Utilities
                         if (patchitem.SubItems[0].Text == dirfile.FullName)
                         {
                             duplicaterowcount++;
-                            dupe = dirfile.FullName.ToString();
+                            dupe = dirfile.FullName;
                             goto DisallowDuplicatesPatch;
                         }
                     }
@@ -956,18 +954,18 @@ namespace SCI_Sound_Utilities
 
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
-                string[] Path1 = (string[])e.Data.GetData(DataFormats.FileDrop);
+                string[] DropPaths = (string[])e.Data.GetData(DataFormats.FileDrop);
 
-                foreach (string path2 in Path1)
+                foreach (string DropPath in DropPaths)
                 {
                     // Attributes are read to tell a folder from a file. A path that no longer
                     // exists throws here.
-                    FileAttributes attr = File.GetAttributes(path2.ToString());
+                    FileAttributes attr = File.GetAttributes(DropPath);
                     
                     //  Detect whether its a directory or file.
                     if ((attr & FileAttributes.Directory) == FileAttributes.Directory)
                     {
-                        string[] FDir = new string[] { path2 };
+                        string[] FDir = new string[] { DropPath };
                         foreach (string DirLoc in FDir)
                         {
                             DropLoc = DirLoc;
@@ -975,15 +973,13 @@ namespace SCI_Sound_Utilities
                             //  Add all files in that folder to the PATCH list.
                             DirectoryInfo DropLocDir = new DirectoryInfo(DropLoc);
                             FileInfo[] DropLocFiles = Array.FindAll(DropLocDir.GetFiles(), patchDropFile => patchDropFile.Name.StartsWith("PATCH.", StringComparison.OrdinalIgnoreCase));
-                            FileInfo DropLocFile = null;
 
-                            foreach (FileInfo fi in DropLocFiles)
+                            foreach (FileInfo DropLocFile in DropLocFiles)
                             {
-                                DropLocFile = fi;
                                 rowcount++;
 
                                 //  Set file path.
-                                string FilePath = Path.Combine(path2, DropLocFile.Name);
+                                string FilePath = Path.Combine(DropPath, DropLocFile.Name);
 
                                 //  Get file size and add to list.
                                 FileInfo info = new FileInfo(FilePath);
@@ -1004,10 +1000,9 @@ namespace SCI_Sound_Utilities
                                     }
 
                                     patchfilepath = FilePath;
-                                    ListViewItem item2 = null;
-                                    item2 = PATCHList.Items.Add(FilePath);
-                                    item2.StateImageIndex = 8;    //  Set the ListView item icon to Patch file.
-                                    item2.SubItems.Add(displaysize.ToString());
+                                    ListViewItem patchitemtolist = PATCHList.Items.Add(FilePath);
+                                    patchitemtolist.StateImageIndex = 8;    //  Set the ListView item icon to Patch file.
+                                    patchitemtolist.SubItems.Add(displaysize.ToString());
 
                                 }
 
@@ -1020,10 +1015,10 @@ namespace SCI_Sound_Utilities
                         //  Add the file to the PATCH list.
                         foreach (ListViewItem patchitem in PATCHList.Items)
                         {
-                            if (patchitem.SubItems[0].Text == path2)
+                            if (patchitem.SubItems[0].Text == DropPath)
                             {
                                 duplicaterowcount++;
-                                dupe = path2;
+                                dupe = DropPath;
                                 goto DisallowDuplicatesPatchDragDrop;
                             }
                         }
@@ -1031,22 +1026,22 @@ namespace SCI_Sound_Utilities
                         // Everything before the last dot is kept, then its file name part is
                         // taken. "C:\x\PATCH.001" gives "C:\x\PATCH" and then "PATCH", so only the
                         // base name is tested, not the extension.
-                        int dotindex = path2.LastIndexOf(".");
-                        string ABC = dotindex >= 0 ? path2.Substring(0, dotindex) : path2;
-                        string Extn = Path.GetFileName(ABC);
+                        int dotindex = DropPath.LastIndexOf(".");
+                        string PathNoExtn = dotindex >= 0 ? DropPath.Substring(0, dotindex) : DropPath;
+                        string BaseName = Path.GetFileName(PathNoExtn);
                         // Only these three spellings are accepted. A mixed case such as "PaTcH" is
                         // not added.
-                        if (Extn == "PATCH" | Extn == "Patch" | Extn == "patch")
+                        if (BaseName == "PATCH" | BaseName == "Patch" | BaseName == "patch")
                         {
                             //  Add file to list.
                             rowcount++;
-                            patchfilepath = path2;
+                            patchfilepath = DropPath;
 
                             //  Get file size and add to list.
-                            FileInfo info = new FileInfo(path2);
+                            FileInfo info = new FileInfo(DropPath);
                             Decimal size = (decimal)info.Length / 1024;
                             Decimal displaysize = decimal.Round(size, 2, MidpointRounding.AwayFromZero);
-                            ListViewItem patchitemtolist = PATCHList.Items.Add(path2);
+                            ListViewItem patchitemtolist = PATCHList.Items.Add(DropPath);
                             patchitemtolist.StateImageIndex = 8;    //  Set the ListView item icon to Patch file.
                             patchitemtolist.SubItems.Add(displaysize.ToString());
                         }
