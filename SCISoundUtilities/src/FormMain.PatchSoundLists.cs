@@ -229,7 +229,7 @@ namespace SCI_Sound_Utilities
 		{
             // Counts only converter runs that started and exited; items whose start failed are not
             // counted in the final status text.
-            int i = 0;
+            int convcounter = 0;
 			if (PATCHList.Items.Count == 0) {
 				MessageBox.Show("No PATCH files selected.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
@@ -261,14 +261,14 @@ namespace SCI_Sound_Utilities
 					// gives the output "C:\Pat\PATCH_001.BNK" in the same folder as the source.
 					bnkname = lvitem.Replace("PATCH.", "PATCH_");
 					bnkfile = bnkname + ".BNK";
-					decimal dsval = 0;					
+					decimal namecounter = 0;					
 					// An existing bank is never overwritten: the name is suffixed with a counter
 					// starting at 0, e.g. "PATCH_001 (0).BNK", then "PATCH_001 (1).BNK", until an
 					// unused name is found.
 					if (File.Exists(bnkfile)) {
 						while (File.Exists(bnkfile)) {
-							bnkfile = bnkname + " (" + dsval + ").BNK";
-							dsval += 1;
+							bnkfile = bnkname + " (" + namecounter + ").BNK";
+							namecounter += 1;
 						}
 					}
 					// Both paths are quoted so that folders containing spaces reach the converter
@@ -294,7 +294,7 @@ namespace SCI_Sound_Utilities
                         // this line waits for the run to end.
                         string error = sciutil.StandardError.ReadToEnd();
 						sciutil.WaitForExit();
-						i += 1;
+						convcounter += 1;
 					} catch (System.ComponentModel.Win32Exception excpt) {
 						StatusMessage.Text = "Error: " + excpt.Message;
 						string logmsg = "Error: " + excpt.Message;
@@ -306,7 +306,7 @@ namespace SCI_Sound_Utilities
 				string logmsg = "Error: " + ex.Message;
 				System.Windows.Forms.MessageBox.Show(logmsg, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
 			}
-			StatusMessage.Text = i + " PATCH files converted";
+			StatusMessage.Text = convcounter + " PATCH files converted";
 		} // ButtonPat2BnkConvert_Click
 
         private void TabPageSND2MIDI_Click(object sender, EventArgs e)
@@ -327,7 +327,7 @@ namespace SCI_Sound_Utilities
                 return;
             } // string.IsNullOrEmpty(Variables.ProjectFolderPath) == true
             StatusMessage.Text = "Browsing for SOUND files";
-            int i = 0;
+            int alreadyaddedcount = 0;
             string alreadyadded = "";
             int newfilecount = 0;
             string soundfilepath = "";
@@ -350,8 +350,8 @@ namespace SCI_Sound_Utilities
                     StatusMessage.Text = "Browse canceled";
                     return;
                 } // System.Windows.Forms.DialogResult.Cancel
-                foreach (string files in OpenFileDlgSound.FileNames) {
-                    string lvitem = files;
+                foreach (string filename in OpenFileDlgSound.FileNames) {
+                    string lvitem = filename;
                     bool alreadyinlist = false;
                     if (File.Exists(lvitem)) {
                         // Duplicates are detected by exact, case-sensitive comparison with the
@@ -359,9 +359,9 @@ namespace SCI_Sound_Utilities
                         // again.
                         foreach (ListViewItem existingitem in SOUNDList.Items) {
                             if (existingitem.SubItems[0].Text == lvitem) {
-                                // i counts skipped duplicates and newfilecount counts added files;
-                                // both drive the messages after the loop.
-                                i = (i + 1);
+                                // alreadyaddedcount counts skipped duplicates and newfilecount counts
+                                // added files; both drive the messages after the loop.
+                                alreadyaddedcount = (alreadyaddedcount + 1);
                                 alreadyadded = lvitem;
                                 alreadyinlist = true;
                                 break;
@@ -382,7 +382,7 @@ namespace SCI_Sound_Utilities
                     ListViewItem newitem = SOUNDList.Items.Add(lvitem);                    
                     newitem.StateImageIndex = 5;
                     newitem.SubItems.Add(rsize.ToString());						
-                } // files in OpenFileDlgSound.FileNames
+                } // filename in OpenFileDlgSound.FileNames
             } catch (System.Exception ex) {
                 StatusMessage.Text = "Error: " + ex.Message;
                 string logmsg = "Error: " + ex.Message;
@@ -399,10 +399,10 @@ namespace SCI_Sound_Utilities
             }
             // One duplicate is named; with several, "All" is shown when no file was added, and
             // "Some" otherwise.
-            if (i == 1) {
+            if (alreadyaddedcount == 1) {
                 MessageBox.Show(alreadyadded + " has already been added.");
             }
-            if (i > 1) {
+            if (alreadyaddedcount > 1) {
                 if (newfilecount == 0) {
                     MessageBox.Show("All items have already been added.");
                 } else {
@@ -459,7 +459,7 @@ namespace SCI_Sound_Utilities
             // FolderBrowserDialog1
             FolderBrowserDialog aFolderBrowserDialog1 = new FolderBrowserDialog();
             string selectedPath = null;
-            int i = 0;
+            int alreadyaddedcount = 0;
             string alreadyadded = "";
             Variables.SOUNDFile = "";
             int newfilecount = 0;
@@ -471,14 +471,12 @@ namespace SCI_Sound_Utilities
                 return;
             } // DialogResult.Cancel
           
-            selectedPath = aFolderBrowserDialog1.SelectedPath.ToString();
+            selectedPath = aFolderBrowserDialog1.SelectedPath;
             StatusMessage.Text = "Adding SOUND files in " + selectedPath + " to list";
             DirectoryInfo SoundDirectoryInfo = new DirectoryInfo(selectedPath);
             FileInfo[] fi = Array.FindAll(SoundDirectoryInfo.GetFiles(), soundFile => soundFile.Name.StartsWith("SOUND.", StringComparison.OrdinalIgnoreCase));
-            FileInfo aFileInfo = null;
             string soundfilepath = "";
-            foreach (FileInfo aFileInfo_loopVariable in fi) {
-                aFileInfo = aFileInfo_loopVariable;
+            foreach (FileInfo aFileInfo in fi) {
                 System.Console.WriteLine("File Name: {0}", aFileInfo.Name);
                 System.Console.WriteLine("File Full Name: {0}", aFileInfo.FullName);
                 System.Console.WriteLine("File Extension: {0}", aFileInfo.Extension);
@@ -489,8 +487,8 @@ namespace SCI_Sound_Utilities
                     bool alreadyinlist = false;
                     foreach (ListViewItem existingitem in SOUNDList.Items) {
                         if (existingitem.SubItems[0].Text == aFileInfo.FullName) {
-                            i = (i + 1);
-                            alreadyadded = aFileInfo.FullName.ToString();
+                            alreadyaddedcount = (alreadyaddedcount + 1);
+                            alreadyadded = aFileInfo.FullName;
                             alreadyinlist = true;
                             break;
                         } // existingitem.SubItems[0].Text == aFileInfo.FullName
@@ -499,8 +497,7 @@ namespace SCI_Sound_Utilities
                         continue;
                     }
                     newfilecount = (newfilecount + 1);
-                    string filepath = getfile;
-                    FileSystem.FileLen(filepath);
+                    FileSystem.FileLen(getfile);
                     System.IO.FileInfo SoundFileInfo = new System.IO.FileInfo(aFileInfo.FullName);
                     decimal ssize = (decimal)SoundFileInfo.Length / 1024;
                     decimal rsize = decimal.Round(ssize, 2, MidpointRounding.AwayFromZero);
@@ -510,7 +507,7 @@ namespace SCI_Sound_Utilities
                     newitem.SubItems.Add(rsize.ToString());
                     soundfilepath = getfile;
                 } // File.Exists(aFileInfo.FullName)
-            } // aFileInfo_loopVariable in fi
+            } // aFileInfo in fi
          
             if (newfilecount >= 0) {
                 StatusMessage.Text = "No SOUND files added";                
@@ -521,10 +518,10 @@ namespace SCI_Sound_Utilities
             if (newfilecount > 1) {
                 StatusMessage.Text = newfilecount + " SOUND files added";
             }
-            if (i == 1) {
+            if (alreadyaddedcount == 1) {
                 MessageBox.Show(alreadyadded + " has already been added.");
             }
-            if (i > 1) {
+            if (alreadyaddedcount > 1) {
                 if (newfilecount == 0) {
                     MessageBox.Show("All items have already been added.");
                 } else {
@@ -681,33 +678,28 @@ namespace SCI_Sound_Utilities
         private void SOUNDList_DragDrop(object sender, DragEventArgs e)
         {
             StatusMessage.Text = "Checking dropped files";
-            int i = 0;
+            int alreadyaddedcount = 0;
             string alreadyadded = "";
             int newfilecount = 0;
             string soundfilepath = "";
             if (e.Data.GetDataPresent(DataFormats.FileDrop)) {
-                string[] files1 = (string[])e.Data.GetData(DataFormats.FileDrop);
+                string[] droppedpaths = (string[])e.Data.GetData(DataFormats.FileDrop);
                 // assuming you want to add files
-                foreach (string files in files1) {
+                foreach (string droppedpath in droppedpaths) {
                     // GetAttributes tells folders from files; it throws if the dropped path no
                     // longer exists.
-                    FileAttributes attr = System.IO.File.GetAttributes(files);
+                    FileAttributes attr = System.IO.File.GetAttributes(droppedpath);
                     if ((attr & FileAttributes.Directory) == FileAttributes.Directory) {
-                        string files123 = null;
-                        var files1234 = new string[] { files123 };
-                        files1234 = (string[])e.Data.GetData(DataFormats.FileDrop);
                         // adding files from folder ---------------
-                        DirectoryInfo SoundDirectoryInfo = new DirectoryInfo(files);
+                        DirectoryInfo SoundDirectoryInfo = new DirectoryInfo(droppedpath);
                         FileInfo[] fi = Array.FindAll(SoundDirectoryInfo.GetFiles(), soundFile => soundFile.Name.StartsWith("SOUND.", StringComparison.OrdinalIgnoreCase));
-                        FileInfo aFileInfo = null;
-                        foreach (FileInfo aFileInfo_loopVariable in fi) {
-                            aFileInfo = aFileInfo_loopVariable;
-                            string getfile = Path.Combine(files, aFileInfo.Name);
+                        foreach (FileInfo aFileInfo in fi) {
+                            string getfile = Path.Combine(droppedpath, aFileInfo.Name);
                             bool alreadyinlist = false;
                             if (File.Exists(getfile)) {
                                 foreach (ListViewItem existingitem in SOUNDList.Items) {
                                     if (existingitem.SubItems[0].Text == getfile) {
-                                        i = (i + 1);
+                                        alreadyaddedcount = (alreadyaddedcount + 1);
                                         alreadyadded = getfile;
                                         alreadyinlist = true;
                                         break;
@@ -723,7 +715,7 @@ namespace SCI_Sound_Utilities
                             decimal rsize = decimal.Round(ssize, 2, MidpointRounding.AwayFromZero);
                             // Check if already exists
                             if (SOUNDList.Items.ToString().Contains(getfile)) {
-                                soundfilepath = System.IO.Path.GetFileName(files);
+                                soundfilepath = System.IO.Path.GetFileName(droppedpath);
                             } else {
                                 if (File.Exists(getfile)) {
                                     // note: this if-query should be unnecessary as the user should not be able to add non-existing files
@@ -739,42 +731,42 @@ namespace SCI_Sound_Utilities
                     } else {
                         //We've got a file
                         bool alreadyinlist = false;
-                        if (File.Exists(files)) {
+                        if (File.Exists(droppedpath)) {
                             foreach (ListViewItem existingitem in SOUNDList.Items) {
-                                if (existingitem.SubItems[0].Text == files) {
-                                    i = (i + 1);
-                                    alreadyadded = files;
+                                if (existingitem.SubItems[0].Text == droppedpath) {
+                                    alreadyaddedcount = (alreadyaddedcount + 1);
+                                    alreadyadded = droppedpath;
                                     alreadyinlist = true;
                                     break;
-                                } // existingitem.SubItems[0].Text == files
+                                } // existingitem.SubItems[0].Text == droppedpath
                             } // existingitem in SOUNDList.Items
-                        } // File.Exists(files)
+                        } // File.Exists(droppedpath)
                         if (alreadyinlist) {
                             continue;
                         }
-                        string originalvalue = System.IO.Path.GetFileName(files);
+                        string originalvalue = System.IO.Path.GetFileName(droppedpath);
                         // Takes the last three characters (all of a shorter name), e.g. "SOUND.001"
                         // gives "001" and leaves "SOUND.". Replace removes every occurrence of those
                         // characters, not only the trailing one.
                         string checkvalue = originalvalue.Substring(Math.Max(originalvalue.Length - 3, 0));
-                        string adjustedvalue1 = originalvalue.Replace(checkvalue, "");
-                        bool testit = false;
-                        if (adjustedvalue1 == "SOUND." | adjustedvalue1 == "Sound." | adjustedvalue1 == "sound.") {
-                            testit = true;
+                        string adjustedvalue = originalvalue.Replace(checkvalue, "");
+                        bool issoundfile = false;
+                        if (adjustedvalue == "SOUND." | adjustedvalue == "Sound." | adjustedvalue == "sound.") {
+                            issoundfile = true;
                         }
-                        if (testit) {
+                        if (issoundfile) {
                             newfilecount = (newfilecount + 1);
                             soundfilepath = originalvalue;
-                            System.IO.FileInfo SoundFileInfo = new System.IO.FileInfo(files);
+                            System.IO.FileInfo SoundFileInfo = new System.IO.FileInfo(droppedpath);
                             decimal ssize = (decimal)SoundFileInfo.Length / 1024;
                             decimal rsize = decimal.Round(ssize, 2, MidpointRounding.AwayFromZero);
                             // we got it all and are in business!
-                            ListViewItem newitem = SOUNDList.Items.Add(files);
+                            ListViewItem newitem = SOUNDList.Items.Add(droppedpath);
                             newitem.StateImageIndex = 5;
                             newitem.SubItems.Add(rsize.ToString());
-                        } // testit = true
+                        } // issoundfile = true
                     } // (attr & FileAttributes.Directory)...
-                } // files in files1
+                } // droppedpath in droppedpaths
             } // e.Data.GetDataPresent(DataFormats.FileDrop)
             if (newfilecount >= 0) {
                 StatusMessage.Text = "No SOUND files added";                
@@ -785,10 +777,10 @@ namespace SCI_Sound_Utilities
             if (newfilecount > 1) {
                 StatusMessage.Text = newfilecount + " SOUND files added";
             }
-            if (i == 1) {
+            if (alreadyaddedcount == 1) {
                 MessageBox.Show(alreadyadded + " has already been added.");
             }
-            if (i > 1) {
+            if (alreadyaddedcount > 1) {
                 if (newfilecount == 0) {
                     MessageBox.Show("All items have already been added.");
                 } else {
