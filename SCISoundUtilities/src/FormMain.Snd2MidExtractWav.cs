@@ -302,8 +302,8 @@ namespace SCI_Sound_Utilities
                 strSndFilePath = strSndFilePath.Replace(strSndFilename + "", "");
                 strSndFilename.Substring(Math.Max(strSndFilename.Length - 3, 0));
                 string strPrfFileName = null;
-                // A sound resource named "SOUND.001" gives the profile name "SOUND_001", and line
-                // 284 adds ".TXT".
+                // A sound resource named "SOUND.001" gives the profile name "SOUND_001", and the
+                // next line adds ".TXT".
                 strPrfFileName = strSndFilename.Replace("SOUND.", "SOUND_");
                 Variables.PrfFile = strPrfFileName + ".TXT";
                 int iPrf = 0;
@@ -329,12 +329,12 @@ namespace SCI_Sound_Utilities
                     Variables.SOUNDFile = '"' + Variables.SOUNDFile + '"';
                     // The profiler is located from the application base directory, so it does not
                     // depend on the current working directory.
-                    string strPathSndToMid = AppDomain.CurrentDomain.BaseDirectory + @"\Tools\SndPrf.exe";
+                    string strPathSndPrf = AppDomain.CurrentDomain.BaseDirectory + @"\Tools\SndPrf.exe";
                     //create the profiling process, run it and write its output to the profile file
                     var PrcProfileSOUND = new Process();
                     try
                     {
-                        PrcProfileSOUND.StartInfo.FileName = strPathSndToMid;
+                        PrcProfileSOUND.StartInfo.FileName = strPathSndPrf;
                         PrcProfileSOUND.StartInfo.Arguments = Variables.SOUNDFile;
                         PrcProfileSOUND.StartInfo.UseShellExecute = false;
                         PrcProfileSOUND.StartInfo.RedirectStandardOutput = true;
@@ -352,8 +352,8 @@ namespace SCI_Sound_Utilities
                     catch (Win32Exception PrcProfileSOUNDErr)
                     {
                         StatusMessage.Text = "Error: " + PrcProfileSOUNDErr.Message;
-                        string errMsg7 = "Error: " + PrcProfileSOUNDErr.Message;
-                        MessageBox.Show(errMsg7, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        string errMsg = "Error: " + PrcProfileSOUNDErr.Message;
+                        MessageBox.Show(errMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                 }
             }
@@ -455,8 +455,8 @@ namespace SCI_Sound_Utilities
                 catch (Exception errFileProp)
                 {
                     StatusMessage.Text = "Error: " + errFileProp.Message;
-                    string errMsg26 = "Error: " + errFileProp.Message;
-                    MessageBox.Show(errMsg26, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    string errMsg = "Error: " + errFileProp.Message;
+                    MessageBox.Show(errMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
 
@@ -515,8 +515,8 @@ namespace SCI_Sound_Utilities
         {
             if (SOUNDList.Items.Count == 0)
             {
-                string errMsg28 = "No SOUND files selected.";
-                MessageBox.Show(errMsg28, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                string errMsg = "No SOUND files selected.";
+                MessageBox.Show(errMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             else
             {
@@ -641,8 +641,8 @@ namespace SCI_Sound_Utilities
                         {
                             SndFilesConverted = SndFilesConverted - 1;
                             StatusMessage.Text = "Error: " + PrcSndToMidErr.Message;
-                            string errMsg17 = "Error: " + PrcSndToMidErr.Message;
-                            MessageBox.Show(errMsg17, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            string errMsg = "Error: " + PrcSndToMidErr.Message;
+                            MessageBox.Show(errMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
 
                         // Success is judged by whether the output file now exists, not by the
@@ -658,17 +658,17 @@ namespace SCI_Sound_Utilities
                 catch (Exception errSndToMid)
                 {
                     StatusMessage.Text = "Error: " + errSndToMid.Message;
-                    string errMsg16 = "Error: " + errSndToMid.Message;
-                    MessageBox.Show(errMsg16, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    string errMsg = "Error: " + errSndToMid.Message;
+                    MessageBox.Show(errMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
 
                 StatusMessage.Text = "Done";
                 // Missing outputs are listed together in one message after the batch finishes.
                 if (FilesNotConverted > 0)
                 {
-                    string errMsg19 = "Some files were not converted:" + Environment.NewLine + Environment.NewLine +
+                    string errMsg = "Some files were not converted:" + Environment.NewLine + Environment.NewLine +
                                       MissingFileList;
-                    MessageBox.Show(errMsg19, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(errMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
 
                 // The single-file message names the last input processed.
@@ -1011,21 +1011,21 @@ namespace SCI_Sound_Utilities
 
                     Variables.MIDIFile = FileName;
                     StatusMessage.Text = "Adding " + Variables.MIDIFile;
-                    var finfo7 = new FileInfo(FileName);
+                    var finfo = new FileInfo(FileName);
                     // Sizes are shown in KB, rounded to two places. For example, 1234 bytes / 1024
                     // = 1.205078..., shown as 1.21, and 1536 bytes is shown as 1.5.
-                    decimal sizeB7 = finfo7.Length / (decimal)1024;
-                    decimal Size7 = Math.Round(sizeB7, 2, MidpointRounding.AwayFromZero);
+                    decimal sizeB = finfo.Length / (decimal)1024;
+                    decimal SizeKB = Math.Round(sizeB, 2, MidpointRounding.AwayFromZero);
                     var MIDIItem = MIDIList.Items.Add(FileName);
                     MIDIItem.StateImageIndex = 3;
-                    MIDIItem.SubItems.Add(Size7.ToString());
+                    MIDIItem.SubItems.Add(SizeKB.ToString());
                 }
             }
             catch (Exception MIDIFileXErr)
             {
                 StatusMessage.Text = "Error: " + MIDIFileXErr.Message;
-                string errMsg4 = "Error: " + MIDIFileXErr.Message;
-                MessageBox.Show(errMsg4, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                string errMsg = "Error: " + MIDIFileXErr.Message;
+                MessageBox.Show(errMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
 
             if (MIDIFileCount <= 0)
