@@ -166,7 +166,6 @@ namespace SCI_Sound_Utilities
 
             string SndFileName = Path.GetFileName(Variables.SOUNDFile);
             string SndFilePath = Variables.SOUNDFile.Substring(0, Variables.SOUNDFile.Length - SndFileName.Length);
-            string Val = SndFileName.Substring(Math.Max(SndFileName.Length - 3, 0));
             // Only the "SOUND." prefix is rewritten; the rest of the name is kept. For example,
             // SOUND.001 gives SOUND_001, and the default becomes SOUND_001.TXT.
             string NoPrf = SndFileName.Replace("SOUND.", "SOUND_");
