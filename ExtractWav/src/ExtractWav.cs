@@ -227,7 +227,7 @@ System.Text.RegularExpressions.MatchCollection matches = myReg.Matches(data);
 foreach (Match m in matches) 
 {
 
-    int headerDataSize = 0;
+    int sampleRate = 0;
     int raw_size =0;
 
        outputFile = "";
@@ -280,7 +280,7 @@ foreach (Match m in matches)
 		        if (i == 2)
 		        {
 		            // The groups are little-endian, so "2256" becomes 0x5622.
-		            headerDataSize = int.Parse(g.Value.Substring(2, 2) + g.Value.Substring(0, 2),
+		            sampleRate = int.Parse(g.Value.Substring(2, 2) + g.Value.Substring(0, 2),
 		                                       NumberStyles.AllowHexSpecifier);
 		        }
 		        if (i == 4)
@@ -296,11 +296,11 @@ foreach (Match m in matches)
 			format += "10000000"; //Size of fmt Chunk, constant
 			format += "0100"; //AudioFormat
 			format += "0100"; //Channel Numbers
-			// Despite the name, this holds block align 1, 8 bits per sample and the "data" chunk
+			// Holds block align 1, 8 bits per sample and the "data" chunk
 			// ID.
-			string frequency = "0100";
-			frequency += "0800";
-			frequency += "64617461";
+			string formatEnd = "0100";
+			formatEnd += "0800";
+			formatEnd += "64617461";
             // Swap endian ness
 		    var bytes = BitConverter.GetBytes(raw_size + 36);
 		    Array.Reverse(bytes);
@@ -310,17 +310,17 @@ foreach (Match m in matches)
             Array.Reverse(bytes);
 		    tmp = BitConverter.ToInt32(bytes, 0);
             string subDataSize = tmp.ToString("X").PadLeft(8, '0'); ;
-		    bytes = BitConverter.GetBytes(headerDataSize);
+		    bytes = BitConverter.GetBytes(sampleRate);
 		    Array.Reverse(bytes);
 		    tmp = BitConverter.ToInt32(bytes, 0);
-            string actualHeaderDataSize = tmp.ToString("X").PadLeft(8, '0'); ;
+            string actualSampleRate = tmp.ToString("X").PadLeft(8, '0'); ;
 
 			byte[] chunkSize = HexStringToBytes(fileChunkSize);
 			byte[] subData = HexStringToBytes(subDataSize);
-			byte[] headerSize = HexStringToBytes(actualHeaderDataSize);
+			byte[] sampleRateByte = HexStringToBytes(actualSampleRate);
 			byte[] riffByte = HexStringToBytes(riff);
 			byte[] formatByte = HexStringToBytes(format);
-			byte[] freqByte = HexStringToBytes(frequency);
+			byte[] formatEndByte = HexStringToBytes(formatEnd);
 
 			Console.WriteLine("Extracting: " + outputFile);
             FileInfo wavFile = new FileInfo(outputFile);
@@ -333,9 +333,9 @@ foreach (Match m in matches)
 				wav.Write(formatByte, 0, formatByte.Length);
 				// Written twice, as sample rate and byte rate. These are equal because 8-bit mono uses
 				// one byte per sample.
-				wav.Write(headerSize, 0, headerSize.Length);
-				wav.Write(headerSize, 0, headerSize.Length);			
-				wav.Write(freqByte, 0, freqByte.Length);
+				wav.Write(sampleRateByte, 0, sampleRateByte.Length);
+				wav.Write(sampleRateByte, 0, sampleRateByte.Length);			
+				wav.Write(formatEndByte, 0, formatEndByte.Length);
 				wav.Write(subData, 0, subData.Length);
 				// A match spans 88 hex characters (6+22+4+10+22+4+20), so sample bytes follow it
 				// directly.
