@@ -191,52 +191,48 @@ namespace SCI_Sound_Utilities
         {
             WavList.Focus();
 
-            int num = 0;
-            int num2 = 0;
+            int fileCount = 0;
+            int duplicateItems = 0;
             int added = 0;
-            string text = "";
-            string text2 = "";
+            string duplicateName = "";
+            string strFile = "";
             int i = 0;
-            string text3 = "";
-            string text4 = "";
-            string text5 = "";
+            string wavEncoding = "";
+            string wavChannels = "";
+            string wavSampleRate = "";
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
-                string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
-                string[] array2 = array;
-                for (int j = 0; j < array2.Length; j++)
+                string[] droppedPaths = (string[])e.Data.GetData(DataFormats.FileDrop);
+                for (int j = 0; j < droppedPaths.Length; j++)
                 {
-                    string text6 = array2[j];
-                    FileAttributes fileAttributes = System.IO.File.GetAttributes(text6);
+                    string droppedPath = droppedPaths[j];
+                    FileAttributes fileAttributes = System.IO.File.GetAttributes(droppedPath);
                     if ((fileAttributes & FileAttributes.Directory) == FileAttributes.Directory)
                     {
                         
-                        string[] array3 = new string[] { text6 };
-                        string[] array4 = array3;
-                        for (int k = 0; k < array4.Length; k++)
+                        string[] sourceDirectories = new string[] { droppedPath };
+                        for (int k = 0; k < sourceDirectories.Length; k++)
                         {
-                            string path = array4[k];
+                            string path = sourceDirectories[k];
                             DirectoryInfo directoryInfo = new DirectoryInfo(path);
                             FileInfo[] files = Array.FindAll(directoryInfo.GetFiles(), wavDropFile => wavDropFile.Extension.Equals(".WAV", StringComparison.OrdinalIgnoreCase));
                             FileInfo fileInfo = null;
-                            FileInfo[] array5 = files;
-                            for (int l = 0; l < array5.Length; l++)
+                            for (int l = 0; l < files.Length; l++)
                             {
-                                FileInfo fileInfo2 = array5[l];
-                                fileInfo = fileInfo2;
-                                num++;
+                                fileInfo = files[l];
+                                fileCount++;
                                 StatusMessage.Text = "Adding WAV files in " + path.ToString();
-                                string text7 = Path.Combine(text6, fileInfo.Name);
-                                if (System.IO.File.Exists(text7))
+                                string filePath = Path.Combine(droppedPath, fileInfo.Name);
+                                if (System.IO.File.Exists(filePath))
                                 {
                                     bool alreadyAdded = false;
                                     foreach (ListViewItem listViewItem in this.WavList.Items)
                                     {
-                                        if (listViewItem.SubItems[0].Text == text7)
+                                        if (listViewItem.SubItems[0].Text == filePath)
                                         {
-                                            num2++;
-                                            text = this.filename;
-                                            text = text6;
+                                            duplicateItems++;
+                                            duplicateName = this.filename;
+                                            duplicateName = droppedPath;
                                             alreadyAdded = true;
                                             break;
                                         }
@@ -245,38 +241,38 @@ namespace SCI_Sound_Utilities
                                     {
                                         continue;
                                     }
-                                    text2 = text7;
+                                    strFile = filePath;
                                     
-                                    long length = Microsoft.VisualBasic.FileSystem.FileLen(text2);
+                                    long length = Microsoft.VisualBasic.FileSystem.FileLen(strFile);
                                     string durationString = "";
-                                    int num3 = 0;
+                                    int wavduration = 0;
                                     WindowsMediaPlayer wmp = new WindowsMediaPlayer();
-                                    IWMPMedia media = wmp.newMedia(text2);
+                                    IWMPMedia media = wmp.newMedia(strFile);
                                     if (media != null)
                                     {
                                         durationString = media.durationString;
-                                        num3 = ((int)Math.Ceiling((double)media.duration));
-                                        if (num3 > 0)
+                                        wavduration = (int)Math.Ceiling(media.duration);
+                                        if (wavduration > 0)
                                         {
-                                            length /= num3;
+                                            length /= wavduration;
                                         }
-                                        string text8 = "\"" + AppDomain.CurrentDomain.BaseDirectory + "\\Tools\\sox.exe\"";
-                                        string str = " --i -V ";
-                                        text2 = '"' + text2 + '"';
-                                        string value = Variables.tempPath + "\\soxi.bat";
-                                        string[] array6 = new string[5];
-                                        array6[0] = text8 + str + text2.Replace("%", "%%") + " >%Temp%\\wav.log";
-                                        StreamWriter streamWriter = new StreamWriter(value);
+                                        string AppPathSoxi = "\"" + AppDomain.CurrentDomain.BaseDirectory + "\\Tools\\sox.exe\"";
+                                        string Arguments = " --i -V ";
+                                        strFile = '"' + strFile + '"';
+                                        string batchSoxiFile = Variables.tempPath + "\\soxi.bat";
+                                        string[] soxiBatchCommands = new string[5];
+                                        soxiBatchCommands[0] = AppPathSoxi + Arguments + strFile.Replace("%", "%%") + " >%Temp%\\wav.log";
+                                        StreamWriter streamWriter = new StreamWriter(batchSoxiFile);
                                         for (i = 0; i <= 4; i++)
                                         {
-                                            streamWriter.WriteLine(array6[i]);
+                                            streamWriter.WriteLine(soxiBatchCommands[i]);
                                         }
                                         streamWriter.Close();
                                         Process process = new Process();
                                         try
                                         {
                                             process.StartInfo.FileName = "cmd.exe";
-                                            process.StartInfo.Arguments = "/c \"" + value + "\"";
+                                            process.StartInfo.Arguments = "/c \"" + batchSoxiFile + "\"";
                                             process.StartInfo.UseShellExecute = false;
                                             process.StartInfo.CreateNoWindow = true;
                                             process.Start();
@@ -285,80 +281,80 @@ namespace SCI_Sound_Utilities
                                         catch (Win32Exception ex)
                                         {
                                             StatusMessage.Text = "Error: " + ex.Message;
-                                            string text9 = "Error: " + ex.Message;
-                                            MessageBox.Show(text9, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                            string ProcessError = "Error: " + ex.Message;
+                                            MessageBox.Show(ProcessError, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                         }
                                         process.Dispose();
-                                        string path2 = Variables.tempPath + "\\wav.log";
-                                        string[] array7 = new string[1];
-                                        int num4 = 0;
-                                        string value2 = string.Empty;
+                                        string soxlog = Variables.tempPath + "\\wav.log";
+                                        string[] soxiLines = new string[1];
+                                        int lineCount = 0;
+                                        string searchStr = string.Empty;
                                         int startIndex = 0;
-                                        text3 = text4 = text5 = "";
-                                        StreamReader streamReader = new StreamReader(path2);
+                                        wavEncoding = wavChannels = wavSampleRate = "";
+                                        StreamReader streamReader = new StreamReader(soxlog);
                                         while (streamReader.Peek() != -1)
                                         {
-                                            Array.Resize<string>(ref array7, num4 + 1);
-                                            array7[num4] = streamReader.ReadLine();
-                                            num4++;
+                                            Array.Resize<string>(ref soxiLines, lineCount + 1);
+                                            soxiLines[lineCount] = streamReader.ReadLine();
+                                            lineCount++;
                                         }
-                                        value2 = "Sample Encoding: ";
-                                        for (i = 0; i <= num4 - 1; i++)
+                                        searchStr = "Sample Encoding: ";
+                                        for (i = 0; i <= lineCount - 1; i++)
                                         {
-                                            if (array7[i].ToLower().Contains(value2.ToLower()))
+                                            if (soxiLines[i].ToLower().Contains(searchStr.ToLower()))
                                             {
-                                                startIndex = array7[i].IndexOf(": ");
-                                                text3 = array7[i].Substring(startIndex + 1).ToString();
+                                                startIndex = soxiLines[i].IndexOf(": ");
+                                                wavEncoding = soxiLines[i].Substring(startIndex + 1);
                                             }
                                         }
                                         streamReader.Close();
-                                        StreamReader streamReader2 = new StreamReader(path2);
+                                        StreamReader streamReader2 = new StreamReader(soxlog);
                                         while (streamReader2.Peek() != -1)
                                         {
-                                            Array.Resize<string>(ref array7, num4 + 1);
-                                            array7[num4] = streamReader2.ReadLine();
-                                            num4++;
+                                            Array.Resize<string>(ref soxiLines, lineCount + 1);
+                                            soxiLines[lineCount] = streamReader2.ReadLine();
+                                            lineCount++;
                                         }
                                         while (streamReader2.Peek() != -1)
                                         {
-                                            Array.Resize<string>(ref array7, num4 + 1);
-                                            array7[num4] = streamReader2.ReadLine();
-                                            num4++;
+                                            Array.Resize<string>(ref soxiLines, lineCount + 1);
+                                            soxiLines[lineCount] = streamReader2.ReadLine();
+                                            lineCount++;
                                         }
-                                        value2 = "Sample Rate    : ";
-                                        for (i = 0; i <= num4 - 1; i++)
+                                        searchStr = "Sample Rate    : ";
+                                        for (i = 0; i <= lineCount - 1; i++)
                                         {
-                                            if (array7[i].ToLower().Contains(value2.ToLower()))
+                                            if (soxiLines[i].ToLower().Contains(searchStr.ToLower()))
                                             {
-                                                startIndex = array7[i].IndexOf(": ");
-                                                text5 = array7[i].Substring(startIndex + 1).ToString();
+                                                startIndex = soxiLines[i].IndexOf(": ");
+                                                wavSampleRate = soxiLines[i].Substring(startIndex + 1);
                                             }
                                         }
                                         streamReader2.Close();
-                                        StreamReader streamReader3 = new StreamReader(path2);
+                                        StreamReader streamReader3 = new StreamReader(soxlog);
                                         try
                                         {
-                                            value2 = "Channels       : ";
+                                            searchStr = "Channels       : ";
                                             StringBuilder stringBuilder = new StringBuilder();
-                                            string text10;
-                                            while ((text10 = streamReader3.ReadLine()) != null)
+                                            string line;
+                                            while ((line = streamReader3.ReadLine()) != null)
                                             {
-                                                if (text10.Contains("Channels       : 1"))
+                                                if (line.Contains("Channels       : 1"))
                                                 {
-                                                    text4 = "Mono";
+                                                    wavChannels = "Mono";
                                                 }
                                                 else
                                                 {
-                                                    if (text10.Contains("Channels       : 2"))
+                                                    if (line.Contains("Channels       : 2"))
                                                     {
-                                                        text4 = "Stereo";
+                                                        wavChannels = "Stereo";
                                                     }
                                                 }
-                                                if (text4 != "Mono" && text4 != "Stereo" && text10.Contains(value2))
+                                                if (wavChannels != "Mono" && wavChannels != "Stereo" && line.Contains(searchStr))
                                                 {
-                                                    stringBuilder.AppendLine(text10.ToString());
-                                                    text4 = text10.ToString();
-                                                    text4 = text4.Replace(value2, "");
+                                                    stringBuilder.AppendLine(line);
+                                                    wavChannels = line;
+                                                    wavChannels = wavChannels.Replace(searchStr, "");
                                                 }
                                             }
                                             streamReader3.Close();
@@ -367,27 +363,27 @@ namespace SCI_Sound_Utilities
                                         {
                                             if (streamReader3 != null)
                                             {
-                                                ((IDisposable)streamReader3).Dispose();
+                                                streamReader3.Dispose();
                                             }
                                         }
-                                        if (System.IO.File.Exists(value))
+                                        if (System.IO.File.Exists(batchSoxiFile))
                                         {
-                                            System.IO.File.Delete(value);
+                                            System.IO.File.Delete(batchSoxiFile);
                                         }
-                                        if (System.IO.File.Exists(path2))
+                                        if (System.IO.File.Exists(soxlog))
                                         {
-                                            System.IO.File.Delete(path2);
+                                            System.IO.File.Delete(soxlog);
                                         }
-                                        FileInfo fileInfo3 = new FileInfo(text7);
-                                        decimal d = (decimal)fileInfo3.Length / 1024m;
-                                        decimal value3 = decimal.Round(d, 2, MidpointRounding.AwayFromZero);
-                                        ListViewItem listViewItem2 = this.WavList.Items.Add(text7);
+                                        FileInfo fileInfo3 = new FileInfo(filePath);
+                                        decimal kiloByteSize = (decimal)fileInfo3.Length / 1024m;
+                                        decimal kiloByteSizeRounded = decimal.Round(kiloByteSize, 2, MidpointRounding.AwayFromZero);
+                                        ListViewItem listViewItem2 = this.WavList.Items.Add(filePath);
                                         listViewItem2.StateImageIndex = 2;
-                                        listViewItem2.SubItems.Add(text3);
-                                        listViewItem2.SubItems.Add(text5);
-                                        listViewItem2.SubItems.Add(text4);
+                                        listViewItem2.SubItems.Add(wavEncoding);
+                                        listViewItem2.SubItems.Add(wavSampleRate);
+                                        listViewItem2.SubItems.Add(wavChannels);
                                         listViewItem2.SubItems.Add(durationString);
-                                        listViewItem2.SubItems.Add(value3.ToString());
+                                        listViewItem2.SubItems.Add(kiloByteSizeRounded.ToString());
                                         added++;
                                     }
                                 }
@@ -397,13 +393,13 @@ namespace SCI_Sound_Utilities
                     else
                     {
                         bool alreadyAdded = false;
-                        num++;
+                        fileCount++;
                         foreach (ListViewItem listViewItem3 in this.WavList.Items)
                         {
-                            if (listViewItem3.SubItems[0].Text == text6)
+                            if (listViewItem3.SubItems[0].Text == droppedPath)
                             {
-                                num2++;
-                                text = text6;
+                                duplicateItems++;
+                                duplicateName = droppedPath;
                                 alreadyAdded = true;
                                 break;
                             }
@@ -413,40 +409,40 @@ namespace SCI_Sound_Utilities
                             continue;
                         }
                         StatusMessage.Text = "Adding WAV files";
-                        string extension = Path.GetExtension(text6);
+                        string extension = Path.GetExtension(droppedPath);
                         if (extension == ".WAV" | extension == ".Wav" | extension == ".wav")
                         {
-                            text2 = text6;
-                            long length = Microsoft.VisualBasic.FileSystem.FileLen(text2);
+                            strFile = droppedPath;
+                            long length = Microsoft.VisualBasic.FileSystem.FileLen(strFile);
                             string durationString = "";
-                            int num3 = 0;
+                            int wavduration = 0;
                             WindowsMediaPlayer wmp = new WindowsMediaPlayer();
-                            IWMPMedia media = wmp.newMedia(text2);
+                            IWMPMedia media = wmp.newMedia(strFile);
                             if (media != null)
                             {
                                 durationString = media.durationString;
-                                num3 = ((int)Math.Ceiling((double)media.duration));
-                                if (num3 > 0)
+                                wavduration = (int)Math.Ceiling(media.duration);
+                                if (wavduration > 0)
                                 {
-                                    length /= num3;
+                                    length /= wavduration;
                                 }
-                                string text8 = "\"" + AppDomain.CurrentDomain.BaseDirectory + "\\Tools\\sox.exe\"";
-                                string str = " --i -V ";
-                                text2 = '"' + text2 + '"';
-                                string value = Variables.tempPath + "\\soxi.bat";
-                                string[] array6 = new string[5];
-                                array6[0] = text8 + str + text2.Replace("%", "%%") + " >%Temp%\\wav.log";
-                                StreamWriter streamWriter = new StreamWriter(value);
+                                string AppPathSoxi = "\"" + AppDomain.CurrentDomain.BaseDirectory + "\\Tools\\sox.exe\"";
+                                string Arguments = " --i -V ";
+                                strFile = '"' + strFile + '"';
+                                string batchSoxiFile = Variables.tempPath + "\\soxi.bat";
+                                string[] soxiBatchCommands = new string[5];
+                                soxiBatchCommands[0] = AppPathSoxi + Arguments + strFile.Replace("%", "%%") + " >%Temp%\\wav.log";
+                                StreamWriter streamWriter = new StreamWriter(batchSoxiFile);
                                 for (i = 0; i <= 4; i++)
                                 {
-                                    streamWriter.WriteLine(array6[i]);
+                                    streamWriter.WriteLine(soxiBatchCommands[i]);
                                 }
                                 streamWriter.Close();
                                 Process process = new Process();
                                 try
                                 {
                                     process.StartInfo.FileName = "cmd.exe";
-                                    process.StartInfo.Arguments = "/c \"" + value + "\"";
+                                    process.StartInfo.Arguments = "/c \"" + batchSoxiFile + "\"";
                                     process.StartInfo.UseShellExecute = false;
                                     process.StartInfo.CreateNoWindow = true;
                                     process.Start();
@@ -455,82 +451,82 @@ namespace SCI_Sound_Utilities
                                 catch (Win32Exception ex)
                                 {
                                     StatusMessage.Text = "Error: " + ex.Message;
-                                    string text9 = "Error: " + ex.Message;
-                                    MessageBox.Show(text9, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                    string ProcessError = "Error: " + ex.Message;
+                                    MessageBox.Show(ProcessError, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 }
                                 process.Dispose();
 
-                                string path2 = Variables.tempPath + "\\wav.log";
-                                string[] array7 = new string[1];
-                                int num4 = 0;
-                                string value2 = string.Empty;
+                                string soxlog = Variables.tempPath + "\\wav.log";
+                                string[] soxiLines = new string[1];
+                                int lineCount = 0;
+                                string searchStr = string.Empty;
                                 int startIndex = 0;
-                                text3 = text4 = text5 = "";
-                                StreamReader streamReader = new StreamReader(path2);
+                                wavEncoding = wavChannels = wavSampleRate = "";
+                                StreamReader streamReader = new StreamReader(soxlog);
                                 while (streamReader.Peek() != -1)
                                 {
-                                    Array.Resize<string>(ref array7, num4 + 1);
-                                    array7[num4] = streamReader.ReadLine();
-                                    num4++;
+                                    Array.Resize<string>(ref soxiLines, lineCount + 1);
+                                    soxiLines[lineCount] = streamReader.ReadLine();
+                                    lineCount++;
                                 }
 
-                                value2 = "Sample Encoding: ";
-                                for (i = 0; i <= num4 - 1; i++)
+                                searchStr = "Sample Encoding: ";
+                                for (i = 0; i <= lineCount - 1; i++)
                                 {
-                                    if (array7[i].ToLower().Contains(value2.ToLower()))
+                                    if (soxiLines[i].ToLower().Contains(searchStr.ToLower()))
                                     {
-                                        startIndex = array7[i].IndexOf(": ");
-                                        text3 = array7[i].Substring(startIndex + 1).ToString();
+                                        startIndex = soxiLines[i].IndexOf(": ");
+                                        wavEncoding = soxiLines[i].Substring(startIndex + 1);
                                     }
                                 }
                                 streamReader.Close();
-                                StreamReader streamReader2 = new StreamReader(path2);
+                                StreamReader streamReader2 = new StreamReader(soxlog);
                                 while (streamReader2.Peek() != -1)
                                 {
-                                    Array.Resize<string>(ref array7, num4 + 1);
-                                    array7[num4] = streamReader2.ReadLine();
-                                    num4++;
+                                    Array.Resize<string>(ref soxiLines, lineCount + 1);
+                                    soxiLines[lineCount] = streamReader2.ReadLine();
+                                    lineCount++;
                                 }
                                 while (streamReader2.Peek() != -1)
                                 {
-                                    Array.Resize<string>(ref array7, num4 + 1);
-                                    array7[num4] = streamReader2.ReadLine();
-                                    num4++;
+                                    Array.Resize<string>(ref soxiLines, lineCount + 1);
+                                    soxiLines[lineCount] = streamReader2.ReadLine();
+                                    lineCount++;
                                 }
-                                value2 = "Sample Rate    : ";
-                                for (i = 0; i <= num4 - 1; i++)
+                                searchStr = "Sample Rate    : ";
+                                for (i = 0; i <= lineCount - 1; i++)
                                 {
-                                    if (array7[i].ToLower().Contains(value2.ToLower()))
+                                    if (soxiLines[i].ToLower().Contains(searchStr.ToLower()))
                                     {
-                                        startIndex = array7[i].IndexOf(": ");
-                                        text5 = array7[i].Substring(startIndex + 1).ToString();
+                                        startIndex = soxiLines[i].IndexOf(": ");
+                                        wavSampleRate = soxiLines[i].Substring(startIndex + 1);
                                     }
                                 }
                                 streamReader2.Close();
-                                StreamReader streamReader3 = new StreamReader(path2);
+                                StreamReader streamReader3 = new StreamReader(soxlog);
                                 try
                                 {
-                                    value2 = "Channels       : ";
+                                    searchStr = "Channels       : ";
                                     StringBuilder stringBuilder = new StringBuilder();
-                                    string text10;
-                                    while ((text10 = streamReader3.ReadLine()) != null)
+                                    string line;
+                                    while ((line = streamReader3.ReadLine()) != null)
                                     {
-                                        if (text10.Contains("Channels       : 1"))
+                                        if (line.Contains("Channels       : 1"))
                                         {
-                                            text4 = "Mono";
+                                            wavChannels = "Mono";
                                         }
                                         else
                                         {
-                                            if (text10.Contains("Channels       : 2"))
+                                            if (line.Contains("Channels       : 2"))
                                             {
-                                                text4 = "Stereo";
+                                                wavChannels = "Stereo";
                                             }
                                         }
-                                        if (text4 != "Mono" && text4 != "Stereo" && text10.Contains(value2))
+                                        if (wavChannels != "Mono" && wavChannels != "Stereo" && line.Contains(searchStr))
                                         {
-                                            stringBuilder.AppendLine(text10.ToString());
-                                            text4 = text10.ToString();
-                                            text4 = text4.Replace(value2, "");
+                                            stringBuilder.AppendLine(line);
+                                            wavChannels = line;
+                                            wavChannels = wavChannels.Replace(searchStr, "");
                                         }
                                     }
                                     streamReader3.Close();
@@ -539,27 +535,27 @@ namespace SCI_Sound_Utilities
                                 {
                                     if (streamReader3 != null)
                                     {
-                                        ((IDisposable)streamReader3).Dispose();
+                                        streamReader3.Dispose();
                                     }
                                 }
-                                if (System.IO.File.Exists(value))
+                                if (System.IO.File.Exists(batchSoxiFile))
                                 {
-                                    System.IO.File.Delete(value);
+                                    System.IO.File.Delete(batchSoxiFile);
                                 }
-                                if (System.IO.File.Exists(path2))
+                                if (System.IO.File.Exists(soxlog))
                                 {
-                                    System.IO.File.Delete(path2);
+                                    System.IO.File.Delete(soxlog);
                                 }
-                                FileInfo fileInfo3 = new FileInfo(text6);
-                                decimal d = (decimal)fileInfo3.Length / 1024m;
-                                decimal value3 = decimal.Round(d, 2, MidpointRounding.AwayFromZero);
-                                ListViewItem listViewItem2 = this.WavList.Items.Add(text6);
+                                FileInfo fileInfo3 = new FileInfo(droppedPath);
+                                decimal kiloByteSize = (decimal)fileInfo3.Length / 1024m;
+                                decimal kiloByteSizeRounded = decimal.Round(kiloByteSize, 2, MidpointRounding.AwayFromZero);
+                                ListViewItem listViewItem2 = this.WavList.Items.Add(droppedPath);
                                 listViewItem2.StateImageIndex = 2;
-                                listViewItem2.SubItems.Add(text3);
-                                listViewItem2.SubItems.Add(text5);
-                                listViewItem2.SubItems.Add(text4);
+                                listViewItem2.SubItems.Add(wavEncoding);
+                                listViewItem2.SubItems.Add(wavSampleRate);
+                                listViewItem2.SubItems.Add(wavChannels);
                                 listViewItem2.SubItems.Add(durationString);
-                                listViewItem2.SubItems.Add(value3.ToString());
+                                listViewItem2.SubItems.Add(kiloByteSizeRounded.ToString());
                                 added++;
                             }
                         }
@@ -573,19 +569,19 @@ namespace SCI_Sound_Utilities
             }
             if (added == 1)
             {
-                StatusMessage.Text = text2 + " added";
+                StatusMessage.Text = strFile + " added";
             }
             if (added > 1)
             {
                 StatusMessage.Text = added + " WAV files added";
             }
-            if (num2 == 1)
+            if (duplicateItems == 1)
             {
-                System.Windows.Forms.MessageBox.Show(text + " has already been added.");
+                System.Windows.Forms.MessageBox.Show(duplicateName + " has already been added.");
             }
-            if (num2 > 1)
+            if (duplicateItems > 1)
             {
-                if (num2 == num)
+                if (duplicateItems == fileCount)
                 {
                     System.Windows.Forms.MessageBox.Show("All items have already been added.");
                 }
@@ -596,9 +592,9 @@ namespace SCI_Sound_Utilities
             }
 
             {
-                int num5 = 0;
+                int msPosition = 0;
                 this.retVal = mciSendString("set MyWAV time format ms", (StringBuilder)null, 0, IntPtr.Zero);
-                this.retVal = mciSendString("play MyWAV from " + num5, (StringBuilder)null, 0, IntPtr.Zero);
+                this.retVal = mciSendString("play MyWAV from " + msPosition, (StringBuilder)null, 0, IntPtr.Zero);
                 this.retVal = mciSendString("stop MyWAV", (StringBuilder)null, 0, IntPtr.Zero);
 
                 this.PPState = "Stopped";
@@ -665,10 +661,10 @@ namespace SCI_Sound_Utilities
                 this.ButtonAppendWav.Enabled = true;
 
                 i = (this.WavList.FocusedItem ?? this.WavList.SelectedItems[0]).Index;
-                int num6 = 0;
-                num6 = this.WavList.Items.Count - 1;
+                int maxIndex = 0;
+                maxIndex = this.WavList.Items.Count - 1;
                 i = (i + 1);
-                if (i > num6)
+                if (i > maxIndex)
                 {
                     this.ButtonWAVNext.Enabled = false;
                 }
