@@ -227,8 +227,8 @@ namespace SCI_Sound_Utilities
         {
             StatusMessage.Text = "Browsing for WAV file(s)";
             string strFile = "";
-            int x = 0;
-            int y = 0;
+            int fileCount = 0;
+            int duplicateItems = 0;
             int added = 0;
             string strList = "";
 
@@ -259,9 +259,9 @@ namespace SCI_Sound_Utilities
                 foreach (string file in this.OpenFileDlgWav.FileNames)
                 {
                     string str = file;
-                    // x counts every selected file, duplicates included; added counts only the
-                    // files listed, for "N WAV files added".
-                    x++;
+                    // fileCount counts every selected file, duplicates included; added counts only
+                    // the files listed, for "N WAV files added".
+                    fileCount++;
                     bool isDuplicate = false;
 
                     // A selected file that no longer exists skips the duplicate check, and the add
@@ -274,7 +274,7 @@ namespace SCI_Sound_Utilities
                             // path string must match, and the first match is enough.
                             if (wlItems.SubItems[0].Text == str)
                             {
-                                y++;
+                                duplicateItems++;
                                 strList = str;
                                 isDuplicate = true;
                                 break;
@@ -473,7 +473,7 @@ namespace SCI_Sound_Utilities
                         {
                             if (textinChannels != null)
                             {
-                                ((IDisposable)textinChannels).Dispose();
+                                textinChannels.Dispose();
                             }
                         }
 
@@ -533,15 +533,15 @@ namespace SCI_Sound_Utilities
                 StatusMessage.Text = String.Format(added + " WAV files added");
             }
 
-            if (y == 1)
+            if (duplicateItems == 1)
             {
                 MessageBox.Show(strList + " has already been added.");
             }
-            if (y > 1)
+            if (duplicateItems > 1)
             {
                 // "All items have already been added." is shown only when every selected file was
                 // a duplicate; with a single duplicate, the message names that file instead.
-                if (y == x)
+                if (duplicateItems == fileCount)
                 {
                     MessageBox.Show("All items have already been added.");
                 }
@@ -826,7 +826,7 @@ namespace SCI_Sound_Utilities
                         {
                             if (textinChannels != null)
                             {
-                                ((IDisposable)textinChannels).Dispose();
+                                textinChannels.Dispose();
                             }
                         }
 
