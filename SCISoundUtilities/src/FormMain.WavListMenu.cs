@@ -221,10 +221,10 @@ namespace SCI_Sound_Utilities
             // This uses the same FocusedItem rule as the MouseDown handler, with the first
             // selected item standing in when no item has focus.
             i = (WavList.FocusedItem ?? WavList.SelectedItems[0]).Index;
-            int j2 = 0;
-            j2 = WavList.Items.Count - 1;
+            int maxIndex = 0;
+            maxIndex = WavList.Items.Count - 1;
             i++;
-            if (i > j2)
+            if (i > maxIndex)
             {
                 ButtonWAVNext.Enabled = false;
             }
@@ -308,7 +308,7 @@ namespace SCI_Sound_Utilities
             PPState = "Stopped";
             this.StatusMessage.Text = "";
             Variables.WAVFile = "";
-            int j2;
+            int maxIndex;
             if (WavList.Items.Count <= 0) // no WAV in list
             {
                 this.StatusMessage.Text = "No WAV files added";
@@ -364,10 +364,10 @@ namespace SCI_Sound_Utilities
                     ButtonAppendWav.Enabled = true;
 
                     i = (WavList.FocusedItem ?? WavList.SelectedItems[0]).Index;
-                    j2 = 0;
-                    j2 = WavList.Items.Count - 1;
+                    maxIndex = 0;
+                    maxIndex = WavList.Items.Count - 1;
                     i++;
-                    if (i > j2)
+                    if (i > maxIndex)
                     {
                         ButtonWAVNext.Enabled = false;
                     }
@@ -583,11 +583,11 @@ namespace SCI_Sound_Utilities
                         // szTypeName is pre-filled with 80 NUL characters to match the fixed-size
                         // buffer that the marshalled SHFILEINFO struct expects.
                         shinfo.szTypeName = new string(Strings.Chr(0), 80);
-                        // The flag values 0x101 and 0x100 are passed to SHGetFileInfo as they
-                        // stand. The second call overwrites the results of the first, and hIcon
+                        // The first call asks for the small icon, the second for the large one.
+                        // The second call overwrites the results of the first, and hIcon
                         // after the second call is the one used.
-                        Win32.SHGetFileInfo(Variables.AudioEditor, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), 0x101u);
-                        Win32.SHGetFileInfo(Variables.AudioEditor, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), 0x100u);
+                        Win32.SHGetFileInfo(Variables.AudioEditor, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), Win32.SHGFI_ICON | Win32.SHGFI_SMALLICON);
+                        Win32.SHGetFileInfo(Variables.AudioEditor, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), Win32.SHGFI_ICON);
                         // Icon.FromHandle does not take ownership of hIcon, so the native icon
                         // handle is not released by disposing myIcon1.
                         this.myIcon1 = System.Drawing.Icon.FromHandle(shinfo.hIcon);
