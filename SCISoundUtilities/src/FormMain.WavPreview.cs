@@ -210,8 +210,7 @@ namespace SCI_Sound_Utilities {
             i = WavList.SelectedIndices[0];
 
             // All items are deselected first, so only the neighbour chosen below stays selected.
-            foreach (ListViewItem listItem in WavList.Items) {
-                ListViewItem item = listItem;
+            foreach (ListViewItem item in WavList.Items) {
                 if (item.Selected) {
                     item.Selected = false;
                 }
@@ -378,8 +377,7 @@ namespace SCI_Sound_Utilities {
             int i = 0;
             i = WavList.SelectedIndices[0];
 
-            foreach (ListViewItem listItem in WavList.Items) {
-                ListViewItem item = listItem;
+            foreach (ListViewItem item in WavList.Items) {
                 if (item.Selected) {
                     item.Selected = false;
                 }
@@ -598,7 +596,7 @@ namespace SCI_Sound_Utilities {
                     // size picks the branch below.
                     long WAVsize = Microsoft.VisualBasic.FileSystem.FileLen(OutWav);
                     int rate = 44100;
-                    int height = 0;
+                    int rateStep = 0;
                     if (WAVsize <= 65536) {
                         // Files at or under 64 KB (65536 bytes, the boundary included) are only
                         // reduced to 8-bit mono at their own rate. Larger files go to the
@@ -630,8 +628,8 @@ namespace SCI_Sound_Utilities {
                         // bytes or less, once the rate can drop no further, or once sox fails to
                         // start, which is reported once.
                         while (WAVsize > 65536 && rate / 6 > 0) {
-                            height = rate / 6;
-                            rate = rate - height;
+                            rateStep = rate / 6;
+                            rate = rate - rateStep;
                             Sox2Args = "\"" + Variables.WAVFile + "\"" + " -b 8 -c 1 -r " + rate + Variables.norm + " " + "\"" + OutWav + "\"";
                             Process Sox2 = new Process();
                             try {
@@ -654,18 +652,18 @@ namespace SCI_Sound_Utilities {
                         }
                     }
                     string snext = null;
-                    int y = 1;
+                    int nextNumber = 1;
                     // The search starts from the .000 name and tries suffixes until one is free:
                     // SOUND.001, then SOUND.002.
                     if (System.IO.File.Exists(WAVFileName)) {
                         while (System.IO.File.Exists(WAVFileName)) {
-                            snext = y.ToString("000");
+                            snext = nextNumber.ToString("000");
                             if (CheckBoxAddWAVName.Checked) {
                                 WAVFileName = WavName + WAVFileBaseName + "_SOUND." + snext;
-                                y = y + 1;
+                                nextNumber = nextNumber + 1;
                             } else {
                                 WAVFileName = WavName + "SOUND." + snext;
-                                y = y + 1;
+                                nextNumber = nextNumber + 1;
                             }
                         }
                     }
