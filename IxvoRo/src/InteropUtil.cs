@@ -23,20 +23,18 @@ namespace IxvoRo
                 // at obFirst.
                 int cb = Marshal.SizeOf((object) rgbSrc[0]) * cEntries;
                 var pnt = Marshal.AllocHGlobal(cb);
-                IntPtr result2;
                 try
                 {
                     Marshal.Copy(rgbSrc, obFirst, pnt, cb);
-                    result2 = pnt;
+                    result = pnt;
                 }
                 catch (Exception)
                 {
                     // If the copy fails, for example because the range runs past the end of the
                     // array, the block is freed so it does not leak.
                     Marshal.FreeHGlobal(pnt);
-                    result2 = IntPtr.Zero;
+                    result = IntPtr.Zero;
                 }
-                result = result2;
             }
             return result;
         }
@@ -56,16 +54,16 @@ namespace IxvoRo
             // Packs each short as two bytes, low byte first. Example: 0x1234 becomes 34 12. If
             // cEntries is 0, the result is IntPtr.Zero.
             byte[] rgbSrc = new byte[cEntries * 2];
-            int num = 0;
-            int num2 = 0;
-            while (num2 < cEntries)
+            int ib = 0;
+            int iEntry = 0;
+            while (iEntry < cEntries)
             {
-                int num4 = rgi[num2];
-                num2++;
-                rgbSrc[num] = (byte) num4;
-                num++;
-                rgbSrc[num] = (byte) (num4 >> 8);
-                num++;
+                int iValue = rgi[iEntry];
+                iEntry++;
+                rgbSrc[ib] = (byte) iValue;
+                ib++;
+                rgbSrc[ib] = (byte) (iValue >> 8);
+                ib++;
             }
             return HandleOfRgb(rgbSrc, 0, rgbSrc.Length);
         }
@@ -73,16 +71,16 @@ namespace IxvoRo
         public static IntPtr HandleOfRgsi(short[] rgi, int cEntries)
         {
             byte[] rgbSrc = new byte[cEntries * 2];
-            int num = 0;
-            int num2 = 0;
-            while (num2 < cEntries)
+            int ib = 0;
+            int iEntry = 0;
+            while (iEntry < cEntries)
             {
-                int num4 = rgi[num2];
-                num2++;
-                rgbSrc[num] = (byte) num4;
-                num++;
-                rgbSrc[num] = (byte) (num4 >> 8);
-                num++;
+                int iValue = rgi[iEntry];
+                iEntry++;
+                rgbSrc[ib] = (byte) iValue;
+                ib++;
+                rgbSrc[ib] = (byte) (iValue >> 8);
+                ib++;
             }
             return HandleOfRgb(rgbSrc, 0, rgbSrc.Length);
         }
@@ -90,18 +88,18 @@ namespace IxvoRo
         public static IntPtr HandleOfRgi(int[] rgi, int cEntries)
         {
             byte[] rgb = new byte[cEntries * 4];
-            int num = 0;
-            int num3 = 0;
-            while (num3 < cEntries)
+            int ib = 0;
+            int iEntry = 0;
+            while (iEntry < cEntries)
             {
-                int num5 = rgi[num3];
-                num3++;
+                int iValue = rgi[iEntry];
+                iEntry++;
                 // Four bytes per int, low byte first. Example: 1 becomes 01 00 00 00.
-                for (int num6 = 0; num6 < 4; num6++)
+                for (int iByte = 0; iByte < 4; iByte++)
                 {
-                    rgb[num] = (byte) num5;
-                    num++;
-                    num5 >>= 8;
+                    rgb[ib] = (byte) iValue;
+                    ib++;
+                    iValue >>= 8;
                 }
             }
             return HandleOfRgb(rgb, 0, rgb.Length);
