@@ -29,7 +29,7 @@ namespace IxvoRo
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool ToDouble(string strNumber, ref double result, double min, double max, ref string strErr)
         {
-            bool flag;
+            bool fOk;
             try
             {
                 result = Convert.ToDouble(strNumber);
@@ -43,69 +43,69 @@ namespace IxvoRo
             // range error.
             if (((result >= min) && (result <= max)))
             {
-                flag = true;
+                fOk = true;
             }
             else
             {
                 // The message has no subject, so callers put the field name in front of it.
                 // Example: min 1, max 10 gives "must be between 1 and 10".
                 strErr = ("must be between " + Convert.ToString(min) + " and ") + Convert.ToString(max);
-                flag = false;
+                fOk = false;
             }
-            return flag;
+            return fOk;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool ToDouble(string strNumber, ref double result)
         {
-            bool flag;
+            bool fOk;
             try
             {
                 // On failure result is left as it was. Only the return value tells whether it was
                 // written.
                 result = Convert.ToDouble(strNumber);
-                flag = true;
+                fOk = true;
             }
             catch (Exception)
             {
-                flag = false;
+                fOk = false;
             }
-            return flag;
+            return fOk;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool ToDoubleLcl(string strNumber, ref double result)
         {
-            bool flag;
+            bool fOk;
             try
             {
                 // The text is passed through StrUtl.ConvDecimalLocal before parsing. FromLink
                 // relies on this to read sizes that GetLink always writes with a '.' separator.
                 result = Convert.ToDouble(StrUtl.ConvDecimalLocal(strNumber));
-                flag = true;
+                fOk = true;
             }
             catch (Exception)
             {
-                flag = false;
+                fOk = false;
             }
-            return flag;
+            return fOk;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool ToFloat(string strNumber, ref float result, float min, float max, ref string strErr)
         {
             double dValue = 0.0;
-            bool result2;
+            bool fOk;
             if (!ToDouble(strNumber, ref dValue, min, max, ref strErr))
             {
-                result2 = false;
+                fOk = false;
             }
             else
             {
                 result = Convert.ToSingle(dValue);
-                result2 = true;
+                fOk = true;
             }
-            return result2;
+            return fOk;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -113,33 +113,33 @@ namespace IxvoRo
         {
             double dValue = 0.0;
             string strErr = "";
-            bool result2;
+            bool fOk;
             // The bounds are float.MinValue and float.MaxValue, so values that would overflow a
             // float are rejected rather than turned into infinity.
-            if (!ToDouble(strNumber, ref dValue, -3.4028234663852886E+38, 3.4028234663852886E+38, ref strErr))
+            if (!ToDouble(strNumber, ref dValue, float.MinValue, float.MaxValue, ref strErr))
             {
-                result2 = false;
+                fOk = false;
             }
             else
             {
                 result = Convert.ToSingle(dValue);
-                result2 = true;
+                fOk = true;
             }
-            return result2;
+            return fOk;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool ToInt8(string strNumber, ref sbyte result)
         {
             short iResult = 0;
-            bool flag;
+            bool fOk;
             double dValue = 0.0;
             string strErr = "";
             // The range takes both signed and unsigned byte text. Values 128..255 are mapped onto
             // negatives, for example 200 - 256 = -56 and 255 becomes -1.
             if (!ToDouble(strNumber, ref dValue, -128.0, 255.0, ref strErr))
             {
-                flag = false;
+                fOk = false;
             }
             else
             {
@@ -151,28 +151,28 @@ namespace IxvoRo
                     iResult = Convert.ToInt16(iResult - 256);
                 }
                 result = Convert.ToSByte(iResult);
-                flag = true;
+                fOk = true;
             }
-            return flag;
+            return fOk;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool ToInt16(object objNumber, ref Int16 iResult)
         {
-            bool flag;
+            bool fOk;
             double dValue = 0.0;
             string strErr = "";
             // A null objNumber throws NullReferenceException here instead of returning false.
-            if (!ToDouble(objNumber.ToString(), ref dValue, -32768.0, 32767.0, ref strErr))
+            if (!ToDouble(objNumber.ToString(), ref dValue, short.MinValue, short.MaxValue, ref strErr))
             {
-                flag = false;
+                fOk = false;
             }
             else
             {
                 iResult = (short) (int) dValue;
-                flag = true;
+                fOk = true;
             }
-            return flag;
+            return fOk;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -197,37 +197,37 @@ namespace IxvoRo
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool ToInt16(string strNumber, ref short result)
         {
-            bool flag;
+            bool fOk;
             double dValue = 0.0;
             string strErr = "";
-            if (!ToDouble(strNumber, ref dValue, -32768.0, 32767.0, ref strErr))
+            if (!ToDouble(strNumber, ref dValue, short.MinValue, short.MaxValue, ref strErr))
             {
-                flag = false;
+                fOk = false;
             }
             else
             {
                 result = (short) (int) dValue;
-                flag = true;
+                fOk = true;
             }
-            return flag;
+            return fOk;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool ToInt32(object objNumber, ref int iResult)
         {
-            bool flag;
+            bool fOk;
             double dValue = 0.0;
             string strErr = "";
-            if (!ToDouble(objNumber.ToString(), ref dValue, -2147483648.0, 2147483647.0, ref strErr))
+            if (!ToDouble(objNumber.ToString(), ref dValue, int.MinValue, int.MaxValue, ref strErr))
             {
-                flag = false;
+                fOk = false;
             }
             else
             {
                 iResult = (int) dValue;
-                flag = true;
+                fOk = true;
             }
-            return flag;
+            return fOk;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -250,25 +250,25 @@ namespace IxvoRo
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool ToInt32(string strNumber, ref int iResult)
         {
-            bool flag;
+            bool fOk;
             double dValue = 0.0;
             string strErr = "";
-            if (!ToDouble(strNumber, ref dValue, -2147483648.0, 2147483647.0, ref strErr))
+            if (!ToDouble(strNumber, ref dValue, int.MinValue, int.MaxValue, ref strErr))
             {
-                flag = false;
+                fOk = false;
             }
             else
             {
                 iResult = (int) dValue;
-                flag = true;
+                fOk = true;
             }
-            return flag;
+            return fOk;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool ToBool(object objBool)
         {
-            bool flag;
+            bool result;
             try
             {
                 string str = objBool.ToString();
@@ -277,22 +277,22 @@ namespace IxvoRo
                 // gives false.
                 if (str == "#TRUE#")
                 {
-                    flag = true;
+                    result = true;
                 }
                 else if (str == "#FALSE#")
                 {
-                    flag = false;
+                    result = false;
                 }
                 else
                 {
-                    flag = Convert.ToBoolean(objBool);
+                    result = Convert.ToBoolean(objBool);
                 }
             }
             catch (Exception)
             {
-                flag = false;
+                result = false;
             }
-            return flag;
+            return result;
         }
 
         public static string ToStr(object obj)
