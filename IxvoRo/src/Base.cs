@@ -74,11 +74,11 @@ namespace IxvoRo
             }
             if (!string.IsNullOrEmpty(b1) && !string.IsNullOrEmpty(b2)) {
                 int ob = b1.Length;
-                if (ob == (int)b2.Length) {
+                if (ob == b2.Length) {
                     int oBytes = str.IndexOf(b1, 0, System.StringComparison.OrdinalIgnoreCase);
                     while (oBytes >= 0) {
                         str = StrUtl.Left(str, oBytes) + b2
-                                + StrUtl.Skip(str,oBytes + (int)ob);
+                                + StrUtl.Skip(str,oBytes + ob);
                         // The search restarts one char after the last match start, so it also
                         // looks inside the replacement text.
                         oBytes = str.IndexOf(b1, oBytes + 1, System.StringComparison.OrdinalIgnoreCase);
@@ -117,7 +117,7 @@ namespace IxvoRo
                 o2 = strSrc.IndexOf ('"', 1);
                 if (o2 > 0) { //lint !e774
                     int iDelimiter = strSrc.IndexOf(strDelimiter, o2 + 1);
-                    if (iDelimiter == (int)(o2 + 1)) {
+                    if (iDelimiter == o2 + 1) {
                         // Example: "\"ab, c\",47" gives left "ab, c" and right "47".
                         strLeft = strSrc.Substring(1, o2 - 1);
                         // The right part starts one char after the delimiter, so only the first
@@ -255,16 +255,16 @@ namespace IxvoRo
         /// <summary>
         /// Removes only the first exact (case-sensitive) occurrence of strExtract.
         /// </summary>
-        public static void FilterOut(ref String sTmp, String strExtract)
+        public static void FilterOut(ref String str, String strExtract)
         {
-            if (sTmp == null) {
-                sTmp = "";
+            if (str == null) {
+                str = "";
             }
             if (!string.IsNullOrEmpty(strExtract)) {
-                int iBlank = sTmp.IndexOf(strExtract);
+                int iBlank = str.IndexOf(strExtract);
                 if (iBlank >= 0) {
-                    sTmp = sTmp.Substring(0, iBlank) +
-                             sTmp.Substring(strExtract.Length + iBlank);
+                    str = str.Substring(0, iBlank) +
+                             str.Substring(strExtract.Length + iBlank);
                 }
             }
         }
@@ -351,8 +351,7 @@ namespace IxvoRo
             }
             obBegin = obCurrent;
             // The search starts one past obCur so the CR just consumed is not found again.
-            int ob = text.IndexOf('\r', obCurrent + 1);
-            obCur = ob;
+            obCur = text.IndexOf('\r', obCurrent + 1);
             if (obCur < 0) {
                 if (obBegin <= l) {
                     // Past the last CR, obCur is set to length+2 so the Mid length below covers
@@ -453,10 +452,10 @@ namespace IxvoRo
                 return str;
             }
             // Only the low byte of each end char is compared with '"'.
-            int c = (int)StrUtl.IffIn(str,0);
+            int c = StrUtl.IffIn(str,0);
             if (((char)(c & 0xFF)) == '"') {
                 // A lone quote char has length 1 and was already returned unchanged above.
-                int i = (int)StrUtl.IffIn(str, len - 1);
+                int i = StrUtl.IffIn(str, len - 1);
                 if (((char)(i & 0xFF)) == '"') {
                     return str.Substring(1, len - 2);
                 }
@@ -476,7 +475,7 @@ namespace IxvoRo
                 return 0;
             }
             return (index >= 0) && (index < str.Length) ?
-                   (int)(str.ToCharArray(index,1)[0] & 0xff) : 0;
+                   (str.ToCharArray(index,1)[0] & 0xff) : 0;
         }
         /// <summary>
         /// Reads a 14-bit value stored as two 7-bit chars, high part first. Example: chars 2,44
@@ -484,8 +483,8 @@ namespace IxvoRo
         /// </summary>
         public static int I3fffIn( String str, int oByte)
         {
-            return (int)(StrUtl.IffIn( str, oByte+1) +
-                StrUtl.IffIn( str, oByte) * 128);
+            return StrUtl.IffIn( str, oByte+1) +
+                StrUtl.IffIn( str, oByte) * 128;
         }
         /// <summary>
         /// Writes the inverse of I3fffIn. Values above 0x3FFF put more than 7 bits into the first
@@ -503,10 +502,10 @@ namespace IxvoRo
         public static int LongIn( String str, int oByte)
         {
             int i3;
-            int iResult = (int)((StrUtl.IffIn (str, oByte+3)) * 128);
-            i3 = (int)((iResult + StrUtl.IffIn (str, oByte+2)) * 128);
-            iResult =  (int)((i3 + StrUtl.IffIn (str, oByte+1)) * 128);
-            return (int)(iResult + StrUtl.IffIn (str, oByte));
+            int iResult = (StrUtl.IffIn (str, oByte+3)) * 128;
+            i3 = (iResult + StrUtl.IffIn (str, oByte+2)) * 128;
+            iResult =  (i3 + StrUtl.IffIn (str, oByte+1)) * 128;
+            return iResult + StrUtl.IffIn (str, oByte);
         }
         /// <summary>
         /// Reads four bytes little-endian. Indexes oByte to oByte+3 must exist.
@@ -531,7 +530,7 @@ namespace IxvoRo
             do {
                 String sTmp = new String ((char)(l & 0x7F),1);
                 sNew = sNew+ sTmp;
-                l = (int)l >> 7;
+                l = l >> 7;
                 nChars = nChars -1;
             }while (nChars > 0);
             return sNew;
@@ -550,8 +549,8 @@ namespace IxvoRo
                     c = 0x20;
                     l = -l;
                 }
-                c = (int)(c | (int)(l & 0xF));
-                l = (int)(l/16);
+                c = c | (l & 0xF);
+                l = l/16;
             }
             return new String ((char)(c & 0xFF),1) + StrUtl.StrOfLong(l);
         }
@@ -564,7 +563,7 @@ namespace IxvoRo
             int ib = 0;
             while(ib <= 3) {
                 rgb[ib+oByte] = (byte)(l & 0xff);
-                l = (int)l >> 8;
+                l = l >> 8;
                 ib = ib + 1;
             }
         }
@@ -577,7 +576,7 @@ namespace IxvoRo
                 return new byte[0];
             }
 
-            int icch = (int)strSrc.Length;
+            int icch = strSrc.Length;
 
             byte[] rgb = new byte[icch];
 
@@ -598,12 +597,12 @@ namespace IxvoRo
                 cb1 = 0;
             }
             else {
-                cb1 = (int)rgb1.Length;
+                cb1 = rgb1.Length;
             }
             if (rgb2 == null) {
                 cb2 = 0;
             }else {
-                cb2 = (int)rgb2.Length;
+                cb2 = rgb2.Length;
             }
             int cb = cb2 + cb1;
             byte[] rgb = new byte[cb];
@@ -632,9 +631,9 @@ namespace IxvoRo
             if (rgbSrc == null) {
                 cb = 0;
             }else {
-                icbSrc = (int)rgbSrc.Length;
+                icbSrc = rgbSrc.Length;
                 if ((iFirst + cb) > icbSrc)
-                    cb = (int)(icbSrc - iFirst);
+                    cb = icbSrc - iFirst;
             }
             ib = 0;
             while(ib < cb) {
@@ -655,8 +654,8 @@ namespace IxvoRo
             if (rgb != null) {
                 int cbMax = rgb.Length;
                 if ((iRgb1st + cb) > cbMax)
-                    cb = (int)(cbMax- iRgb1st);
-                int iEnd = (int)(iRgb1st + cb);
+                    cb = cbMax- iRgb1st;
+                int iEnd = iRgb1st + cb;
                 i = iRgb1st;
                 if (iRgb1st < iEnd) {
                     do {
@@ -678,7 +677,7 @@ namespace IxvoRo
                 return "";
             }
 
-            int cb = (int)rgbSrc.Length;
+            int cb = rgbSrc.Length;
             return StrUtl.StrOfRgb(rgbSrc,0,cb);
         }
         /// <summary>
@@ -687,12 +686,12 @@ namespace IxvoRo
         public static int LongIn1( String str, int iByte)
         {
             int iRet;
-            int b = (int)StrUtl.IffIn (str,iByte);
+            int b = StrUtl.IffIn (str,iByte);
             if ((b & 0x40) != 0) {
                 // ~int.MaxValue equals int.MinValue, matching the 0x40 marker.
                 iRet = (~int.MaxValue);
             }else {
-                iRet = (int)((StrUtl.LongIn (str,iByte +1) * 16) + (b & 0xF));
+                iRet = (StrUtl.LongIn (str,iByte +1) * 16) + (b & 0xF);
                 if ((b & 0x20) != 0) {
                     iRet = -iRet;
                 }
@@ -708,7 +707,7 @@ namespace IxvoRo
                 return false;
             }else {
                 if (cb < 0) {
-                    cb = (int)rg1.Length;
+                    cb = rg1.Length;
                     if (rg2.Length != cb) { //lint !e650 !e652
                         return false;
                     }
@@ -729,7 +728,7 @@ namespace IxvoRo
             String sTmp;
             String sHex = "";
             if (rgbSrc != null) {
-                int cb = (int)rgbSrc.Length;
+                int cb = rgbSrc.Length;
 
                 for(int ib= 0; ib < cb; ib++) {
                     sTmp = System.Convert.ToString((int)rgbSrc[ib] & 0xff, 16).ToUpper();
@@ -748,22 +747,21 @@ namespace IxvoRo
         public static byte[] RgbOfHexStr(String strSrc)
         {
             byte[] rgb = null;
-            int i1;
-            int strMax;
+            int ich;
+            int cch;
             if (strSrc == null) {
-                strMax = 0;
+                cch = 0;
             }else {
-                strMax = (int)strSrc.Length;
+                cch = strSrc.Length;
             }
-            int iMax = strMax;
-            if (strMax > 0  && (strMax & 1) == 0) {
+            if (cch > 0  && (cch & 1) == 0) {
                 // Compute how big the (temporary) return buffer needs to be.
                 try {
-                    rgb = new byte[strMax>>1];
-                    i1 = 0;
-                    while (i1 < iMax) {
-                        rgb[i1 >> 1] = (byte)System.Convert.ToInt16(strSrc.Substring(i1, 2), 16);
-                        i1 += 2;
+                    rgb = new byte[cch>>1];
+                    ich = 0;
+                    while (ich < cch) {
+                        rgb[ich >> 1] = (byte)System.Convert.ToInt16(strSrc.Substring(ich, 2), 16);
+                        ich += 2;
                     }
                 }catch(Exception) {
                     rgb = null;
@@ -1116,7 +1114,7 @@ namespace IxvoRo
             if (strFolder == null) {
                 return strFilename;
             }
-            int cb = (int)strFolder.Length;
+            int cb = strFolder.Length;
             // A folder ending in '\' or ':' (a drive) gets no extra separator. Absolute file names
             // are returned unchanged.
             if (BaseFileUtil.IsRelativePath(strFilename) && cb > 0) {
@@ -1138,7 +1136,7 @@ namespace IxvoRo
             // A path counts as absolute if it has a colon anywhere or starts with '\'.
             bool bRelative = (filename.IndexOf(":") < 0) &&
                  (StrUtl.Left(filename,1) != "\\");
-            return bRelative ? true : false;
+            return bRelative;
         }
         /////////////////////////////////
         // Given a path name, treat the NUL char as a terminator.
@@ -1168,7 +1166,7 @@ namespace IxvoRo
         [return:MarshalAs(UnmanagedType.U1)]
         public static bool FileExists(string strPath)
         {
-            return File.Exists(strPath) || Directory.Exists(strPath) ? true : false;
+            return File.Exists(strPath) || Directory.Exists(strPath);
         }
         // dir: "MyFolder\" filename: "archivefile" ext: "dat"
         public static String MakePath(string dir,string filename,string ext)
