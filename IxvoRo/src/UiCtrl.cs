@@ -62,7 +62,7 @@ public sealed class UiCtrl
 	
 	public static bool TestCheckBox(CheckBox ctrl)
 	{
-		return ctrl.CheckState == CheckState.Checked ? true : false;
+		return ctrl.CheckState == CheckState.Checked;
 	}
 
 	public static void SetCtrlCaption(Control ctrl, string strCaption)
@@ -86,17 +86,17 @@ public sealed class UiCtrl
 		// GetAsyncKeyState sets the high bit of its 16-bit result while the key is down; casting
 		// to ushort before shifting keeps only that bit, so a set low bit (pressed since the last
 		// call) does not count as held.
-		return ((ushort)Module1.GetAsyncKeyState(0x10) >> 15) != 0;
+		return ((ushort)Module1.GetAsyncKeyState(VK.SHIFT) >> 15) != 0;
 	}
 
 	public static bool IsCtrlKeyPressed()
 	{
-		return ((ushort)Module1.GetAsyncKeyState(0x11) >> 15) != 0;
+		return ((ushort)Module1.GetAsyncKeyState(VK.CONTROL) >> 15) != 0;
 	}
 
 	public static bool IsAltKeyPressed()
 	{
-		return ((ushort)Module1.GetAsyncKeyState(0x12) >> 15) != 0;
+		return ((ushort)Module1.GetAsyncKeyState(VK.MENU) >> 15) != 0;
 	}
 
 	/// <summary>
@@ -107,11 +107,11 @@ public sealed class UiCtrl
 	{
 		int fSysKeys = 0;
 		if (IsAltKeyPressed())
-			fSysKeys |= 4;
+			fSysKeys |= KMASK.Alt;
 		if (IsShiftKeyPressed())
-			fSysKeys |= 1;
+			fSysKeys |= KMASK.Shift;
 		if (IsCtrlKeyPressed())
-			fSysKeys |= 2;
+			fSysKeys |= KMASK.Ctrl;
 
 		return fSysKeys;
 	}
@@ -124,13 +124,13 @@ public sealed class UiCtrl
 	{
 		int fSysKeys = 0;
 		if (e.Alt)
-			fSysKeys |= 4;
+			fSysKeys |= KMASK.Alt;
 		if (e.Shift)
-			fSysKeys |= 1;
+			fSysKeys |= KMASK.Shift;
 		if (e.Control)
-			fSysKeys |= 2;
+			fSysKeys |= KMASK.Ctrl;
 		if (fKeyup)
-			fSysKeys |= 8;
+			fSysKeys |= KMASK.KeyUp;
 		return fSysKeys;
 	}
 	
@@ -294,16 +294,16 @@ public sealed class UiCtrl
 	
 	public static void CtrlAddItem(ListControl ctrl, string caption, int itemData)
 	{
-		CItemData itemData1 = new CItemData(caption, itemData);
+		CItemData item = new CItemData(caption, itemData);
 		
 	    ComboBox cb = CastUtil.ComboBoxOfObj(ctrl);
 	    if (cb != null) {
 	    		
-	    		cb.Items.Add(itemData1);
+	    		cb.Items.Add(item);
 	    } else {
 	  		ListBox lb = CastUtil.ListBoxOfObj(ctrl);
 	    		if (lb != null)
-	    			lb.Items.Add(itemData1);
+	    			lb.Items.Add(item);
 	    }
 	}
 	
@@ -333,16 +333,16 @@ public sealed class UiCtrl
 	/// </summary>
 	public static void CtrlSetItem(ListControl ctrl, int index, string caption, int itemData)
 	{
-		CItemData itemData1 = new CItemData(caption, itemData);
+		CItemData item = new CItemData(caption, itemData);
 	    ComboBox cb = CastUtil.ComboBoxOfObj(ctrl);
 	    if (cb != null) {
 	        	    		
-	    		cb.Items[index] = itemData1;
+	    		cb.Items[index] = item;
 	    } else {
 	        	    		
 	    		ListBox lb = CastUtil.ListBoxOfObj(ctrl);
 	    		if (lb != null)
-	            	    		lb.Items[index] = itemData1;
+	            	    		lb.Items[index] = item;
 	    }
 	}
 	
