@@ -60,7 +60,7 @@ namespace IxvoRo
                 {
                     value = 3f;
                 }
-                if ((double) (m_size - value) != 0.0)
+                if (m_size - value != 0.0)
                 {
                     m_font = null;
                     m_size = value;
@@ -146,21 +146,20 @@ namespace IxvoRo
             string strItalic = "";
             string strCharSet = "";
             FontAttrs fontAttrs = new FontAttrs();
-            double result = 0.0;
+            double dSize = 0.0;
             double dCharSet = 0.0;
             string strErr = "";
             // If the link does not split into five fields, the defaults from the constructor are
             // returned unchanged.
-            bool variant = StrUtl.SplitString5(strFontLink, ref strName, ref strSize, ref strBold, ref strItalic, ref strCharSet);
-            if (variant)
+            if (StrUtl.SplitString5(strFontLink, ref strName, ref strSize, ref strBold, ref strItalic, ref strCharSet))
             {
                 fontAttrs.Name = strName;
-                if (!Conv.ToDoubleLcl(strSize, ref result))
+                if (!Conv.ToDoubleLcl(strSize, ref dSize))
                 {
                     // A size that cannot be parsed falls back to 10.
-                    result = 10.0;
+                    dSize = 10.0;
                 }
-                fontAttrs.Size = (float) result;
+                fontAttrs.Size = (float) dSize;
                 if (Conv.ToBool(strBold))
                 {
                     fontAttrs.Style = FontStyle.Bold;
@@ -170,7 +169,7 @@ namespace IxvoRo
                     fontAttrs.Style |= FontStyle.Italic;
                 }
                 short charSet;
-                if (Conv.ToDouble(strCharSet, ref dCharSet, -32768.0, 32767.0, ref strErr))
+                if (Conv.ToDouble(strCharSet, ref dCharSet, short.MinValue, short.MaxValue, ref strErr))
                 {
                     charSet = (short) (int) dCharSet;
                 }
@@ -212,10 +211,9 @@ namespace IxvoRo
             bool result;
             using (FontDialog fontDialog = new FontDialog())
             {
-                Font reference = Font;
                 // The dialog starts from the current settings. If the Font getter returned null,
                 // it starts from its own default.
-                fontDialog.Font = reference;
+                fontDialog.Font = Font;
                 if (fontDialog.ShowDialog() == DialogResult.OK)
                 {
                     Name = fontDialog.Font.Name;
