@@ -103,8 +103,7 @@ namespace selvaVex
 					e.Graphics.FillRectangle(brush, rwt);
 
 				System.Drawing.RectangleF rect = rwt;
-				System.Drawing.Color c2 = this.ForeColor;
-				using (SolidBrush brush = new SolidBrush(c2))
+				using (SolidBrush brush = new SolidBrush(this.ForeColor))
 					e.Graphics.DrawString(itemText, this.Font, brush, rect);
 			}
 		}
