@@ -71,11 +71,11 @@ namespace SCI_Sound_Utilities
 
                     FileInfo fileinfo = new FileInfo(f.FullName);
                     decimal length = (decimal)fileinfo.Length / 1024;
-                    decimal cost = Decimal.Round(length, 2, MidpointRounding.AwayFromZero);
+                    decimal roundedLength = Decimal.Round(length, 2, MidpointRounding.AwayFromZero);
 
                     ListViewItem newItem = MIDIList.Items.Add(FilePath);
                     newItem.StateImageIndex = 3;
-                    newItem.SubItems.Add(cost.ToString());
+                    newItem.SubItems.Add(roundedLength.ToString());
                 }
             DoneWithThisOuterLoop:;
             }
@@ -190,18 +190,18 @@ namespace SCI_Sound_Utilities
         {
             string FileToRemove;
             int itemIndex = 0;
-            string yyy;
+            string itemText;
 
             int z = 0;
             foreach (ListViewItem lvItem in MIDIList.SelectedItems)
             {
-                yyy = null;
-                yyy = lvItem.ToString();
-                yyy = yyy.Replace("}", "");
-                yyy = yyy.Replace("{", "");
-                yyy = yyy.Replace("ListView", "");
-                yyy = yyy.Replace("Item: ", "");
-                FileToRemove = yyy;
+                itemText = null;
+                itemText = lvItem.ToString();
+                itemText = itemText.Replace("}", "");
+                itemText = itemText.Replace("{", "");
+                itemText = itemText.Replace("ListView", "");
+                itemText = itemText.Replace("Item: ", "");
+                FileToRemove = itemText;
                 if (FileToRemove == Variables.MIDIFile)
                 {
                     z = 0;
@@ -494,7 +494,7 @@ namespace SCI_Sound_Utilities
                                 FilePath = Path.Combine(filepath, f.Name);
                                 FileInfo fileinfo = new FileInfo(FilePath);
                                 decimal length = (decimal)fileinfo.Length / 1024;
-                                decimal cost = Decimal.Round(length, 2, MidpointRounding.AwayFromZero);
+                                decimal roundedLength = Decimal.Round(length, 2, MidpointRounding.AwayFromZero);
 
                                 if (!MIDIList.Items.ToString().Contains(FilePath) && File.Exists(FilePath))
                                 {
@@ -512,7 +512,7 @@ namespace SCI_Sound_Utilities
                                     Added++;
                                     ListViewItem newItem = MIDIList.Items.Add(FilePath);
                                     newItem.StateImageIndex = 3;
-                                    newItem.SubItems.Add(cost.ToString());
+                                    newItem.SubItems.Add(roundedLength.ToString());
 
                                 }
                             DoneWithThisDirectory:;
@@ -538,11 +538,11 @@ namespace SCI_Sound_Utilities
 
                             FileInfo fileinfo = new FileInfo(filepath);
                             decimal length = (decimal)fileinfo.Length / 1024;
-                            decimal cost = Decimal.Round(length, 2, MidpointRounding.AwayFromZero);
+                            decimal roundedLength = Decimal.Round(length, 2, MidpointRounding.AwayFromZero);
                             ListViewItem newItem = MIDIList.Items.Add(filepath);
                             newItem.StateImageIndex = 3;
 
-                            newItem.SubItems.Add(cost.ToString());
+                            newItem.SubItems.Add(roundedLength.ToString());
 
                             Added++;
                         }
