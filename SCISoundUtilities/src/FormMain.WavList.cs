@@ -17,7 +17,7 @@ namespace SCI_Sound_Utilities
             WavList.Focus();
 
             int i = 0;
-            int num = 0;
+            int selectedIndex = 0;
             this.retVal = mciSendString("set MyWAV time format ms", (StringBuilder) null, 0, IntPtr.Zero);
             this.retVal = mciSendString("play MyWAV from " + i, (StringBuilder) null, 0, IntPtr.Zero);
             this.retVal = mciSendString("stop MyWAV", (StringBuilder) null, 0, IntPtr.Zero);
@@ -84,11 +84,11 @@ namespace SCI_Sound_Utilities
             this.ButtonWAVMute.Enabled = true;
             this.ButtonAppendWav.Enabled = true;
 
-            num = (this.WavList.FocusedItem ?? this.WavList.SelectedItems[0]).Index;
-            int num2 = 0;
-            num2 = this.WavList.Items.Count - 1;
-            num = (num + 1);
-            if (num > num2)
+            selectedIndex = (this.WavList.FocusedItem ?? this.WavList.SelectedItems[0]).Index;
+            int maxIndex = 0;
+            maxIndex = this.WavList.Items.Count - 1;
+            selectedIndex = (selectedIndex + 1);
+            if (selectedIndex > maxIndex)
             {
                 this.ButtonWAVNext.Enabled = false;
             }
@@ -96,8 +96,8 @@ namespace SCI_Sound_Utilities
             {
                 this.ButtonWAVNext.Enabled = true;
             }
-            num = (num - 1);
-            if (num == 0)
+            selectedIndex = (selectedIndex - 1);
+            if (selectedIndex == 0)
             {
                 this.ButtonWAVBack.Enabled = false;
             }
@@ -593,9 +593,9 @@ namespace SCI_Sound_Utilities
 
             {
                 int msPosition = 0;
-                this.retVal = mciSendString("set MyWAV time format ms", (StringBuilder)null, 0, IntPtr.Zero);
-                this.retVal = mciSendString("play MyWAV from " + msPosition, (StringBuilder)null, 0, IntPtr.Zero);
-                this.retVal = mciSendString("stop MyWAV", (StringBuilder)null, 0, IntPtr.Zero);
+                this.retVal = mciSendString("set MyWAV time format ms", null, 0, IntPtr.Zero);
+                this.retVal = mciSendString("play MyWAV from " + msPosition, null, 0, IntPtr.Zero);
+                this.retVal = mciSendString("stop MyWAV", null, 0, IntPtr.Zero);
 
                 this.PPState = "Stopped";
                 Variables.WAVFile = "";
@@ -690,11 +690,11 @@ namespace SCI_Sound_Utilities
         {
             WavList.Focus();
 
-            int num = 0;
+            int selectedIndex = 0;
             int i = 0;
-            this.retVal = mciSendString("set MyWAV time format ms", (StringBuilder)null, 0, IntPtr.Zero);
-            this.retVal = mciSendString("play MyWAV from " + i, (StringBuilder)null, 0, IntPtr.Zero);
-            this.retVal = mciSendString("stop MyWAV", (StringBuilder)null, 0, IntPtr.Zero);
+            this.retVal = mciSendString("set MyWAV time format ms", null, 0, IntPtr.Zero);
+            this.retVal = mciSendString("play MyWAV from " + i, null, 0, IntPtr.Zero);
+            this.retVal = mciSendString("stop MyWAV", null, 0, IntPtr.Zero);
 
             this.PPState = "Stopped";
             Variables.WAVFile = "";
@@ -705,7 +705,7 @@ namespace SCI_Sound_Utilities
                 foreach (ListViewItem selectedItem in this.WavList.SelectedItems)
                 {
                     listViewItem = selectedItem;
-                    this.WavList.SelectedItems[num].Remove();
+                    this.WavList.SelectedItems[selectedIndex].Remove();
                     Variables.WAVFile = listViewItem.ToString();
                     Variables.WAVFile = Variables.WAVFile.Replace("}", "");
                     Variables.WAVFile = Variables.WAVFile.Replace("{", "");
@@ -774,11 +774,11 @@ namespace SCI_Sound_Utilities
                     this.ButtonWAVMute.Enabled = true;
                     this.ButtonAppendWav.Enabled = true;
 
-                    num = (this.WavList.FocusedItem ?? this.WavList.SelectedItems[0]).Index;
-                    int num2 = 0;
-                    num2 = this.WavList.Items.Count - 1;
-                    num = (num + 1);
-                    if (num > num2)
+                    selectedIndex = (this.WavList.FocusedItem ?? this.WavList.SelectedItems[0]).Index;
+                    int maxIndex = 0;
+                    maxIndex = this.WavList.Items.Count - 1;
+                    selectedIndex = (selectedIndex + 1);
+                    if (selectedIndex > maxIndex)
                     {
                         this.ButtonWAVNext.Enabled = false;
                     }
@@ -786,8 +786,8 @@ namespace SCI_Sound_Utilities
                     {
                         this.ButtonWAVNext.Enabled = true;
                     }
-                    num = (num - 1);
-                    if (num == 0)
+                    selectedIndex = (selectedIndex - 1);
+                    if (selectedIndex == 0)
                     {
                         this.ButtonWAVBack.Enabled = false;
                     }
@@ -863,11 +863,11 @@ namespace SCI_Sound_Utilities
                 this.ButtonWAVMute.Enabled = true;
                 this.ButtonAppendWav.Enabled = true;
 
-                num = (this.WavList.FocusedItem ?? this.WavList.SelectedItems[0]).Index;
-                int num3 = 0;
-                num3 = this.WavList.Items.Count - 1;
-                num = (num + 1);
-                if (num > num3)
+                selectedIndex = (this.WavList.FocusedItem ?? this.WavList.SelectedItems[0]).Index;
+                int maxIndex = 0;
+                maxIndex = this.WavList.Items.Count - 1;
+                selectedIndex = (selectedIndex + 1);
+                if (selectedIndex > maxIndex)
                 {
                     this.ButtonWAVNext.Enabled = false;
                 }
@@ -875,8 +875,8 @@ namespace SCI_Sound_Utilities
                 {
                     this.ButtonWAVNext.Enabled = true;
                 }
-                num = (num - 1);
-                if (num == 0)
+                selectedIndex = (selectedIndex - 1);
+                if (selectedIndex == 0)
                 {
                     this.ButtonWAVBack.Enabled = false;
                 }
@@ -888,20 +888,20 @@ namespace SCI_Sound_Utilities
                 {
                     Variables.WAVFile = current.Text;
                     this.mediaFile = '"' + Variables.WAVFile + '"';
-                    this.retVal = mciSendString("close MyWAV", (StringBuilder)null, 0, IntPtr.Zero);
-                    this.retVal = mciSendString("open " + this.mediaFile + " type mpegvideo alias MyWAV ", (StringBuilder)null, 0, IntPtr.Zero);
-                    this.retVal = mciSendString("setaudio MyWAV volume to " + WAVVolume.Value, (StringBuilder)null, 0, IntPtr.Zero);
+                    this.retVal = mciSendString("close MyWAV", null, 0, IntPtr.Zero);
+                    this.retVal = mciSendString("open " + this.mediaFile + " type mpegvideo alias MyWAV ", null, 0, IntPtr.Zero);
+                    this.retVal = mciSendString("setaudio MyWAV volume to " + WAVVolume.Value, null, 0, IntPtr.Zero);
                     try
                     {
-                        this.retVal = mciSendString("play MyWAV", (StringBuilder)null, 0, IntPtr.Zero);
+                        this.retVal = mciSendString("play MyWAV", null, 0, IntPtr.Zero);
                         this.PPState = "Play";
                         StatusMessage.Text = "Previewing " + Variables.WAVFile;
                     }
                     catch (Exception ex)
                     {
                         StatusMessage.Text = "Error: " + ex.Message;
-                        string text = "Error: " + ex.Message;
-                        MessageBox.Show(text, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        string message = "Error: " + ex.Message;
+                        MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                 }
             }
