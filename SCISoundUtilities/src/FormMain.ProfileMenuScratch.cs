@@ -968,7 +968,7 @@ namespace SCI_Sound_Utilities
 
         /// <summary>
         /// PrintDocument's page handler for both panes: prints ObjToPrint page after page. Each
-        /// page draws the text from static_pdoc_PrintPage_intCurrentChar on, as many whole lines
+        /// page draws the text from intCurrentChar on, as many whole lines
         /// as fit inside the margins, and asks for another page while text is left. The last page
         /// sets the position back to the start for the next print.
         /// </summary>
@@ -976,7 +976,7 @@ namespace SCI_Sound_Utilities
         {
             int intCharsFitted;
             int intLinesFilled;
-            string strRest = ObjToPrint.Substring(static_pdoc_PrintPage_intCurrentChar);
+            string strRest = ObjToPrint.Substring(intCurrentChar);
             // The page is drawn in points, where measured and drawn text agree on Mono's printer
             // pages too (in hundredths of an inch Mono draws text larger than it measures). The
             // margins come in hundredths of an inch: 0.72 point each.
@@ -988,12 +988,12 @@ namespace SCI_Sound_Utilities
                 e.Graphics.MeasureString(strRest, font, rectPrintingArea.Size, fmt, out intCharsFitted, out intLinesFilled);
                 e.Graphics.DrawString(strRest, font, Brushes.Black, rectPrintingArea, fmt);
             }
-            static_pdoc_PrintPage_intCurrentChar += intCharsFitted;
+            intCurrentChar += intCharsFitted;
             // A page that fits nothing ends the print, so it can never run on without end.
-            e.HasMorePages = intCharsFitted > 0 && static_pdoc_PrintPage_intCurrentChar < ObjToPrint.Length;
+            e.HasMorePages = intCharsFitted > 0 && intCurrentChar < ObjToPrint.Length;
             if (!e.HasMorePages)
             {
-                static_pdoc_PrintPage_intCurrentChar = 0;
+                intCurrentChar = 0;
             }
         }
 

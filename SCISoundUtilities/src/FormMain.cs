@@ -375,7 +375,7 @@ namespace SCI_Sound_Utilities
 		private int retVal;
 		private string mediaFile;
 		private string ObjToPrint;
-		private int static_pdoc_PrintPage_intCurrentChar;
+		private int intCurrentChar;
 
 		#endregion
 
