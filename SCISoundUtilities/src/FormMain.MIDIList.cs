@@ -192,7 +192,7 @@ namespace SCI_Sound_Utilities
             int itemIndex = 0;
             string itemText;
 
-            int z = 0;
+            int msPosition = 0;
             foreach (ListViewItem lvItem in MIDIList.SelectedItems)
             {
                 itemText = null;
@@ -204,9 +204,9 @@ namespace SCI_Sound_Utilities
                 FileToRemove = itemText;
                 if (FileToRemove == Variables.MIDIFile)
                 {
-                    z = 0;
+                    msPosition = 0;
                     retVal = mciSendString("set MyMIDI time format ms", null, 0, IntPtr.Zero);
-                    retVal = mciSendString("play MyMIDI from " + z, null, 0, IntPtr.Zero);
+                    retVal = mciSendString("play MyMIDI from " + msPosition, null, 0, IntPtr.Zero);
                     retVal = mciSendString("stop MyMIDI", null, 0, IntPtr.Zero);
                     PPState = "Stopped";
                     Variables.MIDIFile = "";
@@ -311,9 +311,9 @@ namespace SCI_Sound_Utilities
         {
             int itemIndex = 0;
 
-            int z = 0;
+            int msPosition = 0;
             retVal = mciSendString("set MyMIDI time format ms", null, 0, IntPtr.Zero);
-            retVal = mciSendString("play MyMIDI from " + z, null, 0, IntPtr.Zero);
+            retVal = mciSendString("play MyMIDI from " + msPosition, null, 0, IntPtr.Zero);
             retVal = mciSendString("stop MyMIDI", null, 0, IntPtr.Zero);
             PPState = "Stopped";
             MIDIList.Items.Clear();
@@ -662,9 +662,9 @@ namespace SCI_Sound_Utilities
         void MIDIList_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
             MIDIList.Focus();
-            int z = 0;
+            int msPosition = 0;
             retVal = mciSendString("set MyMIDI time format ms", null, 0, IntPtr.Zero);
-            retVal = mciSendString("play MyMIDI from " + z, null, 0, IntPtr.Zero);
+            retVal = mciSendString("play MyMIDI from " + msPosition, null, 0, IntPtr.Zero);
             retVal = mciSendString("stop MyMIDI", null, 0, IntPtr.Zero);
             PPState = "Stopped";
             StatusMessage.Text = "";
@@ -782,10 +782,10 @@ namespace SCI_Sound_Utilities
         {
 
             MIDIList.Focus();
-            int z = 0;
+            int msPosition = 0;
 
             retVal = mciSendString("set MyMIDI time format ms", null, 0, IntPtr.Zero);
-            retVal = mciSendString("play MyMIDI from " + z, null, 0, IntPtr.Zero);
+            retVal = mciSendString("play MyMIDI from " + msPosition, null, 0, IntPtr.Zero);
             retVal = mciSendString("stop MyMIDI", null, 0, IntPtr.Zero);
             PPState = "Stopped";
 

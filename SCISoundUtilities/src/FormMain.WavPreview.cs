@@ -10,12 +10,12 @@ namespace SCI_Sound_Utilities {
         private void CntxtMenuWAVListClear_Click(object sender, EventArgs e) {
             WavList.Focus();
             int i = 0;
-            int lst_index = 0;
+            int msPosition = 0;
 
             // Playback is stopped before the list changes, and PPState is reset, so a later Pause
             // press does not send "resume" to a closed preview.
             retVal = mciSendString("set WAV time format ms", null, 0, IntPtr.Zero);
-            retVal = mciSendString("play WAV from " + lst_index, null, 0, IntPtr.Zero);
+            retVal = mciSendString("play WAV from " + msPosition, null, 0, IntPtr.Zero);
             retVal = mciSendString("stop MyWAV", null, 0, IntPtr.Zero);
             PPState = "Stopped";
             WavList.Items.Clear();
@@ -116,10 +116,10 @@ namespace SCI_Sound_Utilities {
             }
 
             int i = 0;
-            int lst_index = 0;
+            int msPosition = 0;
 
             retVal = mciSendString("set WAV time format ms", null, 0, IntPtr.Zero);
-            retVal = mciSendString("play WAV from " + lst_index, null, 0, IntPtr.Zero);
+            retVal = mciSendString("play WAV from " + msPosition, null, 0, IntPtr.Zero);
             retVal = mciSendString("stop MyWAV", null, 0, IntPtr.Zero);
             PPState = "Stopped";
             Variables.WAVFile = "";
@@ -196,9 +196,9 @@ namespace SCI_Sound_Utilities {
 
         private void ButtonWAVBack_Click(object sender, EventArgs e) {
             WavList.Focus();
-            int lst_index = 0;
+            int msPosition = 0;
             retVal = mciSendString("set WAV time format ms", null, 0, IntPtr.Zero);
-            retVal = mciSendString("play WAV from " + lst_index, null, 0, IntPtr.Zero);
+            retVal = mciSendString("play WAV from " + msPosition, null, 0, IntPtr.Zero);
             retVal = mciSendString("stop MyWAV", null, 0, IntPtr.Zero);
 
             PPState = "Stopped";
@@ -285,9 +285,9 @@ namespace SCI_Sound_Utilities {
 
         private void ButtonWAVStop_Click(object sender, EventArgs e) {
             WavList.Focus();
-            int lst_index = 0;
+            int msPosition = 0;
             retVal = mciSendString("set WAV time format ms", null, 0, IntPtr.Zero);
-            retVal = mciSendString("play WAV from " + lst_index, null, 0, IntPtr.Zero);
+            retVal = mciSendString("play WAV from " + msPosition, null, 0, IntPtr.Zero);
             retVal = mciSendString("stop MyWAV", null, 0, IntPtr.Zero);
             PPState = "Stopped";
             Variables.WAVFile = "";
@@ -366,9 +366,9 @@ namespace SCI_Sound_Utilities {
 
         private void ButtonWAVNext_Click(object sender, EventArgs e) {
             WavList.Focus();
-            int lst_index = 0;
+            int msPosition = 0;
             retVal = mciSendString("set MyWAV time format ms", null, 0, IntPtr.Zero);
-            retVal = mciSendString("play MyWAV" + " from " + lst_index, null, 0, IntPtr.Zero);
+            retVal = mciSendString("play MyWAV" + " from " + msPosition, null, 0, IntPtr.Zero);
             retVal = mciSendString("stop MyWAV", null, 0, IntPtr.Zero);
             PPState = "Stopped";
             StatusMessage.Text = "";
