@@ -291,11 +291,11 @@ namespace SCI_Sound_Utilities
                                         string searchStr = string.Empty;
                                         int startIndex = 0;
                                         wavEncoding = wavChannels = wavSampleRate = "";
-                                        StreamReader streamReader = new StreamReader(soxlog);
-                                        while (streamReader.Peek() != -1)
+                                        StreamReader textin = new StreamReader(soxlog);
+                                        while (textin.Peek() != -1)
                                         {
                                             Array.Resize<string>(ref soxiLines, lineCount + 1);
-                                            soxiLines[lineCount] = streamReader.ReadLine();
+                                            soxiLines[lineCount] = textin.ReadLine();
                                             lineCount++;
                                         }
                                         searchStr = "Sample Encoding: ";
@@ -307,18 +307,18 @@ namespace SCI_Sound_Utilities
                                                 wavEncoding = soxiLines[i].Substring(startIndex + 1);
                                             }
                                         }
-                                        streamReader.Close();
-                                        StreamReader streamReader2 = new StreamReader(soxlog);
-                                        while (streamReader2.Peek() != -1)
+                                        textin.Close();
+                                        StreamReader textinSampleRate = new StreamReader(soxlog);
+                                        while (textinSampleRate.Peek() != -1)
                                         {
                                             Array.Resize<string>(ref soxiLines, lineCount + 1);
-                                            soxiLines[lineCount] = streamReader2.ReadLine();
+                                            soxiLines[lineCount] = textinSampleRate.ReadLine();
                                             lineCount++;
                                         }
-                                        while (streamReader2.Peek() != -1)
+                                        while (textinSampleRate.Peek() != -1)
                                         {
                                             Array.Resize<string>(ref soxiLines, lineCount + 1);
-                                            soxiLines[lineCount] = streamReader2.ReadLine();
+                                            soxiLines[lineCount] = textinSampleRate.ReadLine();
                                             lineCount++;
                                         }
                                         searchStr = "Sample Rate    : ";
@@ -330,14 +330,14 @@ namespace SCI_Sound_Utilities
                                                 wavSampleRate = soxiLines[i].Substring(startIndex + 1);
                                             }
                                         }
-                                        streamReader2.Close();
-                                        StreamReader streamReader3 = new StreamReader(soxlog);
+                                        textinSampleRate.Close();
+                                        StreamReader textinChannels = new StreamReader(soxlog);
                                         try
                                         {
                                             searchStr = "Channels       : ";
                                             StringBuilder stringBuilder = new StringBuilder();
                                             string line;
-                                            while ((line = streamReader3.ReadLine()) != null)
+                                            while ((line = textinChannels.ReadLine()) != null)
                                             {
                                                 if (line.Contains("Channels       : 1"))
                                                 {
@@ -357,13 +357,13 @@ namespace SCI_Sound_Utilities
                                                     wavChannels = wavChannels.Replace(searchStr, "");
                                                 }
                                             }
-                                            streamReader3.Close();
+                                            textinChannels.Close();
                                         }
                                         finally
                                         {
-                                            if (streamReader3 != null)
+                                            if (textinChannels != null)
                                             {
-                                                streamReader3.Dispose();
+                                                textinChannels.Dispose();
                                             }
                                         }
                                         if (System.IO.File.Exists(batchSoxiFile))
@@ -374,16 +374,16 @@ namespace SCI_Sound_Utilities
                                         {
                                             System.IO.File.Delete(soxlog);
                                         }
-                                        FileInfo fileInfo3 = new FileInfo(filePath);
-                                        decimal kiloByteSize = (decimal)fileInfo3.Length / 1024m;
+                                        FileInfo fileLength = new FileInfo(filePath);
+                                        decimal kiloByteSize = (decimal)fileLength.Length / 1024m;
                                         decimal kiloByteSizeRounded = decimal.Round(kiloByteSize, 2, MidpointRounding.AwayFromZero);
-                                        ListViewItem listViewItem2 = this.WavList.Items.Add(filePath);
-                                        listViewItem2.StateImageIndex = 2;
-                                        listViewItem2.SubItems.Add(wavEncoding);
-                                        listViewItem2.SubItems.Add(wavSampleRate);
-                                        listViewItem2.SubItems.Add(wavChannels);
-                                        listViewItem2.SubItems.Add(durationString);
-                                        listViewItem2.SubItems.Add(kiloByteSizeRounded.ToString());
+                                        ListViewItem fiListViewItem = this.WavList.Items.Add(filePath);
+                                        fiListViewItem.StateImageIndex = 2;
+                                        fiListViewItem.SubItems.Add(wavEncoding);
+                                        fiListViewItem.SubItems.Add(wavSampleRate);
+                                        fiListViewItem.SubItems.Add(wavChannels);
+                                        fiListViewItem.SubItems.Add(durationString);
+                                        fiListViewItem.SubItems.Add(kiloByteSizeRounded.ToString());
                                         added++;
                                     }
                                 }
@@ -394,9 +394,9 @@ namespace SCI_Sound_Utilities
                     {
                         bool alreadyAdded = false;
                         fileCount++;
-                        foreach (ListViewItem listViewItem3 in this.WavList.Items)
+                        foreach (ListViewItem listViewItem in this.WavList.Items)
                         {
-                            if (listViewItem3.SubItems[0].Text == droppedPath)
+                            if (listViewItem.SubItems[0].Text == droppedPath)
                             {
                                 duplicateItems++;
                                 duplicateName = droppedPath;
@@ -462,11 +462,11 @@ namespace SCI_Sound_Utilities
                                 string searchStr = string.Empty;
                                 int startIndex = 0;
                                 wavEncoding = wavChannels = wavSampleRate = "";
-                                StreamReader streamReader = new StreamReader(soxlog);
-                                while (streamReader.Peek() != -1)
+                                StreamReader textin = new StreamReader(soxlog);
+                                while (textin.Peek() != -1)
                                 {
                                     Array.Resize<string>(ref soxiLines, lineCount + 1);
-                                    soxiLines[lineCount] = streamReader.ReadLine();
+                                    soxiLines[lineCount] = textin.ReadLine();
                                     lineCount++;
                                 }
 
@@ -479,18 +479,18 @@ namespace SCI_Sound_Utilities
                                         wavEncoding = soxiLines[i].Substring(startIndex + 1);
                                     }
                                 }
-                                streamReader.Close();
-                                StreamReader streamReader2 = new StreamReader(soxlog);
-                                while (streamReader2.Peek() != -1)
+                                textin.Close();
+                                StreamReader textinSampleRate = new StreamReader(soxlog);
+                                while (textinSampleRate.Peek() != -1)
                                 {
                                     Array.Resize<string>(ref soxiLines, lineCount + 1);
-                                    soxiLines[lineCount] = streamReader2.ReadLine();
+                                    soxiLines[lineCount] = textinSampleRate.ReadLine();
                                     lineCount++;
                                 }
-                                while (streamReader2.Peek() != -1)
+                                while (textinSampleRate.Peek() != -1)
                                 {
                                     Array.Resize<string>(ref soxiLines, lineCount + 1);
-                                    soxiLines[lineCount] = streamReader2.ReadLine();
+                                    soxiLines[lineCount] = textinSampleRate.ReadLine();
                                     lineCount++;
                                 }
                                 searchStr = "Sample Rate    : ";
@@ -502,14 +502,14 @@ namespace SCI_Sound_Utilities
                                         wavSampleRate = soxiLines[i].Substring(startIndex + 1);
                                     }
                                 }
-                                streamReader2.Close();
-                                StreamReader streamReader3 = new StreamReader(soxlog);
+                                textinSampleRate.Close();
+                                StreamReader textinChannels = new StreamReader(soxlog);
                                 try
                                 {
                                     searchStr = "Channels       : ";
                                     StringBuilder stringBuilder = new StringBuilder();
                                     string line;
-                                    while ((line = streamReader3.ReadLine()) != null)
+                                    while ((line = textinChannels.ReadLine()) != null)
                                     {
                                         if (line.Contains("Channels       : 1"))
                                         {
@@ -529,13 +529,13 @@ namespace SCI_Sound_Utilities
                                             wavChannels = wavChannels.Replace(searchStr, "");
                                         }
                                     }
-                                    streamReader3.Close();
+                                    textinChannels.Close();
                                 }
                                 finally
                                 {
-                                    if (streamReader3 != null)
+                                    if (textinChannels != null)
                                     {
-                                        streamReader3.Dispose();
+                                        textinChannels.Dispose();
                                     }
                                 }
                                 if (System.IO.File.Exists(batchSoxiFile))
@@ -546,16 +546,16 @@ namespace SCI_Sound_Utilities
                                 {
                                     System.IO.File.Delete(soxlog);
                                 }
-                                FileInfo fileInfo3 = new FileInfo(droppedPath);
-                                decimal kiloByteSize = (decimal)fileInfo3.Length / 1024m;
+                                FileInfo fileLength = new FileInfo(droppedPath);
+                                decimal kiloByteSize = (decimal)fileLength.Length / 1024m;
                                 decimal kiloByteSizeRounded = decimal.Round(kiloByteSize, 2, MidpointRounding.AwayFromZero);
-                                ListViewItem listViewItem2 = this.WavList.Items.Add(droppedPath);
-                                listViewItem2.StateImageIndex = 2;
-                                listViewItem2.SubItems.Add(wavEncoding);
-                                listViewItem2.SubItems.Add(wavSampleRate);
-                                listViewItem2.SubItems.Add(wavChannels);
-                                listViewItem2.SubItems.Add(durationString);
-                                listViewItem2.SubItems.Add(kiloByteSizeRounded.ToString());
+                                ListViewItem fiListViewItem = this.WavList.Items.Add(droppedPath);
+                                fiListViewItem.StateImageIndex = 2;
+                                fiListViewItem.SubItems.Add(wavEncoding);
+                                fiListViewItem.SubItems.Add(wavSampleRate);
+                                fiListViewItem.SubItems.Add(wavChannels);
+                                fiListViewItem.SubItems.Add(durationString);
+                                fiListViewItem.SubItems.Add(kiloByteSizeRounded.ToString());
                                 added++;
                             }
                         }
